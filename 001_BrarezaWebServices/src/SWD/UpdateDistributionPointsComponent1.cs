@@ -1,0 +1,299 @@
+using System;
+using System.ComponentModel;
+using LogicBase.Core;
+using LogicBase.Core.Data;
+using LogicBase.Core.Data.DataTypes;
+using LogicBase.Core.PropertySheets;
+using LogicBase.Core.Utilities;
+using LogicBase.Core.Utilities.PropertySheets;
+using LogicBase.Components.Default.Execution;
+using LogicBase.Core.Data.CompositeControls;
+using LogicBase.Framework;
+using LogicBase.Components.Default.Security;
+using LogicBase.Core.PropertyPages;
+using LogicBase.Components.Default;
+
+namespace Brareza.WebServices.SWD
+{
+	/// <summary>
+	/// Distribute a package to distribution points.
+	/// </summary>
+	[Serializable]
+	[PropertyPageJoin("Configuration", new string[] {"relative url", "headers", "inputs", "outputs"})]
+	[PropertyPageJoin("Params Usage", new string[] {"input params", "output params"})]
+	[PropertyPageOrder(new string[] {"Configuration", "Advanced", "Params Usage", "Notification Server", "Settings"})]
+	[ComponentCategory("Brareza.Web Services.SWD")]
+	[ComponentImage("BrarezaComponent.png", typeof (Alvovio.Workflow.Core.BaseBrarezaSinglePathWSComponent))]
+	[PropertyPageJoin("Advanced", new string[] {"Others"})]
+	public class UpdateDistributionPointsComponent1:Alvovio.Workflow.Core.BaseBrarezaSinglePathWSComponent, IStorable 
+	{
+		// Selects which address Run gives the client: true sends Url as entered, false passes Url
+		// and the server name to GetServiceUrl.
+		bool overrideDefaultUrl = false;
+		[VariableType(typeof (int), false, false)]
+		[Category("Others")]
+		[VariableOrValueNotEmptyRule()]
+		public VariableOrValueDataType Timeout 
+		{
+			get 
+			{
+				return _Timeout;
+			}
+
+			set 
+			{
+				_Timeout = value;
+				IsValid(true);
+			}
+		}
+
+		// Defaults to 10000 and is assigned unchanged to the web service client's Timeout, which
+		// the client reads as milliseconds, so the default is ten seconds.
+		VariableOrValueDataType _Timeout = new VariableOrValueDataType(typeof (int), 10000);
+		[PropertyEditor(typeof (RadioButtonGroup))]
+		[Category("input params")]
+		[DisplayName("packageGuid")]
+		public WebParamUsageType Usage_Input_packageGuid 
+		{
+			get 
+			{
+				return _usage_Input_packageGuid;
+			}
+
+			set 
+			{
+				_usage_Input_packageGuid = value;
+				IsValid(true);
+			}
+		}
+
+		WebParamUsageType _usage_Input_packageGuid = WebParamUsageType.IsRunTimeVariable;
+	
+		[HideIfValueIs("Usage_Input_packageGuid", WebParamUsageType.IsNull)]
+		[VariableType(typeof (Guid),false,false)]
+		[Category("inputs")]
+		public VariableOrValueDataType packageGuid 
+		{
+
+			get 
+			{
+			return _packageGuid;
+			}
+
+			set 
+			{
+				_packageGuid = value;
+				IsValid(true);
+			}
+		}
+
+		VariableOrValueDataType _packageGuid = new VariableOrValueDataType(typeof (Guid));
+		
+		[Category("relative url")]
+		[DefaultValue(false)]
+		[PropertyIndex(0)]
+		public bool OverrideDefaultUrl 
+		{
+			get 
+			{
+				return overrideDefaultUrl;
+			}
+
+			set 
+			{
+				overrideDefaultUrl = value;
+			}
+		}
+
+		[VariableType(typeof (string),false,false)]
+		[Category("relative url")]
+		[HideIfValueIs("OverrideDefaultUrl", false)]
+		[PropertyIndex(1)]
+		public VariableOrValueDataType Url 
+		{
+			get 
+			{
+				return _Url;
+			}
+
+			set 
+			{
+				_Url = value;
+				IsValid(true);
+			}
+
+		}
+		VariableOrValueDataType _Url = new VariableOrValueDataType(typeof (string));
+
+		#region constructor
+		public UpdateDistributionPointsComponent1()
+		{
+			if (DesignMode.IsInDesignMode)
+			{
+				// Runs only in the designer, so the placeholder address is offered when the
+				// component is placed; an instance built at run time starts from whatever
+				// ReadFromStream restores.
+				Url.DefaultValue = "http://203.0.113.10/brareza/asdk.swd/softwaremanagementbasicservice.asmx";
+			}
+			}
+		#endregion
+		#region RunValidation (new with reasons)
+		protected override InvalidReason[] RunValidation()
+		{
+			InvalidReasonsList l = new InvalidReasonsList();
+			
+			// An empty packageGuid is a warning for a constant but blocks the workflow for a
+			// run-time variable; under IsNull it is not checked at all.
+			if (!_packageGuid.IsFilledIn())
+			{
+				if (_usage_Input_packageGuid == WebParamUsageType.IsConstant)
+				{
+					l.Add(new InvalidReason(this, "'packageGuid' must be filled in", new string[] {"packageGuid"}));
+				}
+				else if (_usage_Input_packageGuid == WebParamUsageType.IsRunTimeVariable)
+				{
+					l.Add(new InvalidReason(this, "'packageGuid' is empty", BreakLevel.CannotRunWorkflow, new string[] {"packageGuid"}));
+				}
+
+			}
+			// The URL is only required when the override is on, because otherwise Run builds the
+			// address from the server name.
+			if (overrideDefaultUrl && !_Url.IsFilledIn()) l.Add(new InvalidReason(this, "'Url' must be filled in if 'OverrideDefaultUrl' is set", BreakLevel.CannotRunWorkflow, new string[] {"Url"}));
+			return l.GetInvalidReasons();
+		}
+		#endregion
+
+		#region WriteToStream
+		public override void WriteToStream(ObjectWriteStream stream)
+		{
+			base.WriteToStream (stream);
+
+			// These keys must match the ones ReadFromStream looks up; renaming one leaves that
+			// field at its default in processes saved earlier.
+			stream.AddValue("_Url", _Url);
+			
+			stream.AddValue("overrideDefaultUrl",overrideDefaultUrl);
+			
+			stream.AddValue("_Timeout",_Timeout);
+			
+			stream.AddValue("_usage_Input_packageGuid",_usage_Input_packageGuid);
+			
+			stream.AddValue("_packageGuid",_packageGuid);
+			
+		}
+		#endregion
+
+
+		#region ReadFromStream
+		public override void ReadFromStream(ObjectReadStream stream)
+		{
+			base.ReadFromStream (stream);
+
+			if (stream.ContainsValue("_Url"))
+				_Url = (VariableOrValueDataType)stream.GetValue("_Url", typeof (VariableOrValueDataType));
+
+			if (stream.ContainsValue("overrideDefaultUrl"))
+				overrideDefaultUrl = stream.GetValue<Boolean>("overrideDefaultUrl");
+
+			// Unlike the other fields, _Timeout is read without a ContainsValue check, so it must
+			// be present in every saved stream.
+			_Timeout = 	(VariableOrValueDataType)stream.GetValue("_Timeout", typeof (VariableOrValueDataType));
+			
+			if (stream.ContainsValue("_usage_Input_packageGuid")) 
+			{
+				_usage_Input_packageGuid = 	(WebParamUsageType)stream.GetValue("_usage_Input_packageGuid", typeof (WebParamUsageType));
+			}
+				
+			if (stream.ContainsValue("_packageGuid")) 
+			{
+				_packageGuid = 	(VariableOrValueDataType)stream.GetValue("_packageGuid", typeof (VariableOrValueDataType));
+			}
+			
+		}
+		#endregion
+
+
+		#region Run
+		public override void Run(IData data)
+		{
+			try  
+			{
+				object _tmp = null;
+ 
+				// Unboxing to Guid throws if the value is null, and it runs before the usage
+				// check, so an empty value fails here even when the parameter is set to IsNull.
+				System.Guid _packageGuid = ((System.Guid)packageGuid.GetValue(data));
+				if (_usage_Input_packageGuid != WebParamUsageType.IsNull) 
+				{
+					if (IsDebugEnabled)
+						LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}",  "packageGuid", typeof(System.Guid), _packageGuid));
+				}
+				else 
+				{
+					// Guid is a value type, so this branch always throws: the IsNull usage cannot
+					// be honoured for this parameter.
+					if (typeof(System.Guid).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
+					_packageGuid = (System.Guid)_tmp;
+				}
+								
+				var nsName =  NotificationServerName.GetValue(data) as String;
+				if (IsDebugEnabled) LogDebug(data, "nsName = " + nsName);
+
+
+				string componentUrl = (String)Url.GetValue(data);
+				if (IsDebugEnabled) LogDebug(data,"overrideDefaultUrl = " + overrideDefaultUrl);
+				if (IsDebugEnabled) LogDebug(data, "Url = " + componentUrl);
+			
+				// The unboxing cast requires the configured value to be an int; any other type
+				// throws InvalidCastException.
+				int componentTimeout = (int)Timeout.GetValue(data);
+				if (IsDebugEnabled) LogDebug(data, "Timeout = " + componentTimeout.ToString());
+
+			
+				ProxySecurityToken proxyToken= GetSecurityToken(data);
+				// Without a token the request would go out with no credentials, so the run stops
+				// with a message naming what the process needs.
+				if (proxyToken == null) 
+				{
+					throw new Exception("This process requires a Create...Token component to provide credentials for access to the Notification Server.") ;
+				}
+				SoftwareManagementBasicService client = new SoftwareManagementBasicService();
+				// Authentication is applied to the client before its URL and timeout are set and
+				// before the call is made.
+				proxyToken.SetAuthentication(client);
+				
+				if (overrideDefaultUrl) 
+				{
+					client.Url = componentUrl;
+				}
+				else 
+				{
+					// Url is passed here even when the override is off, so GetServiceUrl receives
+					// both it and nsName.
+					client.Url = LogicBase.Brareza.ASDKGenerator.ASDKServiceHelper.GetServiceUrl(componentUrl,nsName);
+				}			
+
+				client.Timeout = componentTimeout;
+				if (IsDebugEnabled) LogDebug(data, "Actual Url = " + client.Url);
+				
+				client.UpdateDistributionPoints(_packageGuid);
+			
+				if (IsDebugEnabled) LogDebug(data, "done!");
+
+			}
+			catch (Exception _exc) 
+			{
+				if (IsErrorEnabled) 
+				{
+					LogError(data, "Exception at Run method with message :" + _exc.Message);
+				}
+				// The error is logged and then rethrown with its stack trace intact, so the
+				// workflow still sees the failure.
+				throw;
+			}
+			return;
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,255 @@
+using System;
+using System.ComponentModel;
+using System.Drawing.Design;
+using System.Collections.Generic;
+using LogicBase.Core;
+using LogicBase.Core.Attributes;
+using LogicBase.Core.Configuration;
+using LogicBase.Core.Data;
+using LogicBase.Core.Data.DataTypes;
+using LogicBase.Core.Utilities;
+using LogicBase.Core.Utilities.PropertySheets;
+using LogicBase.Core.PropertySheets;
+using LogicBase.Framework;
+using LogicBase.Core.Data.TypeEditors;
+using Alvovio.Workflow.Core;
+using LogicBase.Core.AttributesInstances;
+using LogicBase.Framework.Validation;
+using LogicBase.Components.Default.Security;
+using ElroLia;
+
+namespace Brareza.TaskComponents    
+{
+    /// <summary>
+    /// Component that wraps bridges to ElroLia.TasksService.ExecuteHardwareInventory method
+    /// </summary>
+    [ComponentCategory("Brareza.Tasks")]
+    [PropertyPageJoin("Advanced", "Others")]
+    [PropertyPageJoin("Configuration", "headers", "Input", "Output")]
+    [PropertyPageJoin("Notification Server", "NS Config", "Authentication")]
+    [PropertyPageOrder("Input", "Output", "Notification Server", "Settings")]
+    [ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]    
+    [Serializable]
+    public class ExecuteHardwareInventoryComponent : AbstractSinglePathProcessComponent, IStorable, ISinglePathDataAdded, ISinglePathComponent
+    {
+
+        #region Implemented Properties
+
+        #region NS Config
+
+        /// <summary>
+        /// When false, Run ignores NotificationServerName and takes the environment default via
+        /// BrarezaUtil.
+        /// </summary>
+        bool overrideDefaultNS = false;
+        [PropertyIndex(0)]
+        [DefaultValue(false)]
+        [Category("NS Config")]
+        public bool OverrideDefaultNS
+        {
+            get { return overrideDefaultNS; }
+            set { overrideDefaultNS = value; }
+        }
+
+        VariableOrValueDataType notificationServerName = new VariableOrValueDataType(typeof(String));
+        [DisplayName("Notification Server Address")]
+        [Category("NS Config")]
+        [PropertyIndex(1)]
+        [HideIfValueIs("OverrideDefaultNS", false)]
+        [VariableType(typeof(String), false)]
+        public VariableOrValueDataType NotificationServerName
+        {
+            get { return notificationServerName; }
+            set { notificationServerName = value; }
+        }
+
+        #endregion
+        #region Authentication
+
+        /// <summary>
+        /// Holds a variable name; Run reads the ProxySecurityToken from the data under it.
+        /// </summary>
+        string _securityToken = null;
+
+        /// <summary>
+        /// Run never reads this flag and WriteToStream does not save it; the token variable is used
+        /// regardless.
+        /// </summary>
+        bool overrideDefaultSecurityToken = false;
+        [PropertyIndex(0)]
+        [DefaultValue(false)]
+        [Category("Authentication")]
+        public bool OverrideDefaultSecurityToken
+        {
+            get { return overrideDefaultSecurityToken; }
+            set { overrideDefaultSecurityToken = value; }
+        }
+
+        [Category("Authentication")]
+        [PropertyIndex(1)]
+        [Editor(typeof(VariableTypeEditor), typeof(UITypeEditor))]
+        [VariableType(typeof(ProxySecurityToken))]
+        [HideIfValueIs("OverrideDefaultSecurityToken", false)]
+        public string SecurityToken
+        {
+            get { return _securityToken; }
+            set { _securityToken = value; IsValid(true); }
+        }
+
+        #endregion
+        #region Input
+
+        VariableOrValueDataType _instanceName = new VariableOrValueDataType(typeof(String));
+        [VariableType(typeof(String))]
+        [Category("Input")]
+        public VariableOrValueDataType instanceName
+        {
+            get { return this._instanceName; }
+            set { this._instanceName = value; IsValid(true); }
+        }
+
+        /// <summary>
+        /// Guids of the target computers, cast to a Guid array in Run.
+        /// </summary>
+        ArrayBuilderDataType _AssignedResources = new ArrayBuilderDataType(typeof(Guid));
+        [VariableType(typeof(Guid), true, false)]
+        [Category("Input")]
+        public ArrayBuilderDataType AssignedResources
+        {
+            get { return this._AssignedResources; }
+            set { this._AssignedResources = value; IsValid(true); }
+        }
+        #endregion
+        #region Output
+
+        /// <summary>
+        /// Chooses whether a null task identifier ends Run quietly or becomes an error.
+        /// </summary>
+        bool _canReturnNull = false;
+        [Category("output")]
+        public bool MethodCanReturnNull
+        {
+            get { return _canReturnNull; }
+            set { _canReturnNull = value; }
+        }
+
+        /// <summary>
+        /// Must match the name GetAddedData declares, since downstream steps bind to it as a Guid.
+        /// </summary>
+        string _resultName = "ExecuteHardwareInventory_Result";
+        [Category("Output")]
+        [VariableType(typeof(Guid), false, true)] 
+        [StringNotEmptyRule("'Result Variable Name' must be supplied")]
+        [Editor(typeof(VariableTypeEditor), typeof(UITypeEditor))]
+        public string ResultVariableName
+        {
+            get { return this._resultName; }
+            set { _resultName= value; IsValid(true); }
+        }
+        #endregion
+
+        #endregion
+
+        #region Validation
+
+        /// <summary>
+        /// Returns no reasons itself; only attribute rules like StringNotEmptyRule can fail
+        /// validation.
+        /// </summary>
+        protected override InvalidReason[] RunValidation()
+        {
+            InvalidReasonsList invalidReasons = new InvalidReasonsList();
+            return invalidReasons.GetInvalidReasons();
+        }
+
+        #endregion
+        #region Serialization
+
+        /// <summary>
+        /// Keys must match those ReadFromStream requests, or saved values are lost.
+        /// </summary>
+        public override void WriteToStream(ObjectWriteStream stream)
+        {
+            base.WriteToStream(stream);
+            stream.AddValue("_securityToken", _securityToken);
+            stream.AddValue("notificationServerName", notificationServerName);
+            stream.AddValue("_canReturnNull", _canReturnNull);
+            stream.AddValue("_resultName", _resultName);
+            stream.AddValue("_instanceName", _instanceName);
+            stream.AddValue("_AssignedResources", _AssignedResources);
+        }
+
+        public override void ReadFromStream(ObjectReadStream stream)
+        {
+            base.ReadFromStream(stream);
+            // Errors are swallowed so older streams without this key load; the token name is left
+            // unchanged.
+            try { _securityToken = stream.GetString("_securityToken"); }
+            catch { }
+            // These reads are unguarded, so a missing key makes loading fail.
+            notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
+            _canReturnNull = stream.GetBoolean("_canReturnNull");
+            _resultName = stream.GetString("_resultName");
+            _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
+           _AssignedResources = (ArrayBuilderDataType)stream.GetValue("_AssignedResources", typeof(ArrayBuilderDataType));
+        }
+        #endregion
+        #region Run
+
+        public override void Run(IData data)
+        {
+            try {
+                // These locals shadow the same-named fields and hold the resolved values.
+                string _instanceName = (string)instanceName.GetValue(data);
+                Guid[] _AssignedResources = (Guid[])AssignedResources.GetValue(data);
+                string currNotificationServerName;
+                if(overrideDefaultNS)
+                {
+                    currNotificationServerName = (string)notificationServerName.GetValue(data);
+                }
+                else
+                {
+                    currNotificationServerName = BrarezaUtil.GetDefaultNotificationServerNameFromEnv();
+                }
+                ProxySecurityToken currentSecurityToken = (ProxySecurityToken)data[_securityToken];
+
+                TasksService service = new TasksService();
+                var resultVar = ResultVariableName;
+                // Stored before checking, so an allowed null still lands in the result variable.
+                data[resultVar] = service.ExecuteHardwareInventory(_instanceName, _AssignedResources, currNotificationServerName, currentSecurityToken);
+                if (data[resultVar] == null && MethodCanReturnNull)
+                {
+                    return;
+                }
+                // Only a null result with nulls disallowed throws; non-null results fall through.
+                if (data[resultVar] == null && !MethodCanReturnNull)
+                {
+                    Exception ex = new Exception("Null return is not allowed");
+                    if (IsErrorEnabled)
+                        LogError(data, ex);
+                    throw ex;
+                }
+            }
+            catch (Exception ex)
+            {
+                // Every failure is logged at debug level and rethrown with its stack trace intact.
+                LogDebug(data, ex.Message);
+                throw;
+            }
+        }
+        #endregion
+        #region GetAddedData
+
+        /// <summary>
+        /// Must implement ISinglePathDataAdded
+        /// </summary>
+        public DataDefinition[] GetAddedData()
+        {
+            // Declares the result variable as a single Guid for later steps.
+            List<DataDefinition> defs = new List<DataDefinition>();
+            defs.Add(new DataDefinition(ResultVariableName, typeof(Guid), false));
+            return defs.ToArray();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,270 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+using LogicBase.Core;
+using LogicBase.Core.PropertySheets;
+using LogicBase.Core.Data;
+using LogicBase.Core.Data.DataTypes;
+using LogicBase.Core.Data.TypeEditors;
+using LogicBase.Framework;
+using System.Web.Services;
+using LogicBase.Core.Utilities.PropertySheets;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using Alvovio.Workflow.Core;
+using LogicBase.Core.ComponentActions;
+using Alvovio.Workflow.Components;
+using LogicBase.Components.Default.Security;
+
+
+using System.Drawing.Design;
+namespace Brareza.TaskComponents
+{
+    // Workflow component that asks the task web service to make the given computers send basic
+    // inventory and keeps the returned task identifier for later steps.
+    [Serializable]
+    [ComponentCategory("Brareza.Tasks")]
+    [ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
+    [PropertyPageOrder("Input", "Output", "Notification Server", "Settings")]
+    
+	[PropertyPageJoin("Configuration", "headers", "Input", "Output")]
+    [PropertyPageJoin("Notification Server", "NS Config", "Authentication")]
+    [PropertyPageJoin("Advanced", "Others")]
+
+	#region ExecuteSendBasicInventory
+    public class ExecuteSendBasicInventoryComponent : AbstractSinglePathProcessComponent,
+        LogicBase.Framework.IStorable, LogicBase.Core.ISinglePathDataAdded, LogicBase.Core.ISinglePathComponent,
+        LogicBase.Core.IOrchestrationComponent, LogicBase.Framework.IValidWithNofication, LogicBase.Framework.IValid
+    {
+        /// <summary>
+        /// Only read in Run: when false, the environment default server is used and
+        /// NotificationServerName is ignored.
+        /// </summary>
+        private bool overrideDefaultNS = false;
+        /// <summary>
+        /// Not read by Run or persisted, so it does not change which token is used.
+        /// </summary>
+        private bool overrideDefaultSecurityToken = false;
+
+        [PropertyIndex(0)]
+        [System.ComponentModel.Category("NS Config")]
+        [DefaultValue(false)]
+        public bool OverrideDefaultNS
+        {
+            get { return overrideDefaultNS; }
+            set { overrideDefaultNS = value; }
+        }
+        [PropertyIndex(1)]
+        [System.ComponentModel.DisplayName("Notification Server Address")]
+
+        [System.ComponentModel.Category("NS Config")]
+        [HideIfValueIs("OverrideDefaultNS", false)]
+        [VariableType(typeof(string), false)]
+        public VariableOrValueDataType NotificationServerName
+        {
+            get { return notificationServerName; }
+            set { notificationServerName = value; }
+        }
+        /// <summary>
+        /// Typed as string because Run casts the resolved value to string.
+        /// </summary>
+        private VariableOrValueDataType notificationServerName = new VariableOrValueDataType(typeof(string));
+
+
+        [PropertyIndex(0)]
+        [System.ComponentModel.Category("Authentication")]
+        [DefaultValue(false)]
+        public bool OverrideDefaultSecurityToken
+        {
+            get { return overrideDefaultSecurityToken; }
+            set { overrideDefaultSecurityToken = value; }
+        }
+        [PropertyIndex(1)]
+        [HideIfValueIs("OverrideDefaultSecurityToken", false)]
+        [VariableType(typeof(ProxySecurityToken))]
+        [System.ComponentModel.Category("Authentication")]
+        [Editor(typeof(VariableTypeEditor), typeof(UITypeEditor))]
+        public string SecurityToken
+        {
+            get { return _securityToken; }
+            set { _securityToken = value; IsValid(true); }
+        }
+        /// <summary>
+        /// Name of the workflow variable holding the token, not the token itself.
+        /// </summary>
+        private string _securityToken;
+
+
+        #region Input
+        [System.ComponentModel.Category("Input")]      
+        [VariableType(typeof(string))]
+        public VariableOrValueDataType instanceName
+        {
+            get { return _instanceName; }
+            set { _instanceName = value; IsValid(true); }
+        }
+        private VariableOrValueDataType _instanceName = new VariableOrValueDataType(typeof(string));
+
+		[System.ComponentModel.Category("Input")]        
+		[VariableType(typeof(Guid), true, false)]		
+		public ArrayBuilderDataType AssignedResources
+		{
+			get { return _AssignedResources; }
+			set {  _AssignedResources = value; IsValid(true); }
+		}
+		/// <summary>
+		/// Guid array passed unchanged to the service; Run casts the resolved value to Guid[].
+		/// </summary>
+		private ArrayBuilderDataType _AssignedResources = new ArrayBuilderDataType(typeof(Guid));
+        #endregion
+
+        #region output
+
+        /// <summary>
+        /// When true, a null service result ends the step quietly; when false, it is logged and
+        /// thrown.
+        /// </summary>
+        [System.ComponentModel.Category("output")]        
+        public bool MethodCanReturnNull
+        {
+            get { return _canReturnNull; }
+            set { _canReturnNull = value; }
+        }
+
+        [System.ComponentModel.Category("Output")]         
+        [StringNotEmptyRule("'Result Variable Name' must be supplied")]
+        [VariableType(typeof(Guid), false, true)]
+        [Editor(typeof(VariableTypeEditor), typeof(UITypeEditor))]
+        public string ResultVariableName
+        {
+            get { return _resultName; }
+            set { _resultName = value; IsValid(true); }
+        }
+        /// <summary>
+        /// Default name keeps the not-empty rule satisfied on a new component.
+        /// </summary>
+        private string _resultName = "ExecuteSendBasicInventory_Result";
+        private bool _canReturnNull = false;
+        #endregion
+        
+        #region Functions
+
+        #region Validation
+        /// <summary>
+        /// No checks of its own; attribute rules still apply.
+        /// </summary>
+        protected override InvalidReason[] RunValidation()
+        {
+            InvalidReasonsList reasons = new InvalidReasonsList();
+            return reasons.GetInvalidReasons();
+        }
+        #endregion
+
+        /// <summary>
+        /// Keys must match ReadFromStream; changing one breaks loading of saved workflows.
+        /// </summary>
+        public override void WriteToStream(ObjectWriteStream stream)
+        {
+            base.WriteToStream(stream);
+            stream.AddValue("_securityToken", this._securityToken);
+            stream.AddValue("notificationServerName", this.notificationServerName);
+            stream.AddValue("_canReturnNull", _canReturnNull);
+            stream.AddValue("_resultName", _resultName);
+            stream.AddValue("_instanceName", _instanceName);
+            stream.AddValue("_AssignedResources", _AssignedResources);
+        }
+
+        #region Deserialization
+
+        public override void ReadFromStream(ObjectReadStream stream)
+        {
+            base.ReadFromStream(stream);
+            // A missing token key is swallowed so older saved components still load, leaving the
+            // token name null.
+            try
+            {
+                this._securityToken = stream.GetString("_securityToken");
+            }
+            catch
+            {					
+            }
+            this.notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
+            _canReturnNull = stream.GetBoolean("_canReturnNull");
+            _resultName = stream.GetString("_resultName");
+            _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
+            this._AssignedResources = (ArrayBuilderDataType)stream.GetValue("_AssignedResources", typeof(ArrayBuilderDataType));
+        }
+
+        #endregion
+
+        #region Run
+        /// <summary>
+        /// Resolves inputs, calls ExecuteSendBasicInventory and stores its result under
+        /// ResultVariableName.
+        /// </summary>
+        public override void Run(LogicBase.Core.Data.IData data)
+        {
+            try
+            {
+				string instanceName = (string)this.instanceName.GetValue(data);
+				Guid[] lstAssignedResources=(Guid[])this.AssignedResources.GetValue(data);
+				String notificationServerName;
+				if (overrideDefaultNS)
+				{
+					notificationServerName = (string)(this.notificationServerName).GetValue(data);
+				}
+				else
+				{
+					notificationServerName = BrarezaUtil.GetDefaultNotificationServerNameFromEnv();
+				}		
+				// Direct cast: a wrongly typed variable throws here before any service call is
+				// made.
+				ProxySecurityToken securityToken = (ProxySecurityToken)(data[this._securityToken]);
+                ElroLia.TasksService webService = new ElroLia.TasksService();
+				string resultWork = ResultVariableName;
+
+				// Stored before the null check, so a null result still overwrites the variable.
+				data[resultWork] = webService.ExecuteSendBasicInventory(instanceName, lstAssignedResources, notificationServerName, securityToken);
+				if( data[resultWork] == null && MethodCanReturnNull)
+				{
+					return;
+				}
+			
+				if( data[resultWork] == null && !MethodCanReturnNull)
+				{
+					// A null result without MethodCanReturnNull is a failure, so later steps never
+					// read a missing task id.
+					Exception exception = new Exception("Null return is not allowed");
+					if (this.IsErrorEnabled) this.LogError(data, exception);
+					throw exception;
+				}
+            }
+            catch (Exception ex)
+            {
+                // Logs the message at debug level and rethrows the original exception.
+                this.LogDebug(data, ex.Message);
+                throw;
+            }
+        }
+
+        #endregion
+
+        #region IDataAdded Members
+
+        /// <summary>
+        /// Declares the result variable as a Guid so later steps can bind to it.
+        /// </summary>
+        public DataDefinition[] GetAddedData()
+        {
+            List<DataDefinition> definition = new List<DataDefinition>();
+			definition.Add(new DataDefinition(this.ResultVariableName, typeof(Guid), false));
+            return definition.ToArray();
+        }
+
+        #endregion
+
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,81 @@
+	using System;
+	using System.Collections;
+	using Alvovio.Workflow.Architecture.Contracts;
+	
+	
+	
+	using Alvovio.Workflow.Core;
+	using Alvovio.Workflow.Core.ResourceModelService;
+	using Alvovio.Workflow.Framework;
+	using Alvovio.Workflow.Core.Repository.Service;
+
+	using LogicBase.Core;
+		
+	namespace ElroLia
+	{
+		/// <summary>
+		/// Processor record; it carries only the audit section.
+		/// </summary>
+		[Serializable]
+		public class CPU : BaseResource
+		{
+				Audit[] _audit
+		;
+
+			/// <summary>
+			/// The GUID fixes the resource type for new records; CreateDate uses local time.
+			/// </summary>
+			public CPU()
+			{
+this._resourceTypeGUID = new System.Guid("{1afefa6b-7c65-4d9d-ae9b-6e3f91cec401}");
+			this.CreateDate = System.DateTime.Now;
+			
+			}
+			
+			/// <summary>
+			/// Loads the "Audit" section from stored data by its display name.
+			/// </summary>
+			public CPU(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
+				: base(data)
+			{
+					this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
+				// Kept after the populate call so the section is read before this runs.
+				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				}
+			
+
+			public Audit[] Audit
+			{
+				get
+				{
+					return this._audit;
+				}
+				// Only whole-array assignment marks "Audit" dirty; editing an element in place
+				// does not.
+				set
+				{
+					this._audit = value;
+setDirty("Audit");
+				}
+			}
+				
+			/// <summary>
+			/// Writes the merged result back through the setter so the change is saved.
+			/// </summary>
+			public void AddAuditItem(Audit audit)
+			{
+						// Merges the items and adds the new item info to the Array
+			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
+			}
+	
+			/// <summary>
+			/// Uses the setter so the removal marks the section dirty.
+			/// </summary>
+			public void RemoveAuditItem(Audit audit)
+			{
+			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
+			}
+		}
+	}

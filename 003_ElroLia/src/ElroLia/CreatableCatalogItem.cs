@@ -1,0 +1,177 @@
+	using System;
+	using System.Collections;
+	using Alvovio.Workflow.Architecture.Contracts;
+	
+	
+	
+	using Alvovio.Workflow.Core;
+	using Alvovio.Workflow.Core.ResourceModelService;
+	using Alvovio.Workflow.Framework;
+	using Alvovio.Workflow.Core.Repository.Service;
+
+	using LogicBase.Core;
+		
+	namespace ElroLia
+	{
+		/// <summary>
+		/// Catalog item that can be created, with comment, audit, catalog information, upgrade
+		/// events, documents and its own details section.
+		/// </summary>
+		[Serializable]
+		public class CreatableCatalogItem : BaseResource
+		{
+				Comment _comment
+		;	Audit[] _audit
+		;	CatalogItemInformation _catalogItemInformation;
+		ReceivingItemUpgradeEvent[] _receivingItemUpgradeEvent
+	;	AssociatedDocuments[] _associatedDocuments
+	;	CreatableCatalogItemDetails _creatableCatalogItemDetails;
+		
+
+			/// <summary>
+			/// The GUID fixes the resource type for new records; CreateDate uses local time.
+			/// </summary>
+			public CreatableCatalogItem()
+			{
+this._resourceTypeGUID = new System.Guid("{efb1820b-1ab8-4b1b-acad-bf829faf5a4e}");
+			this.CreateDate = System.DateTime.Now;
+			
+			}
+			
+			/// <summary>
+			/// Each field is read from the section with the matching display name; single and array
+			/// sections use different helpers, and the cast must match.
+			/// </summary>
+			public CreatableCatalogItem(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
+				: base(data)
+			{
+					this._comment =  (Comment)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Comment",System.Type.GetType("ElroLia.Comment"));
+			this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
+			this._catalogItemInformation =  (CatalogItemInformation)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Catalog Item Information",System.Type.GetType("ElroLia.CatalogItemInformation"));
+			// Upgrade events are loaded here but their setter stores nothing and marks nothing
+			// dirty.
+			this._receivingItemUpgradeEvent =  (ReceivingItemUpgradeEvent[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Receiving Item Upgrade Event",System.Type.GetType("ElroLia.ReceivingItemUpgradeEvent"));
+			this._associatedDocuments =  (AssociatedDocuments[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Associated Documents",System.Type.GetType("ElroLia.AssociatedDocuments"));
+			this._creatableCatalogItemDetails =  (CreatableCatalogItemDetails)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Creatable Catalog Item Details",System.Type.GetType("ElroLia.CreatableCatalogItemDetails"));
+				// Runs only after all six sections have been read.
+				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				}
+			
+			 public Comment Comment
+			{
+				get
+				{
+				return this._comment;
+				}
+				// Marks "Comment" for saving on every assignment, including null.
+				set
+				{
+				this._comment = value;
+			setDirty("Comment");
+				}
+			}
+
+			public Audit[] Audit
+			{
+				get
+				{
+					return this._audit;
+				}
+				set
+				{
+					this._audit = value;
+setDirty("Audit");
+				}
+			}
+				
+			/// <summary>
+			/// Writes back through the setter so "Audit" is marked dirty.
+			/// </summary>
+			public void AddAuditItem(Audit audit)
+			{
+						// Merges the items and adds the new item info to the Array
+			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
+			}
+	
+			/// <summary>
+			/// Uses the setter so the removal is saved.
+			/// </summary>
+			public void RemoveAuditItem(Audit audit)
+			{
+			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
+			}
+		 public CatalogItemInformation CatalogItemInformation
+			{
+				get
+				{
+				return this._catalogItemInformation;
+				}
+				set
+				{
+				this._catalogItemInformation = value;
+			setDirty("CatalogItemInformation");
+				}
+			}
+		 /// <summary>
+		 /// Read-only in effect: assigning a value leaves the loaded array unchanged.
+		 /// </summary>
+		 public ReceivingItemUpgradeEvent[] ReceivingItemUpgradeEvent
+			{
+				get
+				{
+				return this._receivingItemUpgradeEvent;
+				}
+				set
+				{
+				}
+			}
+			
+				public AssociatedDocuments[] AssociatedDocuments
+			{
+				get
+				{
+					return this._associatedDocuments;
+				}
+				// Only whole-array assignment marks "AssociatedDocuments" dirty.
+				set
+				{
+					this._associatedDocuments = value;
+setDirty("AssociatedDocuments");
+				}
+			}
+				
+			/// <summary>
+			/// Writes the merged array back through the setter so the documents are saved.
+			/// </summary>
+			public void AddAssociatedDocumentsItem(AssociatedDocuments associatedDocuments)
+			{
+						// Merges the items and adds the new item info to the Array
+			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
+			this.AssociatedDocuments = (AssociatedDocuments[])itemsArrayList.ToArray(typeof(AssociatedDocuments));
+			}
+	
+			/// <summary>
+			/// Uses the setter so removing a document marks the section dirty.
+			/// </summary>
+			public void RemoveAssociatedDocumentsItem(AssociatedDocuments associatedDocuments)
+			{
+			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
+			this.AssociatedDocuments = (AssociatedDocuments[])itemsArrayList.ToArray(typeof(AssociatedDocuments));	
+			}
+		 public CreatableCatalogItemDetails CreatableCatalogItemDetails
+			{
+				get
+				{
+				return this._creatableCatalogItemDetails;
+				}
+				// Marks the details section for saving on every assignment, including null.
+				set
+				{
+				this._creatableCatalogItemDetails = value;
+			setDirty("CreatableCatalogItemDetails");
+				}
+			}
+		}
+	}

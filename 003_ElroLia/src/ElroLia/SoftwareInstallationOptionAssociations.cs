@@ -1,0 +1,12 @@
+namespace ElroLia
+{
+    /// <summary>
+    /// Links a software installation option can have.
+    /// </summary>
+    public enum SoftwareInstallationOptionAssociations
+    {
+        IsInstalledForSoftwareInstallationOption,
+        IsApplicableForSoftwareInstallationOption,
+        DefaultPackageRuleForSoftwareInstallationOption
+    }
+}

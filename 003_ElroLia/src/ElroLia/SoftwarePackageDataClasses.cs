@@ -1,0 +1,10 @@
+namespace ElroLia
+{
+    /// <summary>
+    /// A software package carries one detail group.
+    /// </summary>
+    public enum SoftwarePackageDataClasses
+    {
+        Audit
+    }
+}

@@ -1,0 +1,10 @@
+namespace ElroLia
+{
+    /// <summary>
+    /// A software product carries one detail group.
+    /// </summary>
+    public enum SoftwareProductDataClasses
+    {
+        Audit
+    }
+}

@@ -1,0 +1,11 @@
+namespace ElroLia
+{
+    /// <summary>
+    /// Detail groups a software release carries.
+    /// </summary>
+    public enum SoftwareReleaseDataClasses
+    {
+        Audit,
+        D_SoftwareComponent
+    }
+}

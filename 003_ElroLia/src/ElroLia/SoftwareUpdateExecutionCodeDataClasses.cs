@@ -1,0 +1,11 @@
+namespace ElroLia
+{
+    /// <summary>
+    /// Detail groups a software update execution code carries.
+    /// </summary>
+    public enum SoftwareUpdateExecutionCodeDataClasses
+    {
+        Audit,
+        D_SoftwareUpdateExecutionCode
+    }
+}

@@ -1,0 +1,12 @@
+namespace ElroLia
+{
+    /// <summary>
+    /// Detail groups a stock room carries.
+    /// </summary>
+    public enum StockRoomDataClasses
+    {
+        Audit,
+        StockOrderDetails,
+        ConsumablesInStock
+    }
+}

@@ -1,0 +1,10 @@
+namespace ElroLia
+{
+    /// <summary>
+    /// A system carries one detail group.
+    /// </summary>
+    public enum SystemDataClasses
+    {
+        Audit
+    }
+}

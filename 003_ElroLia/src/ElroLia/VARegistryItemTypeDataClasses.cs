@@ -1,0 +1,11 @@
+namespace ElroLia
+{
+    /// <summary>
+    /// Detail groups a VA registry item type carries.
+    /// </summary>
+    public enum VARegistryItemTypeDataClasses
+    {
+        VADetails,
+        Audit
+    }
+}
