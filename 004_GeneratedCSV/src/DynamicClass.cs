@@ -6,8 +6,6 @@ namespace Generated.CSV
     using LogicBase.Core;
     using LogicBase.Core.Data;
     using LogicBase.Core.Data.DataTypes;
-    using LogicBase.Core.Resources;
-    using LogicBase.Core.Utilities.DynamicType;
     using LogicBase.Framework;
     
     

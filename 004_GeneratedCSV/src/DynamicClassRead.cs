@@ -5,7 +5,6 @@ namespace Generated.CSV
     using LogicBase.Core;
     using LogicBase.Core.Data;
     using LogicBase.Core.Data.DataTypes;
-    using LogicBase.Core.Utilities.DynamicType;
     using LogicBase.Framework;
     using System.Collections;
     using System.IO;

@@ -8,12 +8,9 @@ using System.Text;
 
 using LogicBase.Core;
 using LogicBase.Core.Data;
-using LogicBase.Core.Data.DataSets;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.Utilities;
-using LogicBase.Core.Utilities.CodeGeneration;
-using LogicBase.Core.Utilities.DynamicType;
 using LogicBase.Framework;
 
 namespace Generated.CSV

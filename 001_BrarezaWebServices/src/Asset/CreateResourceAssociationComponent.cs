@@ -9,7 +9,6 @@ using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
-using LogicBase.Core.Utilities.Wrappers;
 
 using LogicBase.Components.Default.Security;
 

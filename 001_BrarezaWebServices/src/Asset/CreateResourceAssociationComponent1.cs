@@ -9,7 +9,6 @@ using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
-using LogicBase.Core.Utilities.WebServices;
 using LogicBase.Components.Default.Security;
 using LogicBase.Brareza.ASDKGenerator;
 using Alvovio.Workflow.Core;

@@ -13,9 +13,7 @@ using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Framework;
 using LogicBase.Components.Default;
-using LogicBase.Components.Default.Logging;
 using LogicBase.Components.Default.Security;
-using LogicBase.Components.Default.Alerts;
 
 namespace Brareza.WebServices.Collections 
 {

@@ -6,15 +6,11 @@ using System.CodeDom;
 
 using LogicBase.Core;
 using LogicBase.Framework;
-using LogicBase.Core.Xml;
 using LogicBase.Core.Data;
-using LogicBase.Core.DataTypes.NVP;
-using LogicBase.Core.DataTypes.Collections;
 using System.ComponentModel;
 using System.Web.Services;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Utilities.PropertySheets;
-using LogicBase.Core.DataTypes.ObjectModel;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Brareza.ASDKGenerator;
 

@@ -7,30 +7,18 @@ using System.Xml.Serialization;
 using LogicBase.Core;
 using LogicBase.Framework;
 using LogicBase.Core.PropertySheets;
-using LogicBase.Core.Logging;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
-using LogicBase.Utility;
-using LogicBase.CommonSettings;
 using LogicBase.Brareza;
-using LogicBase.Components.Default.RuleConfigurationInterfaces;
 using Alvovio.Workflow.Core;
 using LogicBase.Components.Default.Security;
-using LogicBase.Utility.DataStes;
-using LogicBase.LogicBuilder.LogicPacks;
-using LogicBase.Core.Utilities.LogicPack;
 using System.Windows.Forms.Design;
-using LogicBase.Core.Automation;
-using LogicBase.Core.TypeConversion;
-using LogicBase.Core.TypeConversion.Exceptions;
-using LogicBase.Core.Utilities.Compiler;
 using System.Xml.XPath;
 using System.Data;
 using System.Security.Cryptography;
-using Alvovio.Workflow.Core.Common;
 
 namespace Brareza.WebServices.Collections
 {

@@ -13,7 +13,6 @@ using LogicBase.Framework;
 
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
-using LogicBase.Framework.PropertyTypeEditors;
 using LogicBase.Brareza.ASDKGenerator;
 using System.Web.Services;
 using LogicBase.Components.Default.Security;

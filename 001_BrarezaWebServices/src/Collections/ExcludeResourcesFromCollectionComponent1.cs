@@ -8,7 +8,6 @@ using LogicBase.Core.Data;
 using LogicBase.Framework;
 using Alvovio.Workflow.Core;
 using Brareza.WebServices.Collections;
-using Alvovio.Workflow.Brareza;
 using LogicBase.Components.Default.Security;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Brareza.ASDKGenerator;

@@ -13,7 +13,6 @@ using LogicBase.Core.Data;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.Utilities.PropertySheets;
-using LogicBase.Core.VariableDesigner;
 using Alvovio.Workflow.Core;
 
 

@@ -4,7 +4,6 @@ using System.Web.Services;
 using LogicBase.Core;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
-using LogicBase.Core.Plugins;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;

@@ -6,17 +6,14 @@ using System.Xml.Serialization;
 using System.Drawing.Design;
 using LogicBase.Core;
 using LogicBase.Core.PropertySheets;
-using LogicBase.Core.PropertySheets.Attributes;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
-using LogicBase.Core.Data.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Framework;
 using System.ComponentModel;
 using LogicBase.Brareza.ASDKGenerator;
-using LogicBase.Core.Utilities.TypeLoader;
 using LogicBase.Components.Default.Security;
 
 namespace Brareza.WebServices.Contact

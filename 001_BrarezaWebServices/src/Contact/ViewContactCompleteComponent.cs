@@ -8,6 +8,8 @@ namespace Brareza.WebServices.Contact
 	using LogicBase.Core;
 	using LogicBase.Core.Data;
 	using LogicBase.Core.Data.DataTypes;
+	using LogicBase.Core.Utilities;
+	using LogicBase.Core.PropertySheets;
 	using LogicBase.Core.Utilities.PropertySheets;
 	using Alvovio.Workflow.Core;
 	using LogicBase.Components.Default.Security;

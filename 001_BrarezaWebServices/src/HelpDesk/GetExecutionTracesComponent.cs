@@ -10,7 +10,6 @@ using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Components.Default.Security;
-using LogicBase.Core.Logging;
 using System.Web.Services.Protocols;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;

@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;
-using LogicBase.Core.Rules;
 using Alvovio.Workflow.Core;
 using LogicBase.Core;
 using LogicBase.Framework;

@@ -9,13 +9,11 @@ using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
-using LogicBase.Core.VariableEditing;
 using LogicBase.Core;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Framework;
 using LogicBase.Components.Default.Security;
 using LogicBase.Brareza.ASDKGenerator;
-using ASDKCore;
 
 
 

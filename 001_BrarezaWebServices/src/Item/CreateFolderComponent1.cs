@@ -13,7 +13,6 @@ using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Framework;
 using LogicBase.Brareza.ASDKGenerator;
-using LogicBase.Brareza.ASDKGenerator.Namespaces;
 using LogicBase.Components.Default;
 using LogicBase.Components.Default.Security;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Web.Services.Protocols;
 
 using LogicBase.Core;
-using LogicBase.Core.CodeDom.Data;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;

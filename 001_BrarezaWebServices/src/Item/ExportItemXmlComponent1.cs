@@ -4,7 +4,6 @@ namespace Brareza.WebServices.Item
     using System.Web.Services;
     using Alvovio.Workflow.Core;
     using LogicBase.Components.Default.Security;
-    using LogicBase.Core.Analysis;
     using LogicBase.Core.Data;
     using LogicBase.Core.Data.DataTypes;
     using LogicBase.Core.PropertySheets;

@@ -11,7 +11,6 @@ using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.Data.DataTypes;
-using LogicBase.Core.Utilities.TypeEditors;
 using LogicBase.Framework;
 using LogicBase.Brareza.ASDKGenerator;
 using Alvovio.Workflow.Core;

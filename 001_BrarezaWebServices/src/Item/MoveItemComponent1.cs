@@ -6,13 +6,11 @@ namespace Brareza.WebServices.Item
 	using System.Web.Services;
 	using System.Web.Services.Protocols;
 	using System.ComponentModel;
-	using LogicBase.Core.Attributes;
 	using LogicBase.Core.Data;
 	using LogicBase.Core;
 	using LogicBase.Core.Utilities;
 	using LogicBase.Core.Data.DataTypes;
 	using LogicBase.Framework;
-	using LogicBase.Core.Activator;
 	using LogicBase.Core.PropertySheets;
 	using LogicBase.Core.Utilities.PropertySheets;
 	using LogicBase.Components.Default.Security;

@@ -5,7 +5,6 @@ using LogicBase.Core.PropertySheets;
 using Alvovio.Workflow.Core;
 using LogicBase.Core.Data;
 using  System.Drawing.Design;
-using Brareza.WebServices.Item.Properties;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Components.Default.Security;
 using LogicBase.Core.Data.DataTypes;

@@ -11,7 +11,6 @@ using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Framework;
 using LogicBase.Brareza.ASDKGenerator;
-using LogicBase.Brareza.ASDKGenerator.Namespaces;
 using LogicBase.Components.Default;
 using LogicBase.Components.Default.Security;
 

@@ -9,7 +9,6 @@ using LogicBase.Brareza.ASDKGenerator;
 using LogicBase.Components.Default;
 using LogicBase.Components.Default.Security;
 using LogicBase.Core;
-using LogicBase.Core.Components;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;

@@ -12,8 +12,6 @@ using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;
-using LogicBase.Core.Exceptions;
-using LogicBase.Core.Extensions;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Brareza.ASDKGenerator;
 using LogicBase.Framework;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using LogicBase.Core;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
-using LogicBase.Core.Orchestration;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.PropertySheets;

@@ -13,7 +13,6 @@ using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Components.Default.Security;
-using LogicBase.Components.Default.DataTypes;
 using LogicBase.Core.Utilities;
 
 using Brareza.WebServices.SWD;

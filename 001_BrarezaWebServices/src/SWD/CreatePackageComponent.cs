@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Brareza.Resource;
 using Brareza.WebServices.SWD;
 using LogicBase.Core;
 using LogicBase.Core.Data;

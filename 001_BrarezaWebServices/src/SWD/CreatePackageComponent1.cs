@@ -10,7 +10,6 @@ namespace Brareza.WebServices.SWD{
 	using LogicBase.Core.Data;
 	using LogicBase.Core.Data.TypeEditors;
 	using LogicBase.Core.Data.DataTypes;
-	using LogicBase.Core.Data.DataTypes.ComponentEditors;
 	using LogicBase.Core.PropertySheets;
 	using LogicBase.Core.Utilities;
 	using LogicBase.Core.Utilities.PropertySheets;

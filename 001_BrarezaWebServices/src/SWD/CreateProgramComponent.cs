@@ -10,13 +10,10 @@ using LogicBase.Core;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data;
 using LogicBase.Core.PropertySheets;
-using LogicBase.Core.Resources;
-using LogicBase.Core.Utilities.Soap;
 using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.Utilities;
 using LogicBase.Components.Default.Security;
 
-using Alvovio.Workflow.Framework;
 using Alvovio.Workflow.Core;
 
 

@@ -9,7 +9,6 @@ using LogicBase.Core.Utilities;
 using Alvovio.Workflow.Core;
 using LogicBase.Brareza.ASDKGenerator;
 using LogicBase.Components.Default.Security;
-using LogicBase.Core.ComponentImages;
 using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.PropertySheets;
 using System.ComponentModel;

@@ -14,12 +14,10 @@ using Alvovio.Workflow.Core;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Components.Default.Security;
-using LogicBase.Core.Security;
 
 using LogicBase.Core.Data.DataTypes;
 
 using LogicBase.Core.Data;
-using LogicBase.Core.Licensing;
 
 using LogicBase.Core.Utilities;
 using LogicBase.Brareza.ASDKGenerator;
@@ -398,7 +396,7 @@ namespace Brareza.WebServices.SWD
 				}
 
 				// Call WebService
-				LogicBase.Brareza.ASDKGenerator.SoftwareManagementBasicService proxy = new LogicBase.Brareza.ASDKGenerator.SoftwareManagementBasicService();
+				Brareza.WebServices.SWD.SoftwareManagementBasicService proxy = new Brareza.WebServices.SWD.SoftwareManagementBasicService();
 
 				// Authentication is applied to the proxy before its Url and Timeout are set; the
 				// token must be non-null here, which the check above guarantees.

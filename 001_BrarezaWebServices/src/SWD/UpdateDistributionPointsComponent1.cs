@@ -6,11 +6,8 @@ using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
-using LogicBase.Components.Default.Execution;
-using LogicBase.Core.Data.CompositeControls;
 using LogicBase.Framework;
 using LogicBase.Components.Default.Security;
-using LogicBase.Core.PropertyPages;
 using LogicBase.Components.Default;
 
 namespace Brareza.WebServices.SWD

@@ -13,7 +13,6 @@ using System.Drawing.Design;
 using System.Data.SqlClient;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.Data;
-using LogicBase.Components.Default.ADO.Connection;
 using System.Web.Services.Protocols;
 using System.Web.Services;
 using System.Xml.Serialization;

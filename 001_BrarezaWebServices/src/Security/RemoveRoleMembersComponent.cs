@@ -7,9 +7,9 @@ namespace Brareza.WebServices.Security
 	using LogicBase.Core.Data.DataTypes;
 	using LogicBase.Framework;
 	using LogicBase.Brareza.ASDKGenerator;
-	using LogicBase.Components.Default.Data ;
 	using LogicBase.Components.Default.Security;
 	using LogicBase.Core.Utilities.PropertySheets ;
+	using PropertySheets = LogicBase.Core.PropertySheets;
 	using Alvovio.Workflow.Core;
 	using System.Collections.Generic;
 

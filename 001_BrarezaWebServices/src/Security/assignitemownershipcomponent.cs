@@ -4,8 +4,6 @@ using System.ComponentModel;
 using LogicBase.Core;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
-using LogicBase.Core.Documentation;
-using LogicBase.Core.Properties;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.PropertySheets;

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Writable accounting code row. All columns are text.

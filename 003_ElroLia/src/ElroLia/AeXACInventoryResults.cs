@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only collection result row.
@@ -21,11 +22,11 @@ namespace ElroLia
         /// <summary>
         /// Unboxing to DateTime throws on a null cell.
         /// </summary>
-        public System.DateTime CollectionTime
+        public global::System.DateTime CollectionTime
         {
             get
             {
-                return ((System.DateTime)(GetValue("DateTime", "Collection Time")));
+                return ((global::System.DateTime)(GetValue("DateTime", "Collection Time")));
             }
             set
             {

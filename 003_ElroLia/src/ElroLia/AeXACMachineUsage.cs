@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only usage row. The setters ignore values.

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only summary row. Names and their identifiers come as separate columns, so each name
@@ -93,21 +94,21 @@ namespace ElroLia
         /// The two DateTime columns, FirstCreated and LastUpdated, throw on a null cell rather than
         /// giving a default date.
         /// </summary>
-        public System.DateTime FirstCreated
+        public global::System.DateTime FirstCreated
         {
             get
             {
-                return ((System.DateTime)(GetValue("DateTime", "FirstCreated")));
+                return ((global::System.DateTime)(GetValue("DateTime", "FirstCreated")));
             }
             set
             {
             }
         }
-        public System.DateTime LastUpdated
+        public global::System.DateTime LastUpdated
         {
             get
             {
-                return ((System.DateTime)(GetValue("DateTime", "LastUpdated")));
+                return ((global::System.DateTime)(GetValue("DateTime", "LastUpdated")));
             }
             set
             {
@@ -117,41 +118,41 @@ namespace ElroLia
         /// The Guid columns below pair with the name columns above. Each one throws when its cell
         /// is null.
         /// </summary>
-        public System.Guid LocalServerGuid
+        public global::System.Guid LocalServerGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "LocalServerGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "LocalServerGuid")));
             }
             set
             {
             }
         }
-        public System.Guid ServerGuid
+        public global::System.Guid ServerGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "ServerGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "ServerGuid")));
             }
             set
             {
             }
         }
-        public System.Guid ResourceTypeGuid
+        public global::System.Guid ResourceTypeGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "ResourceTypeGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "ResourceTypeGuid")));
             }
             set
             {
             }
         }
-        public System.Guid DataClassGuid
+        public global::System.Guid DataClassGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "DataClassGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "DataClassGuid")));
             }
             set
             {

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only hardware identity row. Every property except UUID is text.
@@ -107,11 +108,11 @@ namespace ElroLia
         /// <summary>
         /// UUID is read as a Guid. A null or non-Guid cell makes the cast throw.
         /// </summary>
-        public System.Guid UUID
+        public global::System.Guid UUID
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "UUID")));
+                return ((global::System.Guid)(GetValue("Guid", "UUID")));
             }
             set
             {

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only row. Each name column has a matching underscore-prefixed Guid column.
@@ -65,31 +66,31 @@ namespace ElroLia
         /// The underscore belongs to the column key and the property name alike. A null cell makes
         /// the Guid cast throw.
         /// </summary>
-        public System.Guid _SolutionGuid
+        public global::System.Guid _SolutionGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "_SolutionGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "_SolutionGuid")));
             }
             set
             {
             }
         }
-        public System.Guid _MonitorPackGuid
+        public global::System.Guid _MonitorPackGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "_MonitorPackGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "_MonitorPackGuid")));
             }
             set
             {
             }
         }
-        public System.Guid _CategoryGuid
+        public global::System.Guid _CategoryGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "_CategoryGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "_CategoryGuid")));
             }
             set
             {

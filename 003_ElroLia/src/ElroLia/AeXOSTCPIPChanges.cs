@@ -1,11 +1,8 @@
 using System;
 
 using System.Web.Services;
-using Alvovio.Workflow.Exceptions;
 
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.BaseClasses;
-using Alvovio.Workflow.Client;
 
 namespace ElroLia {
 	/// <summary>
@@ -76,9 +73,9 @@ namespace ElroLia {
 		/// <summary>
 		/// A DateTime unbox throws when the field is empty.
 		/// </summary>
-		public System.DateTime LastModified {
+		public global::System.DateTime LastModified {
 			get {
-				return (System.DateTime)this.GetValue("DateTime", "Last Modified");
+				return (global::System.DateTime)this.GetValue("DateTime", "Last Modified");
 			}
 			set {}
 		}

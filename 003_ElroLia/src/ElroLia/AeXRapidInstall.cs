@@ -1,11 +1,8 @@
 using System;
 
 using System.Web.Services;
-using Alvovio.Workflow.Exceptions;
 
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.BaseClasses;
-using Alvovio.Workflow.Client;
 
 namespace ElroLia {
 	/// <summary>
@@ -74,9 +71,9 @@ namespace ElroLia {
 			set {}
 		}
 
-		public System.DateTime Time {
+		public global::System.DateTime Time {
 			get {
-				return (System.DateTime)this.GetValue("DateTime", "Time");
+				return (global::System.DateTime)this.GetValue("DateTime", "Time");
 			}
 			set {}
 		}

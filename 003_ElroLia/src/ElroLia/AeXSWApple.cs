@@ -1,8 +1,6 @@
 using System;
 using LogicBase.Framework;
-using LogicBase.ComponentModel;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Brareza.Workflow.Resource.Components;
 
 namespace ElroLia
 {

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only file inventory row. Assignments to any property are discarded.
@@ -89,11 +90,11 @@ namespace ElroLia
         /// <summary>
         /// Both DateTime columns throw when their cell is null.
         /// </summary>
-        public System.DateTime DirectoryFileTime
+        public global::System.DateTime DirectoryFileTime
         {
             get
             {
-                return ((System.DateTime)(GetValue("DateTime", "Directory File Time")));
+                return ((global::System.DateTime)(GetValue("DateTime", "Directory File Time")));
             }
             set
             {
@@ -162,11 +163,11 @@ namespace ElroLia
             {
             }
         }
-        public System.DateTime FileModificationTime
+        public global::System.DateTime FileModificationTime
         {
             get
             {
-                return ((System.DateTime)(GetValue("DateTime", "File Modification Time")));
+                return ((global::System.DateTime)(GetValue("DateTime", "File Modification Time")));
             }
             set
             {

@@ -1,11 +1,8 @@
 using System;
 
 using System.Web.Services;
-using Alvovio.Workflow.Exceptions;
 
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.BaseClasses;
-using Alvovio.Workflow.Client;
 
 namespace ElroLia {
 	/// <summary>
@@ -76,9 +73,9 @@ namespace ElroLia {
 		/// <summary>
 		/// The two DateTime fields throw when empty, because a value type cannot take null.
 		/// </summary>
-		public System.DateTime DirectoryFileTime {
+		public global::System.DateTime DirectoryFileTime {
 			get {
-				return (System.DateTime)this.GetValue("DateTime", "Directory File Time");
+				return (global::System.DateTime)this.GetValue("DateTime", "Directory File Time");
 			}
 			set {}
 		}
@@ -125,9 +122,9 @@ namespace ElroLia {
 			set {}
 		}
 
-		public System.DateTime FileModificationTime {
+		public global::System.DateTime FileModificationTime {
 			get {
-				return (System.DateTime)this.GetValue("DateTime", "File Modification Time");
+				return (global::System.DateTime)this.GetValue("DateTime", "File Modification Time");
 			}
 			set {}
 		}

@@ -10,7 +10,7 @@ namespace ElroLia
     [Serializable()]
     public class BaseDataClass
     {
-        protected System.Guid _dataClassTypeGuid;
+        protected global::System.Guid _dataClassTypeGuid;
         
         private bool _dirty;
         
@@ -31,7 +31,7 @@ namespace ElroLia
             _myData = data;
         }
         
-        public System.Guid DataClassTypeGuid
+        public global::System.Guid DataClassTypeGuid
         {
             get
             {
@@ -54,7 +54,7 @@ namespace ElroLia
         /// <summary>
         /// Kept out of XML serialization, so only the typed properties are written.
         /// </summary>
-        [System.Xml.Serialization.XmlIgnore()]
+        [global::System.Xml.Serialization.XmlIgnore()]
         public DataClassRowData MyDataRow
         {
             get
@@ -99,7 +99,7 @@ namespace ElroLia
                 Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData fData = new Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData();
                 fData.FieldName = name;
                 fData.Value = ServiceHelper.SafeValue(type, value);
-                System.Collections.ArrayList myArray = new System.Collections.ArrayList();
+                global::System.Collections.ArrayList myArray = new global::System.Collections.ArrayList();
                 // Checks for null because a row built from server data may have no field array.
                 if (MyDataRow.DataElements != null && MyDataRow.DataElements.Length > 0)
                 {

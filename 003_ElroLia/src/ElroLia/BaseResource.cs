@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using Alvovio.Workflow.Core.ResourceModelService;
-using LogicBase.Framework.Collections;
 
 namespace ElroLia
 {

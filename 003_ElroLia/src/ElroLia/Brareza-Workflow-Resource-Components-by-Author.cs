@@ -202,7 +202,7 @@ namespace ElroLia
 
 		#region Columns
 		
-		public System.DateTime Time
+		public global::System.DateTime Time
 		{
 			get { return (DateTime)(GetValue("DateTime", "Time")); }
 			set { }
@@ -387,7 +387,7 @@ namespace ElroLia
 			set { }
 		}
 
-		public System.DateTime ScanTime
+		public global::System.DateTime ScanTime
 		{
 			get { return (DateTime)(GetValue("DateTime", "Scan Time")); }
 			set { }
@@ -544,7 +544,7 @@ namespace ElroLia
 		/// <summary>
 		/// Install Date is unboxed as DateTime, so a row without a date throws here.
 		/// </summary>
-		public System.DateTime InstallDate
+		public global::System.DateTime InstallDate
 		{
 			get { return (DateTime)(GetValue("DateTime", "Install Date")); }
 			set { }
@@ -742,7 +742,7 @@ namespace ElroLia
 		/// This column name has no spaces, unlike most others in this class. Lookup is by exact
 		/// string.
 		/// </summary>
-		public System.DateTime LastEvaluationDate
+		public global::System.DateTime LastEvaluationDate
 		{
 			get { return (DateTime)(GetValue("DateTime", "LastEvaluationDate")); }
 			set { }
@@ -820,7 +820,7 @@ namespace ElroLia
 		/// DateTime columns are unboxed directly. A missing value throws instead of returning
 		/// DateTime.MinValue.
 		/// </summary>
-		public System.DateTime DirectoryFileTime
+		public global::System.DateTime DirectoryFileTime
 		{
 			get { return (DateTime)(GetValue("DateTime", "Directory File Time")); }
 			set { }
@@ -862,7 +862,7 @@ namespace ElroLia
 			set { }
 		}
 
-		public System.DateTime FileModificationTime
+		public global::System.DateTime FileModificationTime
 		{
 			get { return (DateTime)(GetValue("DateTime", "File Modification Time")); }
 			set { }
@@ -1408,7 +1408,7 @@ namespace ElroLia
 			set { }
 		}
 
-		public System.DateTime ClientDate
+		public global::System.DateTime ClientDate
 		{
 			get { return (DateTime)(GetValue("DateTime", "Client Date")); }
 			set { }

@@ -594,7 +594,7 @@ namespace ElroLia {
             // This has to run after the id has been copied for a new object. Building it earlier
             // would capture the empty id.
             Alvovio.Workflow.Core.ResourceModelService.ResourceData resData = ServiceHelper.CreateResourceDataFromResource(costStructure);
-            System.Collections.ArrayList dcArray = new System.Collections.ArrayList();
+            global::System.Collections.ArrayList dcArray = new global::System.Collections.ArrayList();
             ArrayList aList = new ArrayList();
             // Audit is sent only when it is present and either the resource is new or the
             // attribute was changed. If it is null, nothing is written for this class, so the

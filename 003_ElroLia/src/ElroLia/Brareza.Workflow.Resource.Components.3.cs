@@ -1,7 +1,8 @@
+using System;
+using System.Collections;
+
 namespace ElroLia
 {
-    using System;
-    using System.Collections;
     using LogicBase.Components.Default.Security;
     using Alvovio.Workflow.Core.ResourceModelService;
 

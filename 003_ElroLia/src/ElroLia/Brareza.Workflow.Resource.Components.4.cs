@@ -1,9 +1,10 @@
+using System;
+using System.Xml.Serialization;
+using System.Collections;
+
 namespace ElroLia {
-    using System;
-    using System.Xml.Serialization;
     using Alvovio.Workflow.Core.ResourceModelService;
     using LogicBase.Components.Default.Security;
-    using System.Collections;
     
     
     public partial class ResourceService {
@@ -11,18 +12,18 @@ namespace ElroLia {
         /// <summary>
         /// Saves nDA, creating it first when its Id is empty, and returns its resource Guid.
         /// </summary>
-        public System.Guid SaveNDA(NDA nDA, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public global::System.Guid SaveNDA(NDA nDA, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             bool isNewResource = false;
             // before we do anything, check to see if we could potentially need to go up and get the newly generated info from Resource Services afterwards
-            if ((nDA.Id.Equals(System.Guid.Empty))) {
+            if ((nDA.Id.Equals(global::System.Guid.Empty))) {
                 // this is a one-stop resource, so we have to populate the GUID
                 // and the protected attributes for the other properties
                 isNewResource = true;
                 // No Id means the resource does not exist yet, so it is created first and the
                 // server-assigned Id, owner, create date and creator are copied back onto nDA; the
                 // data save below then targets that new resource.
-                NDA newResource = ((NDA)(ServiceHelper.CreateResource(nDA.Name, nDA.Description, nDA.ParentFolderGUID, System.Type.GetType("ElroLia.NDA"), nsName, token)));
+                NDA newResource = ((NDA)(ServiceHelper.CreateResource(nDA.Name, nDA.Description, nDA.ParentFolderGUID, global::System.Type.GetType("ElroLia.NDA"), nsName, token)));
                 nDA.SetProtectedInfo("_id", newResource.Id);
                 nDA.OwnerNSGUID = newResource.OwnerNSGUID;
                 nDA.CreateDate = newResource.CreateDate;
@@ -147,7 +148,7 @@ namespace ElroLia {
             DeleteNDAById(nDA.Id, nsName, token);
         }
         
-        public void DeleteNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void DeleteNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             svc.DeleteResource(nDAId);
         }
@@ -156,10 +157,10 @@ namespace ElroLia {
             return GetLocationForNDAById(nDA.Id, nsName, token);
         }
         
-        public Location GetLocationForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public Location GetLocationForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             // The association can hold more than one Location; only the first one returned is
             // used, and null means none is linked.
-            Location[] retVal = ((Location[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "LocationForNDA", System.Type.GetType("ElroLia.NDA"), System.Type.GetType("ElroLia.Location"), nsName, token)));
+            Location[] retVal = ((Location[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "LocationForNDA", global::System.Type.GetType("ElroLia.NDA"), global::System.Type.GetType("ElroLia.Location"), nsName, token)));
             if ((retVal.Length > 0)) {
                 return retVal[0];
             }
@@ -172,13 +173,13 @@ namespace ElroLia {
             ClearLocationForNDAById(nDA.Id, nsName, token);
         }
         
-        public void ClearLocationForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearLocationForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             // Only the first linked Location is broken off, so with several linked, the others
             // stay.
             Location currResource = this.GetLocationForNDAById(nDAId, nsName, token);
             if ((currResource != null)) {
-                svc.BreakAssociation(EnumHelper.GetGuidForEnum("LocationForNDA"), nDAId, new System.Guid[] {
+                svc.BreakAssociation(EnumHelper.GetGuidForEnum("LocationForNDA"), nDAId, new global::System.Guid[] {
                             currResource.Id});
             }
         }
@@ -192,10 +193,10 @@ namespace ElroLia {
         /// the two calls are separate, so a failure in FormAssociation leaves the NDA with no
         /// Location.
         /// </summary>
-        public void SetLocationForNDAById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetLocationForNDAById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             this.ClearLocationForNDAById(parentId, nsName, token);
-            svc.FormAssociation(EnumHelper.GetGuidForEnum("LocationForNDA"), parentId, new System.Guid[] {
+            svc.FormAssociation(EnumHelper.GetGuidForEnum("LocationForNDA"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -203,9 +204,9 @@ namespace ElroLia {
             return GetAssignedUserForNDAById(nDA.Id, nsName, token);
         }
         
-        public User GetAssignedUserForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public User GetAssignedUserForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             // Returns the first linked User, or null when none is linked.
-            User[] retVal = ((User[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "AssignedUserForNDA", System.Type.GetType("ElroLia.NDA"), System.Type.GetType("ElroLia.User"), nsName, token)));
+            User[] retVal = ((User[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "AssignedUserForNDA", global::System.Type.GetType("ElroLia.NDA"), global::System.Type.GetType("ElroLia.User"), nsName, token)));
             if ((retVal.Length > 0)) {
                 return retVal[0];
             }
@@ -218,11 +219,11 @@ namespace ElroLia {
             ClearAssignedUserForNDAById(nDA.Id, nsName, token);
         }
         
-        public void ClearAssignedUserForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearAssignedUserForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             User currResource = this.GetAssignedUserForNDAById(nDAId, nsName, token);
             if ((currResource != null)) {
-                svc.BreakAssociation(EnumHelper.GetGuidForEnum("AssignedUserForNDA"), nDAId, new System.Guid[] {
+                svc.BreakAssociation(EnumHelper.GetGuidForEnum("AssignedUserForNDA"), nDAId, new global::System.Guid[] {
                             currResource.Id});
             }
         }
@@ -234,10 +235,10 @@ namespace ElroLia {
         /// <summary>
         /// Clear then form keeps one assigned User; the steps are not atomic.
         /// </summary>
-        public void SetAssignedUserForNDAById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetAssignedUserForNDAById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             this.ClearAssignedUserForNDAById(parentId, nsName, token);
-            svc.FormAssociation(EnumHelper.GetGuidForEnum("AssignedUserForNDA"), parentId, new System.Guid[] {
+            svc.FormAssociation(EnumHelper.GetGuidForEnum("AssignedUserForNDA"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -245,9 +246,9 @@ namespace ElroLia {
             return GetIsInstalledForNDAById(nDA.Id, nsName, token);
         }
         
-        public InventoryRule GetIsInstalledForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public InventoryRule GetIsInstalledForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             // Returns the first linked InventoryRule for IsInstalled, or null when none.
-            InventoryRule[] retVal = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "IsInstalledForNDA", System.Type.GetType("ElroLia.NDA"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
+            InventoryRule[] retVal = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "IsInstalledForNDA", global::System.Type.GetType("ElroLia.NDA"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
             if ((retVal.Length > 0)) {
                 return retVal[0];
             }
@@ -260,11 +261,11 @@ namespace ElroLia {
             ClearIsInstalledForNDAById(nDA.Id, nsName, token);
         }
         
-        public void ClearIsInstalledForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearIsInstalledForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             InventoryRule currResource = this.GetIsInstalledForNDAById(nDAId, nsName, token);
             if ((currResource != null)) {
-                svc.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForNDA"), nDAId, new System.Guid[] {
+                svc.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForNDA"), nDAId, new global::System.Guid[] {
                             currResource.Id});
             }
         }
@@ -276,10 +277,10 @@ namespace ElroLia {
         /// <summary>
         /// Clear then form keeps one IsInstalled rule; the steps are not atomic.
         /// </summary>
-        public void SetIsInstalledForNDAById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetIsInstalledForNDAById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             this.ClearIsInstalledForNDAById(parentId, nsName, token);
-            svc.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForNDA"), parentId, new System.Guid[] {
+            svc.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForNDA"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -287,9 +288,9 @@ namespace ElroLia {
             return GetIsApplicableForNDAById(nDA.Id, nsName, token);
         }
         
-        public InventoryRule GetIsApplicableForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public InventoryRule GetIsApplicableForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             // Returns the first linked InventoryRule for IsApplicable, or null when none.
-            InventoryRule[] retVal = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "IsApplicableForNDA", System.Type.GetType("ElroLia.NDA"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
+            InventoryRule[] retVal = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "IsApplicableForNDA", global::System.Type.GetType("ElroLia.NDA"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
             if ((retVal.Length > 0)) {
                 return retVal[0];
             }
@@ -302,11 +303,11 @@ namespace ElroLia {
             ClearIsApplicableForNDAById(nDA.Id, nsName, token);
         }
         
-        public void ClearIsApplicableForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearIsApplicableForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             InventoryRule currResource = this.GetIsApplicableForNDAById(nDAId, nsName, token);
             if ((currResource != null)) {
-                svc.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForNDA"), nDAId, new System.Guid[] {
+                svc.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForNDA"), nDAId, new global::System.Guid[] {
                             currResource.Id});
             }
         }
@@ -318,10 +319,10 @@ namespace ElroLia {
         /// <summary>
         /// Clear then form keeps one IsApplicable rule; the steps are not atomic.
         /// </summary>
-        public void SetIsApplicableForNDAById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetIsApplicableForNDAById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             this.ClearIsApplicableForNDAById(parentId, nsName, token);
-            svc.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForNDA"), parentId, new System.Guid[] {
+            svc.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForNDA"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -333,15 +334,15 @@ namespace ElroLia {
         /// Unlike the single-valued links, this returns every linked rule as an array rather than
         /// only the first.
         /// </summary>
-        public InventoryRule[] GetDefaultPackageRuleForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
-            return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "DefaultPackageRuleForNDA", System.Type.GetType("ElroLia.NDA"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
+        public InventoryRule[] GetDefaultPackageRuleForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+            return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(nDAId, "DefaultPackageRuleForNDA", global::System.Type.GetType("ElroLia.NDA"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
         }
         
         public void ClearDefaultPackageRuleForNDA(NDA nDA, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             ClearDefaultPackageRuleForNDAById(nDA.Id, nsName, token);
         }
         
-        public void ClearDefaultPackageRuleForNDAById(System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForNDAById(global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             InventoryRule[] currResources = this.GetDefaultPackageRuleForNDAById(nDAId, nsName, token);
             // All linked rules are broken in one call; nothing is sent when there are none.
@@ -355,7 +356,7 @@ namespace ElroLia {
             RemoveDefaultPackageRuleForNDAById(ServiceHelper.BuildGuidsFromResources(defaultPackageRule), nDA.Id, nsName, token);
         }
         
-        public void RemoveDefaultPackageRuleForNDAById(System.Guid[] defaultPackageRuleIds, System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForNDAById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid nDAId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             // A null or empty id list skips the service call, so removing nothing is a no-op.
             if (((defaultPackageRuleIds != null) 
@@ -372,18 +373,18 @@ namespace ElroLia {
         /// Clears every existing default package rule before adding childId, so after this call
         /// exactly that one rule is linked, even though the association allows many.
         /// </summary>
-        public void SetDefaultPackageRuleForNDAById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForNDAById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService svc = ServiceHelper.GetService(nsName, token);
             this.ClearDefaultPackageRuleForNDAById(parentId, nsName, token);
-            svc.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForNDA"), parentId, new System.Guid[] {
+            svc.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForNDA"), parentId, new global::System.Guid[] {
                         childId});
         }
         
         /// <summary>
         /// fetchDataWith chooses which data classes are loaded with each device.
         /// </summary>
-        public NetworkDevice[] GetNetworkDeviceByIds(System.Guid[] ids, NetworkDeviceDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
-            return ((NetworkDevice[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.NetworkDevice"), nsName, token)));
+        public NetworkDevice[] GetNetworkDeviceByIds(global::System.Guid[] ids, NetworkDeviceDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+            return ((NetworkDevice[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.NetworkDevice"), nsName, token)));
         }
         
         /// <summary>
@@ -391,7 +392,7 @@ namespace ElroLia {
         /// each.
         /// </summary>
         public NetworkDevice[] GetAllNetworkDevices(NetworkDeviceDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
-            return ((NetworkDevice[])(ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.NetworkDevice"), fetchDataWith, nsName, token)));
+            return ((NetworkDevice[])(ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.NetworkDevice"), fetchDataWith, nsName, token)));
         }
     }
 }

@@ -4,13 +4,9 @@ using System.Security;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Alvovio.Workflow.Core;
-using Alvovio.Workflow.Core.DataFilter;
-using Alvovio.Workflow.Core.AuditUtility;
 using LogicBase.Components.Default.Security;
 using LBSecurityToken = LogicBase.Components.Default.Security.ProxySecurityToken;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ResourceModelService.TaskService;
-using Alvovio.Workflow.Core.Base;
 using System.ComponentModel;
 using LogicBase.Core;
 using LogicBase.Framework;
@@ -59,7 +55,7 @@ namespace ElroLia
 	            SoftwareLicenseDetails theSoftwareLicenseDetails = oSLicense.SoftwareLicenseDetails;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "SoftwareLicenseDetails";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("SoftwareLicenseDetails");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("SoftwareLicenseDetails");
                 dataClass.DataRows = new DataClassRowData[] { theSoftwareLicenseDetails.MyDataRow };
 	            dataClasses.Add(dataClass);
             }
@@ -70,7 +66,7 @@ namespace ElroLia
 	            Comment theComment = oSLicense.Comment;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "Comment";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("Comment");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("Comment");
                 dataClass.DataRows = new DataClassRowData[] { theComment.MyDataRow };
 	            dataClasses.Add(dataClass);
             }
@@ -81,7 +77,7 @@ namespace ElroLia
                 Audit[] audits = oSLicense.Audit;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "Audit";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("Audit");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("Audit");
                 rowList.Clear();
                 foreach( Audit rec in audits )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -96,7 +92,7 @@ namespace ElroLia
                 SoftwarePurchaseSearchRule[] softwarePurchaseSearchRules = oSLicense.SoftwarePurchaseSearchRule;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "SoftwarePurchaseSearchRule";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("SoftwarePurchaseSearchRule");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("SoftwarePurchaseSearchRule");
                 rowList.Clear();
                 foreach( SoftwarePurchaseSearchRule rec in softwarePurchaseSearchRules )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -111,7 +107,7 @@ namespace ElroLia
 	            InternalReference theInternalReference = oSLicense.InternalReference;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "InternalReference";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("InternalReference");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("InternalReference");
                 dataClass.DataRows = new DataClassRowData[] { theInternalReference.MyDataRow };
 	            dataClasses.Add(dataClass);
             }
@@ -122,7 +118,7 @@ namespace ElroLia
 	            StandardContractInformation theStandardContractInformation = oSLicense.StandardContractInformation;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "StandardContractInformation";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("StandardContractInformation");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("StandardContractInformation");
                 dataClass.DataRows = new DataClassRowData[] { theStandardContractInformation.MyDataRow };
 	            dataClasses.Add(dataClass);
             }
@@ -133,7 +129,7 @@ namespace ElroLia
                 SoftwarePurchaseTied[] softwarePurchaseTieds = oSLicense.SoftwarePurchaseTied;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "SoftwarePurchaseTied";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("SoftwarePurchaseTied");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("SoftwarePurchaseTied");
                 rowList.Clear();
                 foreach( SoftwarePurchaseTied rec in softwarePurchaseTieds )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -148,7 +144,7 @@ namespace ElroLia
                 AuthorizedCollections[] authorizedCollectionss = oSLicense.AuthorizedCollections;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "AuthorizedCollections";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("AuthorizedCollections");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("AuthorizedCollections");
                 rowList.Clear();
                 foreach( AuthorizedCollections rec in authorizedCollectionss )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -163,7 +159,7 @@ namespace ElroLia
 	            ContractDetails theContractDetails = oSLicense.ContractDetails;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "ContractDetails";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("ContractDetails");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("ContractDetails");
                 dataClass.DataRows = new DataClassRowData[] { theContractDetails.MyDataRow };
 	            dataClasses.Add(dataClass);
             }
@@ -174,7 +170,7 @@ namespace ElroLia
                 SoftwareLicenseSharing[] softwareLicenseSharings = oSLicense.SoftwareLicenseSharing;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "SoftwareLicenseSharing";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("SoftwareLicenseSharing");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("SoftwareLicenseSharing");
                 rowList.Clear();
                 foreach( SoftwareLicenseSharing rec in softwareLicenseSharings )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -189,7 +185,7 @@ namespace ElroLia
                 PaymentHistory[] paymentHistorys = oSLicense.PaymentHistory;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "PaymentHistory";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("PaymentHistory");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("PaymentHistory");
                 rowList.Clear();
                 foreach( PaymentHistory rec in paymentHistorys )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -204,7 +200,7 @@ namespace ElroLia
                 NonInventoriedInstalls[] nonInventoriedInstallss = oSLicense.NonInventoriedInstalls;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "NonInventoriedInstalls";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("NonInventoriedInstalls");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("NonInventoriedInstalls");
                 rowList.Clear();
                 foreach( NonInventoriedInstalls rec in nonInventoriedInstallss )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -219,7 +215,7 @@ namespace ElroLia
                 OSProducts[] oSProductss = oSLicense.OSProducts;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "OSProducts";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("OSProducts");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("OSProducts");
                 rowList.Clear();
                 foreach( OSProducts rec in oSProductss )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -234,7 +230,7 @@ namespace ElroLia
                 AssociatedDocuments[] associatedDocumentss = oSLicense.AssociatedDocuments;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "AssociatedDocuments";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("AssociatedDocuments");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("AssociatedDocuments");
                 rowList.Clear();
                 foreach( AssociatedDocuments rec in associatedDocumentss )  {
                    if (rec != null) rowList.Add(rec.MyDataRow);
@@ -249,7 +245,7 @@ namespace ElroLia
 	            PaymentDetails thePaymentDetails = oSLicense.PaymentDetails;
                 DataClassData dataClass = new DataClassData();
                 dataClass.DataClassName = "PaymentDetails";
-                dataClass.DataClassGUID = Alvovio.Workflow.Core.ResourceModelService.EnumHelper.GetGuidForEnum("PaymentDetails");
+                dataClass.DataClassGUID = EnumHelper.GetGuidForEnum("PaymentDetails");
                 dataClass.DataRows = new DataClassRowData[] { thePaymentDetails.MyDataRow };
 	            dataClasses.Add(dataClass);
             }

@@ -1,7 +1,8 @@
-namespace ElroLia
-{
 using System;
 using System.Xml.Serialization;
+
+namespace ElroLia
+{
 using Alvovio.Workflow.Core.ResourceModelService;
 
 	public partial class ResourceService
@@ -11,12 +12,12 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		/// and only the listed rule ids. A null or empty id array is a no-op, so no service call is
 		/// made for it.
 		/// </summary>
-		public void RemoveDefaultPackageRuleForVirtualMachineById(System.Guid[] defaultPackageRuleIds, System.Guid virtualMachineId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void RemoveDefaultPackageRuleForVirtualMachineById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid virtualMachineId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
-			if(((System.Guid[])defaultPackageRuleIds != null) && (((System.Guid[])defaultPackageRuleIds).Length > 0))
+			if(((global::System.Guid[])defaultPackageRuleIds != null) && (((global::System.Guid[])defaultPackageRuleIds).Length > 0))
 			{
-				service.BreakAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForVirtualMachine"), virtualMachineId, ((System.Guid[])defaultPackageRuleIds));
+				service.BreakAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForVirtualMachine"), virtualMachineId, ((global::System.Guid[])defaultPackageRuleIds));
 			}
 		}
 		
@@ -26,20 +27,20 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		/// </summary>
 		public void SetDefaultPackageRuleForVirtualMachine(VirtualMachine virtualMachine, InventoryRule defaultPackageRule, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.SetDefaultPackageRuleForVirtualMachineById(((System.Guid)(virtualMachine.Id)), ((System.Guid)(defaultPackageRule.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.SetDefaultPackageRuleForVirtualMachineById(((global::System.Guid)(virtualMachine.Id)), ((global::System.Guid)(defaultPackageRule.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Replaces rather than adds. Whatever ClearDefaultPackageRuleForVirtualMachineById removes
 		/// is dropped first, and then exactly one association to childId is formed.
 		/// </summary>
-		public void SetDefaultPackageRuleForVirtualMachineById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetDefaultPackageRuleForVirtualMachineById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			// The clear has to run before FormAssociation. Reversing the order would remove the
 			// link that was just made.
 			this.ClearDefaultPackageRuleForVirtualMachineById(parentId, nsName, token);
-			service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForVirtualMachine"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForVirtualMachine"), parentId, new global::System.Guid[] {childId});
 		}
 		
 		/// <summary>
@@ -47,9 +48,9 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		/// fetchDataWith. The cast relies on ServiceHelper building an array of Warranty for
 		/// typeof(Warranty).
 		/// </summary>
-		public Warranty[] GetWarrantyByIds(System.Guid[] ids, WarrantyDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public Warranty[] GetWarrantyByIds(global::System.Guid[] ids, WarrantyDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return ((Warranty[])(ServiceHelper.GetResourcesById(((System.Guid[])(ids)), ((WarrantyDataClasses[])(fetchDataWith)), typeof(ElroLia.Warranty), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)))));
+			return ((Warranty[])(ServiceHelper.GetResourcesById(((global::System.Guid[])(ids)), ((WarrantyDataClasses[])(fetchDataWith)), typeof(ElroLia.Warranty), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)))));
 		}
 		
 		/// <summary>
@@ -65,13 +66,13 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		/// sends only the detail data classes that are needed, and it returns the resource GUID
 		/// that was saved.
 		/// </summary>
-		public System.Guid SaveWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public global::System.Guid SaveWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			// A new resource has nothing stored yet, so every non-null data class must be sent
 			// regardless of its dirty flag.
 			bool needToSaveAllData = false;
-			if(warranty.Id == System.Guid.Empty)
+			if(warranty.Id == global::System.Guid.Empty)
 			{
 				needToSaveAllData = true;
 				// The base resource is created first, so that the data rows below are saved
@@ -91,10 +92,10 @@ using Alvovio.Workflow.Core.ResourceModelService;
 			resourceData = ServiceHelper.CreateResourceDataFromResource(warranty);
 			// saveclasses collects one DataClassData per class to be written. Classes left out of
 			// it are not sent in this save.
-			System.Collections.ArrayList saveclasses = new System.Collections.ArrayList();
+			global::System.Collections.ArrayList saveclasses = new global::System.Collections.ArrayList();
 			// saveRows is one shared buffer for the array-valued classes. It is cleared before
 			// each of those classes, so rows from an earlier class never carry over.
-			System.Collections.ArrayList saveRows = new System.Collections.ArrayList();
+			global::System.Collections.ArrayList saveRows = new global::System.Collections.ArrayList();
 			// A data class is included only when its value is non-null and it is either a new
 			// resource or marked dirty. Because of this, a null property is skipped and never sent
 			// as a clear.
@@ -209,19 +210,19 @@ using Alvovio.Workflow.Core.ResourceModelService;
 			// Dirty flags are reset only after SaveResource returns. If the save throws, the flags
 			// stay set and a retry sends the same classes again.
 			warranty.ClearDirtyAttributes();
-			return ((System.Guid)(resourceData.ResourceGUID));
+			return ((global::System.Guid)(resourceData.ResourceGUID));
 		}
 		
 		public void DeleteWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.DeleteWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.DeleteWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Deletes the resource by id through the resource model service. Associations are not
 		/// broken here first.
 		/// </summary>
-		public void DeleteWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void DeleteWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			service.DeleteResource(warrantyId);
@@ -235,14 +236,14 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public Location GetLocationForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return this.GetLocationForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			return this.GetLocationForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// This is a single-valued view of the LocationForWarranty association. It returns the
 		/// first associated Location, or null when there is none. Any further matches are ignored.
 		/// </summary>
-		public Location GetLocationForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public Location GetLocationForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Location[] associatedResources = ((Location[])(ServiceHelper.GetAssociatedResourcesForParent(warrantyId, "LocationForWarranty", typeof(ElroLia.Warranty), typeof(ElroLia.Location), ((string)(nsName)), token)));
 			if(associatedResources.Length > 0)
@@ -258,20 +259,20 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void ClearLocationForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.ClearLocationForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.ClearLocationForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Breaks the link only to the Location that GetLocationForWarrantyById returns, which is
 		/// the first match. When nothing is associated it makes no service call.
 		/// </summary>
-		public void ClearLocationForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearLocationForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			Location associatedResource = this.GetLocationForWarrantyById(warrantyId, nsName, token);
 			if(associatedResource != null)
 			{
-				service.BreakAssociation(EnumHelper.GetGuidForEnum("LocationForWarranty"), warrantyId, new System.Guid[] {associatedResource.Id});
+				service.BreakAssociation(EnumHelper.GetGuidForEnum("LocationForWarranty"), warrantyId, new global::System.Guid[] {associatedResource.Id});
 			}
 		}
 		
@@ -281,18 +282,18 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void SetLocationForWarranty(Warranty warranty, Location location, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.SetLocationForWarrantyById(((System.Guid)(warranty.Id)), ((System.Guid)(location.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.SetLocationForWarrantyById(((global::System.Guid)(warranty.Id)), ((global::System.Guid)(location.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Clears and then forms the association, so after a successful call the warranty points to
 		/// childId. The two calls are separate service operations.
 		/// </summary>
-		public void SetLocationForWarrantyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetLocationForWarrantyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			this.ClearLocationForWarrantyById(parentId, nsName, token);
-			service.FormAssociation(EnumHelper.GetGuidForEnum("LocationForWarranty"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("LocationForWarranty"), parentId, new global::System.Guid[] {childId});
 		}
 		
 		#endregion
@@ -305,13 +306,13 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public User GetAssignedUserForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return this.GetAssignedUserForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			return this.GetAssignedUserForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Returns the first associated User, or null when there is none.
 		/// </summary>
-		public User GetAssignedUserForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public User GetAssignedUserForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			User[] associatedResources = ((User[])(ServiceHelper.GetAssociatedResourcesForParent(warrantyId, "AssignedUserForWarranty", typeof(ElroLia.Warranty), typeof(ElroLia.User), ((string)(nsName)), token)));
 			if(associatedResources.Length > 0)
@@ -327,20 +328,20 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void ClearAssignedUserForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.ClearAssignedUserForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.ClearAssignedUserForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Breaks only the association to the user found by GetAssignedUserForWarrantyById. When
 		/// none is found it does nothing.
 		/// </summary>
-		public void ClearAssignedUserForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearAssignedUserForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			User associatedResource = this.GetAssignedUserForWarrantyById(warrantyId, nsName, token);
 			if(associatedResource != null)
 			{
-				service.BreakAssociation(EnumHelper.GetGuidForEnum("AssignedUserForWarranty"), warrantyId, new System.Guid[] {associatedResource.Id});
+				service.BreakAssociation(EnumHelper.GetGuidForEnum("AssignedUserForWarranty"), warrantyId, new global::System.Guid[] {associatedResource.Id});
 			}
 		}
 		
@@ -350,18 +351,18 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void SetAssignedUserForWarranty(Warranty warranty, User assignedUser, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.SetAssignedUserForWarrantyById(((System.Guid)(warranty.Id)), ((System.Guid)(assignedUser.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.SetAssignedUserForWarrantyById(((global::System.Guid)(warranty.Id)), ((global::System.Guid)(assignedUser.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Replaces the assigned user. The clear runs first so that the new association is not the
 		/// one removed.
 		/// </summary>
-		public void SetAssignedUserForWarrantyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetAssignedUserForWarrantyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			this.ClearAssignedUserForWarrantyById(parentId, nsName, token);
-			service.FormAssociation(EnumHelper.GetGuidForEnum("AssignedUserForWarranty"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("AssignedUserForWarranty"), parentId, new global::System.Guid[] {childId});
 		}
 		
 		#endregion
@@ -374,13 +375,13 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public InventoryRule GetIsInstalledForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return this.GetIsInstalledForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			return this.GetIsInstalledForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Returns the first InventoryRule linked through IsInstalledForWarranty, or null.
 		/// </summary>
-		public InventoryRule GetIsInstalledForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsInstalledForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			InventoryRule[] associatedResources = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(warrantyId, "IsInstalledForWarranty", typeof(ElroLia.Warranty), typeof(ElroLia.InventoryRule), ((string)(nsName)), token)));
 			if(associatedResources.Length > 0)
@@ -396,19 +397,19 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void ClearIsInstalledForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.ClearIsInstalledForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.ClearIsInstalledForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Removes at most the one rule returned by GetIsInstalledForWarrantyById.
 		/// </summary>
-		public void ClearIsInstalledForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsInstalledForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			InventoryRule associatedResource = this.GetIsInstalledForWarrantyById(warrantyId, nsName, token);
 			if(associatedResource != null)
 			{
-				service.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForWarranty"), warrantyId, new System.Guid[] {associatedResource.Id});
+				service.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForWarranty"), warrantyId, new global::System.Guid[] {associatedResource.Id});
 			}
 		}
 		
@@ -418,17 +419,17 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void SetIsInstalledForWarranty(Warranty warranty, InventoryRule isInstalled, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.SetIsInstalledForWarrantyById(((System.Guid)(warranty.Id)), ((System.Guid)(isInstalled.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.SetIsInstalledForWarrantyById(((global::System.Guid)(warranty.Id)), ((global::System.Guid)(isInstalled.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Replaces the IsInstalledForWarranty rule. The order is clear first, then form.
 		/// </summary>
-		public void SetIsInstalledForWarrantyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsInstalledForWarrantyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			this.ClearIsInstalledForWarrantyById(parentId, nsName, token);
-			service.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForWarranty"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForWarranty"), parentId, new global::System.Guid[] {childId});
 		}
 		
 		#endregion
@@ -441,13 +442,13 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public InventoryRule GetIsApplicableForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return this.GetIsApplicableForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			return this.GetIsApplicableForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Returns the first InventoryRule linked through IsApplicableForWarranty, or null.
 		/// </summary>
-		public InventoryRule GetIsApplicableForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsApplicableForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			InventoryRule[] associatedResources = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(warrantyId, "IsApplicableForWarranty", typeof(ElroLia.Warranty), typeof(ElroLia.InventoryRule), ((string)(nsName)), token)));
 			if(associatedResources.Length > 0)
@@ -463,19 +464,19 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void ClearIsApplicableForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.ClearIsApplicableForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.ClearIsApplicableForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Removes at most the one rule returned by GetIsApplicableForWarrantyById.
 		/// </summary>
-		public void ClearIsApplicableForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsApplicableForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			InventoryRule associatedResource = this.GetIsApplicableForWarrantyById(warrantyId, nsName, token);
 			if(associatedResource != null)
 			{
-				service.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForWarranty"), warrantyId, new System.Guid[] {associatedResource.Id});
+				service.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForWarranty"), warrantyId, new global::System.Guid[] {associatedResource.Id});
 			}
 		}
 		
@@ -485,17 +486,17 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void SetIsApplicableForWarranty(Warranty warranty, InventoryRule isApplicable, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.SetIsApplicableForWarrantyById(((System.Guid)(warranty.Id)), ((System.Guid)(isApplicable.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.SetIsApplicableForWarrantyById(((global::System.Guid)(warranty.Id)), ((global::System.Guid)(isApplicable.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Replaces the IsApplicableForWarranty rule. The order is clear first, then form.
 		/// </summary>
-		public void SetIsApplicableForWarrantyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsApplicableForWarrantyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			this.ClearIsApplicableForWarrantyById(parentId, nsName, token);
-			service.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForWarranty"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForWarranty"), parentId, new global::System.Guid[] {childId});
 		}
 		
 		#endregion
@@ -508,14 +509,14 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public InventoryRule[] GetDefaultPackageRuleForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return this.GetDefaultPackageRuleForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			return this.GetDefaultPackageRuleForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Unlike the single-valued getters above, this returns every associated rule rather than
 		/// just the first one.
 		/// </summary>
-		public InventoryRule[] GetDefaultPackageRuleForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule[] GetDefaultPackageRuleForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(warrantyId, "DefaultPackageRuleForWarranty", typeof(ElroLia.Warranty), typeof(ElroLia.InventoryRule), ((string)(nsName)), token)));
 		}
@@ -526,20 +527,20 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void ClearDefaultPackageRuleForWarranty(Warranty warranty, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.ClearDefaultPackageRuleForWarrantyById(((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.ClearDefaultPackageRuleForWarrantyById(((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Breaks all DefaultPackageRuleForWarranty links in one call. A null or empty result from
 		/// the getter skips the service call.
 		/// </summary>
-		public void ClearDefaultPackageRuleForWarrantyById(System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearDefaultPackageRuleForWarrantyById(global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			InventoryRule[] associatedResources = ((InventoryRule[])(this.GetDefaultPackageRuleForWarrantyById(warrantyId, nsName, token)));
 			if(!((associatedResources == null) || (((InventoryRule[])(associatedResources)).Length <= 0)))
 			{
-				service.BreakAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForWarranty"), warrantyId, ((System.Guid[])(ServiceHelper.BuildGuidsFromResources(associatedResources))));
+				service.BreakAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForWarranty"), warrantyId, ((global::System.Guid[])(ServiceHelper.BuildGuidsFromResources(associatedResources))));
 			}
 		}
 		
@@ -551,19 +552,19 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		{
 			// The rules are turned into their ids through BuildGuidsFromResources before being
 			// passed on.
-			this.RemoveDefaultPackageRuleForWarrantyById(((System.Guid[])(ServiceHelper.BuildGuidsFromResources(defaultPackageRule))), ((System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.RemoveDefaultPackageRuleForWarrantyById(((global::System.Guid[])(ServiceHelper.BuildGuidsFromResources(defaultPackageRule))), ((global::System.Guid)(warranty.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
 		/// Removes only the listed rule ids and leaves other default package rules linked. A null
 		/// or empty array does nothing.
 		/// </summary>
-		public void RemoveDefaultPackageRuleForWarrantyById(System.Guid[] defaultPackageRuleIds, System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void RemoveDefaultPackageRuleForWarrantyById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid warrantyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
-			if(((System.Guid[])defaultPackageRuleIds != null) && (((System.Guid[])defaultPackageRuleIds).Length > 0))
+			if(((global::System.Guid[])defaultPackageRuleIds != null) && (((global::System.Guid[])defaultPackageRuleIds).Length > 0))
 			{
-				service.BreakAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForWarranty"), warrantyId, ((System.Guid[])(defaultPackageRuleIds)));
+				service.BreakAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForWarranty"), warrantyId, ((global::System.Guid[])(defaultPackageRuleIds)));
 			}
 		}
 		
@@ -573,7 +574,7 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		
 		public void SetDefaultPackageRuleForWarranty(Warranty warranty, InventoryRule defaultPackageRule, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			this.SetDefaultPackageRuleForWarrantyById(((System.Guid)(warranty.Id)), ((System.Guid)(defaultPackageRule.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
+			this.SetDefaultPackageRuleForWarrantyById(((global::System.Guid)(warranty.Id)), ((global::System.Guid)(defaultPackageRule.Id)), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)));
 		}
 		
 		/// <summary>
@@ -581,11 +582,11 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		/// exactly one rule remains linked. Use RemoveDefaultPackageRuleForWarrantyById to drop
 		/// individual rules instead.
 		/// </summary>
-		public void SetDefaultPackageRuleForWarrantyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetDefaultPackageRuleForWarrantyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			this.ClearDefaultPackageRuleForWarrantyById(parentId, nsName, token);
-			service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForWarranty"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForWarranty"), parentId, new global::System.Guid[] {childId});
 		}
 		
 		#endregion
@@ -595,9 +596,9 @@ using Alvovio.Workflow.Core.ResourceModelService;
 		/// <summary>
 		/// Read-only access: only by-id and get-all methods are provided for Win32License.
 		/// </summary>
-		public Win32License[] GetWin32LicenseByIds(System.Guid[] ids, Win32LicenseDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public Win32License[] GetWin32LicenseByIds(global::System.Guid[] ids, Win32LicenseDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return ((Win32License[])(ServiceHelper.GetResourcesById(((System.Guid[])(ids)), ((Win32LicenseDataClasses[])(fetchDataWith)), typeof(ElroLia.Win32License), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)))));
+			return ((Win32License[])(ServiceHelper.GetResourcesById(((global::System.Guid[])(ids)), ((Win32LicenseDataClasses[])(fetchDataWith)), typeof(ElroLia.Win32License), ((string)(nsName)), ((LogicBase.Components.Default.Security.ProxySecurityToken)(token)))));
 		}
 		
 		public Win32License[] GetAllWin32Licenses(Win32LicenseDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)

@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -27,8 +24,8 @@
 			/// </summary>
 			public CPUFamily()
 			{
-this._resourceTypeGUID = new System.Guid("{567e1197-d910-4441-8630-dec41360dd8c}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{567e1197-d910-4441-8630-dec41360dd8c}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -38,9 +35,9 @@ this._resourceTypeGUID = new System.Guid("{567e1197-d910-4441-8630-dec41360dd8c}
 			public CPUFamily(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
+					this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
 				// Kept after the populate call so the section is read before this runs.
-				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 
@@ -65,7 +62,7 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
@@ -74,7 +71,7 @@ setDirty("Audit");
 			/// </summary>
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		}

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-	using System;
 	using Alvovio.Workflow.Core.ResourceModelService;
 
 	#region [WSDL] ElroLia.CellPhone
@@ -29,7 +30,7 @@ namespace ElroLia
 		/// </summary>
 		public CellPhone() 
 		{
-			_resourceTypeGUID = new System.Guid("2d8676dc-5686-4c7a-a93c-2e2b5916155f");
+			_resourceTypeGUID = new global::System.Guid("2d8676dc-5686-4c7a-a93c-2e2b5916155f");
 			CreateDate = DateTime.Now;
 		}
 
@@ -110,7 +111,7 @@ namespace ElroLia
 		{
 			// Add and remove build a new array and assign it through the property rather than
 			// editing _audit in place, so the Audit section is always flagged dirty.
-			System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (global::ElroLia.Audit[])arrItems.ToArray(typeof(global::ElroLia.Audit));
 		}
 		/// <summary>
@@ -124,7 +125,7 @@ namespace ElroLia
 		{
 			// The result of RemoveItem replaces the whole array, which is then assigned through
 			// the property and flagged dirty.
-			System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (global::ElroLia.Audit[])arrItems.ToArray(typeof(global::ElroLia.Audit));
 		}
 		/// <summary>
@@ -150,7 +151,7 @@ namespace ElroLia
 		{
 			// Same pattern as the audit list: the merged list becomes a new array assigned through
 			// the property.
-			System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_ownershipDetails, ownershipDetails);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_ownershipDetails, ownershipDetails);
 			this.OwnershipDetails = (global::ElroLia.OwnershipDetails[])arrItems.ToArray(typeof(global::ElroLia.OwnershipDetails));
 		}
 		/// <summary>
@@ -164,7 +165,7 @@ namespace ElroLia
 		{
 			// The new array replaces the old one through the setter, so the ownership section is
 			// always marked for saving.
-			System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_ownershipDetails, ownershipDetails);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_ownershipDetails, ownershipDetails);
 			this.OwnershipDetails = (global::ElroLia.OwnershipDetails[])arrItems.ToArray(typeof(global::ElroLia.OwnershipDetails));
 		}
 		/// <summary>
@@ -216,7 +217,7 @@ namespace ElroLia
 		{
 			// Cost center ownership follows the same add pattern, so the section is marked dirty
 			// on every add.
-			System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_costCenterOwnership, costCenterOwnership);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_costCenterOwnership, costCenterOwnership);
 			this.CostCenterOwnership = (global::ElroLia.CostCenterOwnership[])arrItems.ToArray(typeof(global::ElroLia.CostCenterOwnership));
 		}
 		/// <summary>
@@ -230,7 +231,7 @@ namespace ElroLia
 		{
 			// Removal rebuilds the array and assigns it through the setter, marking the section
 			// dirty.
-			System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_costCenterOwnership, costCenterOwnership);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_costCenterOwnership, costCenterOwnership);
 			this.CostCenterOwnership = (global::ElroLia.CostCenterOwnership[])arrItems.ToArray(typeof(global::ElroLia.CostCenterOwnership));
 		}
 		/// <summary>
@@ -280,7 +281,7 @@ namespace ElroLia
 		{
 			// Cost items are added through a copy assigned by the setter, so the Cost Items
 			// section is flagged for saving.
-			System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_costItems, costItems);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_costItems, costItems);
 			this.CostItems = (global::ElroLia.CostItems[])arrItems.ToArray(typeof(global::ElroLia.CostItems));
 		}
 		/// <summary>
@@ -294,7 +295,7 @@ namespace ElroLia
 		{
 			// Removal likewise replaces the array through the setter rather than changing it in
 			// place.
-			System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_costItems, costItems);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_costItems, costItems);
 			this.CostItems = (global::ElroLia.CostItems[])arrItems.ToArray(typeof(global::ElroLia.CostItems));
 		}
 		/// <summary>

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-	using System;
 	using Alvovio.Workflow.Core.ResourceModelService;
 
 	#region [WSDL] ElroLia.Company
@@ -19,7 +20,7 @@ namespace ElroLia
 		/// </summary>
 		public Company() 
 		{
-			_resourceTypeGUID = new System.Guid("d2cfa253-5266-4e77-adf4-026d997ef7a2");
+			_resourceTypeGUID = new global::System.Guid("d2cfa253-5266-4e77-adf4-026d997ef7a2");
 			CreateDate = DateTime.Now;
 		}
 
@@ -62,7 +63,7 @@ namespace ElroLia
 		{
 			// The merged list is turned into a new array and assigned through the property so the
 			// change is marked dirty.
-			System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (global::ElroLia.Audit[])arrItems.ToArray(typeof(global::ElroLia.Audit));
 		}
 		/// <summary>
@@ -74,7 +75,7 @@ namespace ElroLia
 		/// </param>
 		public void RemoveAuditItem(global::ElroLia.Audit audit)
 		{
-			System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList arrItems = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (global::ElroLia.Audit[])arrItems.ToArray(typeof(global::ElroLia.Audit));
 		}
 		/// <summary>

@@ -1,13 +1,10 @@
 using System;
 using System.Collections;
-using Alvovio.Workflow.Architecture.Contracts;
 
 
 
 using Alvovio.Workflow.Core;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Framework;
-using Alvovio.Workflow.Core.Repository.Service;
 
 using LogicBase.Core;
 
@@ -28,8 +25,8 @@ namespace ElroLia
         /// </summary>
         public ComputerDevice()
         {
-            this._resourceTypeGUID = new System.Guid("{82145175-8747-4630-822c-1083a64ccbb3}");
-            this.CreateDate = System.DateTime.Now;
+            this._resourceTypeGUID = new global::System.Guid("{82145175-8747-4630-822c-1083a64ccbb3}");
+            this.CreateDate = global::System.DateTime.Now;
 
         }
 
@@ -42,10 +39,10 @@ namespace ElroLia
         {
             // Type.GetType with a namespace-qualified name only resolves types in this assembly or
             // mscorlib, so renaming or moving Audit makes it return null.
-            this._audit = (Audit[]) Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
+            this._audit = (Audit[]) ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
             // Runs last, after every section has been read into fields; any section read after
             // this call would come after it.
-            Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+            ServiceHelper.RemoveDataClassesByResource(this);
         }
 
 
@@ -70,7 +67,7 @@ namespace ElroLia
         public void AddAuditItem(Audit audit)
         {
                     // Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
         }
 
@@ -79,7 +76,7 @@ namespace ElroLia
         /// </summary>
         public void RemoveAuditItem(Audit audit)
         {
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
         }
     }

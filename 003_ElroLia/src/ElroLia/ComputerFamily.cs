@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -27,8 +24,8 @@
 			/// </summary>
 			public ComputerFamily()
 			{
-this._resourceTypeGUID = new System.Guid("{3146e4f9-07aa-421f-857d-a993d122166f}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{3146e4f9-07aa-421f-857d-a993d122166f}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -39,9 +36,9 @@ this._resourceTypeGUID = new System.Guid("{3146e4f9-07aa-421f-857d-a993d122166f}
 			public ComputerFamily(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
+					this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
 				// Kept after the populate call so the section is read before this runs.
-				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 
@@ -66,7 +63,7 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
@@ -75,7 +72,7 @@ setDirty("Audit");
 			/// </summary>
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		}

@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -29,8 +26,8 @@
 			/// </summary>
 			public ComputerType()
 			{
-this._resourceTypeGUID = new System.Guid("{4c94c174-795b-4df1-b6e8-d6f1a9b1017d}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{4c94c174-795b-4df1-b6e8-d6f1a9b1017d}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -41,12 +38,12 @@ this._resourceTypeGUID = new System.Guid("{4c94c174-795b-4df1-b6e8-d6f1a9b1017d}
 			public ComputerType(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
+					this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
 			// A single section uses PopulateDataClass, not the array variant; the cast must match
 			// the type given.
-			this._computerTypeDetails =  (ComputerTypeDetails)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Computer Type Details",System.Type.GetType("ElroLia.ComputerTypeDetails"));
+			this._computerTypeDetails =  (ComputerTypeDetails)ServiceHelper.PopulateDataClass(this,"Computer Type Details",global::System.Type.GetType("ElroLia.ComputerTypeDetails"));
 	// Runs only after both sections have been populated.
-	Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+	ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 
@@ -69,7 +66,7 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
@@ -78,7 +75,7 @@ setDirty("Audit");
 			/// </summary>
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		 public ComputerTypeDetails ComputerTypeDetails

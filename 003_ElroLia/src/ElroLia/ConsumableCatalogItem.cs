@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -33,8 +30,8 @@
 			/// </summary>
 			public ConsumableCatalogItem()
 			{
-this._resourceTypeGUID = new System.Guid("{0ee7c0d2-1939-46a9-8167-04452a8e0d2f}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{0ee7c0d2-1939-46a9-8167-04452a8e0d2f}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -45,16 +42,16 @@ this._resourceTypeGUID = new System.Guid("{0ee7c0d2-1939-46a9-8167-04452a8e0d2f}
 			public ConsumableCatalogItem(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._comment =  (Comment)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Comment",System.Type.GetType("ElroLia.Comment"));
-			this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
-			this._catalogItemInformation =  (CatalogItemInformation)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Catalog Item Information",System.Type.GetType("ElroLia.CatalogItemInformation"));
-			this._manufacturer =  (Manufacturer)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Manufacturer",System.Type.GetType("ElroLia.Manufacturer"));
+					this._comment =  (Comment)ServiceHelper.PopulateDataClass(this,"Comment",global::System.Type.GetType("ElroLia.Comment"));
+			this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
+			this._catalogItemInformation =  (CatalogItemInformation)ServiceHelper.PopulateDataClass(this,"Catalog Item Information",global::System.Type.GetType("ElroLia.CatalogItemInformation"));
+			this._manufacturer =  (Manufacturer)ServiceHelper.PopulateDataClass(this,"Manufacturer",global::System.Type.GetType("ElroLia.Manufacturer"));
 			// The upgrade events are loaded here but their property setter stores nothing and
 			// marks nothing dirty.
-			this._receivingItemUpgradeEvent =  (ReceivingItemUpgradeEvent[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Receiving Item Upgrade Event",System.Type.GetType("ElroLia.ReceivingItemUpgradeEvent"));
-			this._associatedDocuments =  (AssociatedDocuments[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Associated Documents",System.Type.GetType("ElroLia.AssociatedDocuments"));
+			this._receivingItemUpgradeEvent =  (ReceivingItemUpgradeEvent[])ServiceHelper.PopulateDataClassArray(this,"Receiving Item Upgrade Event",global::System.Type.GetType("ElroLia.ReceivingItemUpgradeEvent"));
+			this._associatedDocuments =  (AssociatedDocuments[])ServiceHelper.PopulateDataClassArray(this,"Associated Documents",global::System.Type.GetType("ElroLia.AssociatedDocuments"));
 				// Runs only after all six sections have been read.
-				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 
@@ -91,7 +88,7 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
@@ -100,7 +97,7 @@ setDirty("Audit");
 			/// </summary>
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		 public CatalogItemInformation CatalogItemInformation
@@ -161,7 +158,7 @@ setDirty("AssociatedDocuments");
 			public void AddAssociatedDocumentsItem(AssociatedDocuments associatedDocuments)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
 			this.AssociatedDocuments = (AssociatedDocuments[])itemsArrayList.ToArray(typeof(AssociatedDocuments));
 			}
 	
@@ -170,7 +167,7 @@ setDirty("AssociatedDocuments");
 			/// </summary>
 			public void RemoveAssociatedDocumentsItem(AssociatedDocuments associatedDocuments)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
 			this.AssociatedDocuments = (AssociatedDocuments[])itemsArrayList.ToArray(typeof(AssociatedDocuments));	
 			}
 		}

@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -33,8 +30,8 @@
 			/// </summary>
 			public Contract()
 			{
-this._resourceTypeGUID = new System.Guid("{b8fb6e16-3d38-41f7-8b41-bc7a6eef0fee}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{b8fb6e16-3d38-41f7-8b41-bc7a6eef0fee}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -45,16 +42,16 @@ this._resourceTypeGUID = new System.Guid("{b8fb6e16-3d38-41f7-8b41-bc7a6eef0fee}
 			public Contract(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._comment =  (Comment)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Comment",System.Type.GetType("ElroLia.Comment"));
-			this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
-			this._internalReference =  (InternalReference)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Internal Reference",System.Type.GetType("ElroLia.InternalReference"));
-			this._standardContractInformation =  (StandardContractInformation)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Standard Contract Information",System.Type.GetType("ElroLia.StandardContractInformation"));
-			this._contractDetails =  (ContractDetails)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Contract Details",System.Type.GetType("ElroLia.ContractDetails"));
+					this._comment =  (Comment)ServiceHelper.PopulateDataClass(this,"Comment",global::System.Type.GetType("ElroLia.Comment"));
+			this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
+			this._internalReference =  (InternalReference)ServiceHelper.PopulateDataClass(this,"Internal Reference",global::System.Type.GetType("ElroLia.InternalReference"));
+			this._standardContractInformation =  (StandardContractInformation)ServiceHelper.PopulateDataClass(this,"Standard Contract Information",global::System.Type.GetType("ElroLia.StandardContractInformation"));
+			this._contractDetails =  (ContractDetails)ServiceHelper.PopulateDataClass(this,"Contract Details",global::System.Type.GetType("ElroLia.ContractDetails"));
 			// Documents are an array section and use the array helper; the cast must match that
 			// shape.
-			this._associatedDocuments =  (AssociatedDocuments[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Associated Documents",System.Type.GetType("ElroLia.AssociatedDocuments"));
+			this._associatedDocuments =  (AssociatedDocuments[])ServiceHelper.PopulateDataClassArray(this,"Associated Documents",global::System.Type.GetType("ElroLia.AssociatedDocuments"));
 				// Runs only after all six sections have been read.
-				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 			 public Comment Comment
@@ -90,7 +87,7 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
@@ -99,7 +96,7 @@ setDirty("Audit");
 			/// </summary>
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		 public InternalReference InternalReference
@@ -160,7 +157,7 @@ setDirty("AssociatedDocuments");
 			public void AddAssociatedDocumentsItem(AssociatedDocuments associatedDocuments)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
 			this.AssociatedDocuments = (AssociatedDocuments[])itemsArrayList.ToArray(typeof(AssociatedDocuments));
 			}
 	
@@ -169,7 +166,7 @@ setDirty("AssociatedDocuments");
 			/// </summary>
 			public void RemoveAssociatedDocumentsItem(AssociatedDocuments associatedDocuments)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
 			this.AssociatedDocuments = (AssociatedDocuments[])itemsArrayList.ToArray(typeof(AssociatedDocuments));	
 			}
 		}

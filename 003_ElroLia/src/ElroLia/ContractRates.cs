@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Writable contract rates. Costs and percentages are strings, so arithmetic needs parsing

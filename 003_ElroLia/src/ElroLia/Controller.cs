@@ -10,13 +10,13 @@ namespace ElroLia
     {
         public Controller()
         {
-            _dataClassTypeGuid = new System.Guid("face9b69-bc8f-4d3f-8c88-a19946a6413a");
+            _dataClassTypeGuid = new global::System.Guid("face9b69-bc8f-4d3f-8c88-a19946a6413a");
         }
         public Controller(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) :
                 base(data)
         {
             // Repeated in both constructors since the base does not set the type GUID.
-            _dataClassTypeGuid = new System.Guid("face9b69-bc8f-4d3f-8c88-a19946a6413a");
+            _dataClassTypeGuid = new global::System.Guid("face9b69-bc8f-4d3f-8c88-a19946a6413a");
         }
         
         public string Type

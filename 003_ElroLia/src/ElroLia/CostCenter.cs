@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -30,8 +27,8 @@
 			/// </summary>
 			public CostCenter()
 			{
-this._resourceTypeGUID = new System.Guid("{03e525d8-43b1-4ae3-8592-9a9e5ae9c8c0}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{03e525d8-43b1-4ae3-8592-9a9e5ae9c8c0}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -42,12 +39,12 @@ this._resourceTypeGUID = new System.Guid("{03e525d8-43b1-4ae3-8592-9a9e5ae9c8c0}
 			public CostCenter(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
-			this._identity =  (Identity)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Identity",System.Type.GetType("ElroLia.Identity"));
-			this._costItems =  (CostItems[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Cost Items",System.Type.GetType("ElroLia.CostItems"));
-			this._costCenterDetails =  (CostCenterDetails)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Cost Center Details",System.Type.GetType("ElroLia.CostCenterDetails"));
+					this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
+			this._identity =  (Identity)ServiceHelper.PopulateDataClass(this,"Identity",global::System.Type.GetType("ElroLia.Identity"));
+			this._costItems =  (CostItems[])ServiceHelper.PopulateDataClassArray(this,"Cost Items",global::System.Type.GetType("ElroLia.CostItems"));
+			this._costCenterDetails =  (CostCenterDetails)ServiceHelper.PopulateDataClass(this,"Cost Center Details",global::System.Type.GetType("ElroLia.CostCenterDetails"));
 				// Runs only after all four sections have been read.
-				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 
@@ -67,13 +64,13 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		 public Identity Identity
@@ -111,7 +108,7 @@ setDirty("CostItems");
 			public void AddCostItemsItem(CostItems costItems)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_costItems, costItems);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_costItems, costItems);
 			this.CostItems = (CostItems[])itemsArrayList.ToArray(typeof(CostItems));
 			}
 	
@@ -120,7 +117,7 @@ setDirty("CostItems");
 			/// </summary>
 			public void RemoveCostItemsItem(CostItems costItems)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_costItems, costItems);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_costItems, costItems);
 			this.CostItems = (CostItems[])itemsArrayList.ToArray(typeof(CostItems));	
 			}
 		 public CostCenterDetails CostCenterDetails

@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -28,8 +25,8 @@
 			/// </summary>
 			public CostStructure()
 			{
-this._resourceTypeGUID = new System.Guid("{4ec93d87-0ebb-4df5-bb55-f66b56e611c5}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{4ec93d87-0ebb-4df5-bb55-f66b56e611c5}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -40,10 +37,10 @@ this._resourceTypeGUID = new System.Guid("{4ec93d87-0ebb-4df5-bb55-f66b56e611c5}
 			public CostStructure(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
-			this._costStructureValues =  (CostStructureValues)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Cost Structure Values",System.Type.GetType("ElroLia.CostStructureValues"));
+					this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
+			this._costStructureValues =  (CostStructureValues)ServiceHelper.PopulateDataClass(this,"Cost Structure Values",global::System.Type.GetType("ElroLia.CostStructureValues"));
 				// Runs only after both sections have been read.
-				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 			 public Audit[] Audit
@@ -65,7 +62,7 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
@@ -74,7 +71,7 @@ setDirty("Audit");
 			/// </summary>
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		 public CostStructureValues CostStructureValues

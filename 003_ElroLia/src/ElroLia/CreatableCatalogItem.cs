@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -33,8 +30,8 @@
 			/// </summary>
 			public CreatableCatalogItem()
 			{
-this._resourceTypeGUID = new System.Guid("{efb1820b-1ab8-4b1b-acad-bf829faf5a4e}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{efb1820b-1ab8-4b1b-acad-bf829faf5a4e}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -45,16 +42,16 @@ this._resourceTypeGUID = new System.Guid("{efb1820b-1ab8-4b1b-acad-bf829faf5a4e}
 			public CreatableCatalogItem(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._comment =  (Comment)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Comment",System.Type.GetType("ElroLia.Comment"));
-			this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
-			this._catalogItemInformation =  (CatalogItemInformation)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Catalog Item Information",System.Type.GetType("ElroLia.CatalogItemInformation"));
+					this._comment =  (Comment)ServiceHelper.PopulateDataClass(this,"Comment",global::System.Type.GetType("ElroLia.Comment"));
+			this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
+			this._catalogItemInformation =  (CatalogItemInformation)ServiceHelper.PopulateDataClass(this,"Catalog Item Information",global::System.Type.GetType("ElroLia.CatalogItemInformation"));
 			// Upgrade events are loaded here but their setter stores nothing and marks nothing
 			// dirty.
-			this._receivingItemUpgradeEvent =  (ReceivingItemUpgradeEvent[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Receiving Item Upgrade Event",System.Type.GetType("ElroLia.ReceivingItemUpgradeEvent"));
-			this._associatedDocuments =  (AssociatedDocuments[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Associated Documents",System.Type.GetType("ElroLia.AssociatedDocuments"));
-			this._creatableCatalogItemDetails =  (CreatableCatalogItemDetails)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Creatable Catalog Item Details",System.Type.GetType("ElroLia.CreatableCatalogItemDetails"));
+			this._receivingItemUpgradeEvent =  (ReceivingItemUpgradeEvent[])ServiceHelper.PopulateDataClassArray(this,"Receiving Item Upgrade Event",global::System.Type.GetType("ElroLia.ReceivingItemUpgradeEvent"));
+			this._associatedDocuments =  (AssociatedDocuments[])ServiceHelper.PopulateDataClassArray(this,"Associated Documents",global::System.Type.GetType("ElroLia.AssociatedDocuments"));
+			this._creatableCatalogItemDetails =  (CreatableCatalogItemDetails)ServiceHelper.PopulateDataClass(this,"Creatable Catalog Item Details",global::System.Type.GetType("ElroLia.CreatableCatalogItemDetails"));
 				// Runs only after all six sections have been read.
-				Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+				ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 			 public Comment Comment
@@ -90,7 +87,7 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
@@ -99,7 +96,7 @@ setDirty("Audit");
 			/// </summary>
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		 public CatalogItemInformation CatalogItemInformation
@@ -148,7 +145,7 @@ setDirty("AssociatedDocuments");
 			public void AddAssociatedDocumentsItem(AssociatedDocuments associatedDocuments)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
 			this.AssociatedDocuments = (AssociatedDocuments[])itemsArrayList.ToArray(typeof(AssociatedDocuments));
 			}
 	
@@ -157,7 +154,7 @@ setDirty("AssociatedDocuments");
 			/// </summary>
 			public void RemoveAssociatedDocumentsItem(AssociatedDocuments associatedDocuments)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
 			this.AssociatedDocuments = (AssociatedDocuments[])itemsArrayList.ToArray(typeof(AssociatedDocuments));	
 			}
 		 public CreatableCatalogItemDetails CreatableCatalogItemDetails

@@ -1,13 +1,10 @@
 	using System;
 	using System.Collections;
-	using Alvovio.Workflow.Architecture.Contracts;
 	
 	
 	
 	using Alvovio.Workflow.Core;
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using Alvovio.Workflow.Framework;
-	using Alvovio.Workflow.Core.Repository.Service;
 
 	using LogicBase.Core;
 		
@@ -29,8 +26,8 @@
 			/// </summary>
 			public Currency()
 			{
-this._resourceTypeGUID = new System.Guid("{53c541ee-a276-45af-b477-ac5226838e77}");
-			this.CreateDate = System.DateTime.Now;
+this._resourceTypeGUID = new global::System.Guid("{53c541ee-a276-45af-b477-ac5226838e77}");
+			this.CreateDate = global::System.DateTime.Now;
 			
 			}
 			
@@ -41,11 +38,11 @@ this._resourceTypeGUID = new System.Guid("{53c541ee-a276-45af-b477-ac5226838e77}
 			public Currency(Alvovio.Workflow.Core.ResourceModelService.ResourceData data)
 				: base(data)
 			{
-					this._currencyRate =  (CurrencyRate)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Currency Rate",System.Type.GetType("ElroLia.CurrencyRate"));
-			this._audit =  (Audit[])Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClassArray(this,"Audit",System.Type.GetType("ElroLia.Audit"));
-			this._currencyDetails =  (CurrencyDetails)Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.PopulateDataClass(this,"Currency Details",System.Type.GetType("ElroLia.CurrencyDetails"));
+					this._currencyRate =  (CurrencyRate)ServiceHelper.PopulateDataClass(this,"Currency Rate",global::System.Type.GetType("ElroLia.CurrencyRate"));
+			this._audit =  (Audit[])ServiceHelper.PopulateDataClassArray(this,"Audit",global::System.Type.GetType("ElroLia.Audit"));
+			this._currencyDetails =  (CurrencyDetails)ServiceHelper.PopulateDataClass(this,"Currency Details",global::System.Type.GetType("ElroLia.CurrencyDetails"));
 	// Runs only after all three sections have been read.
-	Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveDataClassesByResource(this);
+	ServiceHelper.RemoveDataClassesByResource(this);
 				}
 			
 			 public CurrencyRate CurrencyRate
@@ -81,7 +78,7 @@ setDirty("Audit");
 			public void AddAuditItem(Audit audit)
 			{
 						// Merges the items and adds the new item info to the Array
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.MergeItems(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.MergeItems(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));
 			}
 	
@@ -90,7 +87,7 @@ setDirty("Audit");
 			/// </summary>
 			public void RemoveAuditItem(Audit audit)
 			{
-			System.Collections.ArrayList itemsArrayList = Alvovio.Workflow.Core.ResourceModelService.ServiceHelper.RemoveItem(_audit, audit);
+			global::System.Collections.ArrayList itemsArrayList = ServiceHelper.RemoveItem(_audit, audit);
 			this.Audit = (Audit[])itemsArrayList.ToArray(typeof(Audit));	
 			}
 		 public CurrencyDetails CurrencyDetails

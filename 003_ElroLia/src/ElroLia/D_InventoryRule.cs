@@ -10,15 +10,15 @@ namespace ElroLia
     {
         public D_InventoryRule()
         {
-            _dataClassTypeGuid = new System.Guid("5cf58f60-2e31-4170-aab9-e053adfd6862");
+            _dataClassTypeGuid = new global::System.Guid("5cf58f60-2e31-4170-aab9-e053adfd6862");
         }
         public D_InventoryRule(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) :
                 base(data)
         {
-            _dataClassTypeGuid = new System.Guid("5cf58f60-2e31-4170-aab9-e053adfd6862");
+            _dataClassTypeGuid = new global::System.Guid("5cf58f60-2e31-4170-aab9-e053adfd6862");
         }
         
-        public System.Guid RuleEngineCLSID
+        public global::System.Guid RuleEngineCLSID
         {
             get
             {
@@ -31,7 +31,7 @@ namespace ElroLia
             }
         }
         
-        public System.Guid RuleProviderGuid
+        public global::System.Guid RuleProviderGuid
         {
             get
             {
@@ -42,7 +42,7 @@ namespace ElroLia
             }
         }
         
-        public System.Guid ResultsDataClassGuid
+        public global::System.Guid ResultsDataClassGuid
         {
             get
             {

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only service pack row.
@@ -31,11 +32,11 @@ namespace ElroLia
         /// <summary>
         /// Unboxing to DateTime throws when no release date is stored.
         /// </summary>
-        public System.DateTime ReleaseDate
+        public global::System.DateTime ReleaseDate
         {
             get
             {
-                return ((System.DateTime)(GetValue("DateTime", "ReleaseDate")));
+                return ((global::System.DateTime)(GetValue("DateTime", "ReleaseDate")));
             }
             set
             {

@@ -1,11 +1,8 @@
 using System;
 
 using System.Web.Services;
-using Alvovio.Workflow.Exceptions;
 
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.BaseClasses;
-using Alvovio.Workflow.Client;
 
 namespace ElroLia {
 	/// <summary>

@@ -1,11 +1,8 @@
 using System;
 
 using System.Web.Services;
-using Alvovio.Workflow.Exceptions;
 
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.BaseClasses;
-using Alvovio.Workflow.Client;
 
 namespace ElroLia {
 	/// <summary>
@@ -81,9 +78,9 @@ namespace ElroLia {
 			set {}
 		}
 
-		public System.DateTime ReleaseDate {
+		public global::System.DateTime ReleaseDate {
 			get {
-				return (System.DateTime)this.GetValue("DateTime", "ReleaseDate");
+				return (global::System.DateTime)this.GetValue("DateTime", "ReleaseDate");
 			}
 			set {}
 		}

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using LogicBase.Core.Data;
-using Alvovio.Workflow.Core.Data;
-using LogicBase.Core.ExceptionHandling.Exceptions;
 
 namespace ElroLia {
 	#region Virtual Machine
@@ -24,7 +22,7 @@ namespace ElroLia {
 			return new VirtualMachine();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(VirtualMachine);
 			}
@@ -51,7 +49,7 @@ namespace ElroLia {
 		/// type, the default value and the parse target, and it must be an enum, or Enum.GetValues
 		/// and Enum.Parse throw ArgumentException.
 		/// </summary>
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(VirtualMachineDataClasses);
 			}
@@ -80,7 +78,7 @@ namespace ElroLia {
 		/// <summary>
 		/// The types Convert accepts are text and the enum type itself, in that order.
 		/// </summary>
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -120,7 +118,7 @@ namespace ElroLia {
 			return new DepreciationSchedule();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(DepreciationSchedule);
 			}
@@ -153,7 +151,7 @@ namespace ElroLia {
 			return new Department();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(Department);
 			}
@@ -183,7 +181,7 @@ namespace ElroLia {
 			return new CostCenter();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(CostCenter);
 			}
@@ -213,7 +211,7 @@ namespace ElroLia {
 			return new FixedAssetCatalogItem();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(FixedAssetCatalogItem);
 			}
@@ -243,7 +241,7 @@ namespace ElroLia {
 			return new FixedAssetStatusResourceType();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(FixedAssetStatusResourceType);
 			}
@@ -273,7 +271,7 @@ namespace ElroLia {
 			return new ComputerType();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(ComputerType);
 			}
@@ -303,7 +301,7 @@ namespace ElroLia {
 			return new PrintQueue();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(PrintQueue);
 			}
@@ -333,7 +331,7 @@ namespace ElroLia {
 			return new Warranty();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(Warranty);
 			}
@@ -351,7 +349,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class WarrantyDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(WarrantyDataClasses);
 			}
@@ -368,7 +366,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -394,7 +392,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class Win32LicenseDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(Win32LicenseDataClasses);
 			}
@@ -411,7 +409,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -445,7 +443,7 @@ namespace ElroLia {
 			return new SoftwarePurchase();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwarePurchase);
 			}
@@ -475,7 +473,7 @@ namespace ElroLia {
 			return new Subnet();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(Subnet);
 			}
@@ -493,7 +491,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SubnetDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SubnetDataClasses);
 			}
@@ -509,7 +507,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -532,7 +530,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SystemDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SystemDataClasses);
 			}
@@ -550,7 +548,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -583,7 +581,7 @@ namespace ElroLia {
 			return new UnixLicense();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(UnixLicense);
 			}
@@ -601,7 +599,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class UnixLicenseDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(UnixLicenseDataClasses);
 			}
@@ -620,7 +618,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -652,7 +650,7 @@ namespace ElroLia {
 			return new UPS();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(UPS);
 			}
@@ -670,7 +668,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class UPSDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(UPSDataClasses);
 			}
@@ -689,7 +687,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -722,7 +720,7 @@ namespace ElroLia {
 			return new NetworkResource();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(NetworkResource);
 			}
@@ -743,7 +741,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class UserDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(UserDataClasses);
 			}
@@ -762,7 +760,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -794,7 +792,7 @@ namespace ElroLia {
 			return new Company();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(Company);
 			}
@@ -828,7 +826,7 @@ namespace ElroLia {
 			return new SoftwareRelease();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareRelease);
 			}
@@ -858,7 +856,7 @@ namespace ElroLia {
 			return new SoftwareSuiteRelease();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareSuiteRelease);
 			}
@@ -876,7 +874,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SoftwareSuiteReleaseDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareSuiteReleaseDataClasses);
 			}
@@ -894,7 +892,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -927,7 +925,7 @@ namespace ElroLia {
 			return new Culture();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(Culture);
 			}
@@ -961,7 +959,7 @@ namespace ElroLia {
 			return new SoftwareType();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareType);
 			}
@@ -979,7 +977,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SoftwareTypeDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareTypeDataClasses);
 			}
@@ -997,7 +995,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -1029,7 +1027,7 @@ namespace ElroLia {
 			return new SoftwareUpdate();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareUpdate);
 			}
@@ -1047,7 +1045,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SoftwareUpdateDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareUpdateDataClasses);
 			}
@@ -1065,7 +1063,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -1097,7 +1095,7 @@ namespace ElroLia {
 			return new ComputerModel();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(ComputerModel);
 			}
@@ -1127,7 +1125,7 @@ namespace ElroLia {
 			return new ComputerDevice();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(ComputerDevice);
 			}
@@ -1157,7 +1155,7 @@ namespace ElroLia {
 			return new ServicePack();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(ServicePack);
 			}
@@ -1191,7 +1189,7 @@ namespace ElroLia {
 			return new SoftwareUpdateExecutionCode();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareUpdateExecutionCode);
 			}
@@ -1209,7 +1207,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SoftwareUpdateExecutionCodeDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareUpdateExecutionCodeDataClasses);
 			}
@@ -1228,7 +1226,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -1261,7 +1259,7 @@ namespace ElroLia {
 			return new SoftwareInstallationType();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareInstallationType);
 			}
@@ -1291,7 +1289,7 @@ namespace ElroLia {
 			return new StockRoom();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(StockRoom);
 			}
@@ -1309,7 +1307,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class StockRoomDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(StockRoomDataClasses);
 			}
@@ -1327,7 +1325,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -1360,7 +1358,7 @@ namespace ElroLia {
 			return new SoftwareInstallationOption();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareInstallationOption);
 			}
@@ -1378,7 +1376,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SoftwareInstallationTypeDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareInstallationTypeDataClasses);
 			}
@@ -1397,7 +1395,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -1420,7 +1418,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SoftwareLicenseDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareLicenseDataClasses);
 			}
@@ -1438,7 +1436,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -1471,7 +1469,7 @@ namespace ElroLia {
 			return new SoftwarePackage();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwarePackage);
 			}
@@ -1489,7 +1487,7 @@ namespace ElroLia {
 	/// corresponding method in base.
 	/// </summary>
 	public class SoftwarePackageDataClassesDataHandler: AbstractSimpleDataHandler, ISingleValueDataHandler {
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwarePackageDataClasses);
 			}
@@ -1508,7 +1506,7 @@ namespace ElroLia {
 			}
 		}
 
-		public override System.Type[] ConvertFromTypes() {
+		public override global::System.Type[] ConvertFromTypes() {
 			return new Type[] { 
 				typeof(string), 
 				DataType };
@@ -1541,7 +1539,7 @@ namespace ElroLia {
 			return new SoftwareInstallationFile();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareInstallationFile);
 			}
@@ -1571,7 +1569,7 @@ namespace ElroLia {
 			return new SoftwareProduct();
 		}
 
-		public override System.Type DataType {
+		public override global::System.Type DataType {
 			get {
 				return typeof(SoftwareProduct);
 			}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Alvovio.Workflow;
-using Alvovio.Workflow.Resource;
 using Alvovio.Workflow.Core.ResourceModelService;
 namespace ElroLia
 {

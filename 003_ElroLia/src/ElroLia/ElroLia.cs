@@ -1,5 +1,4 @@
 using System;
-using Alvovio.Workflow.ExecutionEngine;
 using System.Collections;
 using Alvovio.Workflow.Core.ResourceModelService;
 
@@ -34,8 +33,8 @@ namespace ElroLia
 		public NetworkResource ()
 		{
 	
-			_resourceTypeGUID = new System.Guid("ecaddec9-3178-4ffb-beb4-d29e0767a79e");
-			CreateDate = System.DateTime.Now;
+			_resourceTypeGUID = new global::System.Guid("ecaddec9-3178-4ffb-beb4-d29e0767a79e");
+			CreateDate = global::System.DateTime.Now;
 	
 		}
 		
@@ -253,8 +252,8 @@ namespace ElroLia
 		public OfficeEquipment ()
 		{
 	
-			_resourceTypeGUID = new System.Guid("bbe7d780-995b-40bd-a9ab-06c9bf3e3004");
-			CreateDate = System.DateTime.Now;
+			_resourceTypeGUID = new global::System.Guid("bbe7d780-995b-40bd-a9ab-06c9bf3e3004");
+			CreateDate = global::System.DateTime.Now;
 	
 		}
 		
@@ -439,8 +438,8 @@ namespace ElroLia
 		public OSLicense ()
 		{
 	
-			_resourceTypeGUID = new System.Guid("88d69552-6c60-48a9-9bf1-5ceca051755b");
-			CreateDate = System.DateTime.Now;
+			_resourceTypeGUID = new global::System.Guid("88d69552-6c60-48a9-9bf1-5ceca051755b");
+			CreateDate = global::System.DateTime.Now;
 	
 		}
 		
@@ -744,8 +743,8 @@ namespace ElroLia
 		public Package ()
 		{
 	
-			_resourceTypeGUID = new System.Guid("dd2cf9c3-00c8-4123-a64f-d351703745ee");
-			CreateDate = System.DateTime.Now;
+			_resourceTypeGUID = new global::System.Guid("dd2cf9c3-00c8-4123-a64f-d351703745ee");
+			CreateDate = global::System.DateTime.Now;
 	
 		}
 		
@@ -797,8 +796,8 @@ namespace ElroLia
 		public PatchSoftwareInstallationTypeResource ()
 		{
 	
-			_resourceTypeGUID = new System.Guid("f5445540-d4bc-443a-b0f3-84d9aeebfcd5");
-			CreateDate = System.DateTime.Now;
+			_resourceTypeGUID = new global::System.Guid("f5445540-d4bc-443a-b0f3-84d9aeebfcd5");
+			CreateDate = global::System.DateTime.Now;
 	
 		}
 		

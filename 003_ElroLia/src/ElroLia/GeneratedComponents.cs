@@ -1,20 +1,15 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.Web.Services;
+
 namespace ElroLia
 {
-    using System;
-    using System.Collections;
-    using Alvovio.Itm.Framework;
-    using System.Xml.Serialization;
     using Alvovio.Workflow;
     using Alvovio.Workflow.Components;
-    using Alvovio.CMDB.DiscoveryAndInventory.ITCMIntegration.CommonResourceTypes;
-    using Alvovio.Itms.Workflow.ITAM_AM;
-    using Alvovio.Itms.Resource.ITAM_AM;
-    using Alvovio.Itms.Resource.ITAM_AM.CommonResourceTypes;
     using Alvovio.Workflow.Core;
     using Alvovio.Workflow.Core.ResourceModelService;
-    using System.ComponentModel;
-    using System.Web.Services;
-    using Alvovio.Workflow.Base.Debug; 
 
     [Serializable]
     public class Invoice : BaseResource {
@@ -32,7 +27,7 @@ namespace ElroLia
             _resourceTypeGUID = new Guid("22538eed-17fe-42cd-889d-949a15e3cf03");
             // DateTime.Now is local server time, not UTC. Two instances made at different times
             // get different dates, and nothing here normalises them.
-            this.CreateDate = System.DateTime.Now;
+            this.CreateDate = global::System.DateTime.Now;
         }
         
         /// <summary>
@@ -226,7 +221,7 @@ namespace ElroLia
             // Resource type identity for language pack installations. Only the parameterless
             // constructor sets it here.
             _resourceTypeGUID = new Guid("bc04a20f-2196-41cc-8fd8-bd34480c90d9");
-            this.CreateDate = System.DateTime.Now;
+            this.CreateDate = global::System.DateTime.Now;
         }
         
         /// <summary>
@@ -257,7 +252,7 @@ namespace ElroLia
             // Resource type identity for lease schedules. It must stay distinct from the other
             // classes' GUIDs.
             _resourceTypeGUID = new Guid("2a107857-1332-4646-9a9d-e58001bc3ec5");
-            this.CreateDate = System.DateTime.Now;
+            this.CreateDate = global::System.DateTime.Now;
         }
         
         /// <summary>
@@ -452,7 +447,7 @@ namespace ElroLia
         public Location() {
             // Resource type identity for locations.
             _resourceTypeGUID = new Guid("834bc951-d70f-48f4-9e8e-d7e32c68788d");
-            this.CreateDate = System.DateTime.Now;
+            this.CreateDate = global::System.DateTime.Now;
         }
         
         /// <summary>
@@ -542,7 +537,7 @@ namespace ElroLia
         public MacLicense() {
             // Resource type identity for this license type.
             _resourceTypeGUID = new Guid("94fc7557-63b4-49bf-8096-c339d0ec5ed7");
-            this.CreateDate = System.DateTime.Now;
+            this.CreateDate = global::System.DateTime.Now;
         }
         
         /// <summary>
@@ -848,7 +843,7 @@ namespace ElroLia
         public MasterLease() {
             // Resource type identity for master leases.
             _resourceTypeGUID = new Guid("975e0ac8-06b4-4d9c-8f11-dbb3b6ec02f5");
-            this.CreateDate = System.DateTime.Now;
+            this.CreateDate = global::System.DateTime.Now;
         }
         
         /// <summary>

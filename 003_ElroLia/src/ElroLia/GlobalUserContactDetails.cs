@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Writable contact row. Every column is text, and nothing is validated or formatted here.

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Wraps one row of a data class. The two constructors must assign the same identifier, or rows

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only wrapper with a single Guid column.
@@ -22,11 +23,11 @@ namespace ElroLia
         /// Unboxing to Guid throws when the cell is null, so a missing value surfaces as an
         /// exception, not Guid.Empty. The setter ignores assignments.
         /// </summary>
-        public System.Guid InventoryRuleGuid
+        public global::System.Guid InventoryRuleGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "InventoryRuleGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "InventoryRuleGuid")));
             }
             set
             {

@@ -1,6 +1,5 @@
 using System;
 using Alvovio.Workflow;
-using Alvovio.Workflow.Resource;
 using Alvovio.Workflow.Core.ResourceModelService;
 namespace ElroLia
 {

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Writable purchase line row. Money fields are strings, while Quantity is an int.
@@ -21,11 +22,11 @@ namespace ElroLia
         /// <summary>
         /// Unboxing to Guid throws when no catalog item is stored.
         /// </summary>
-        public System.Guid CatalogItem
+        public global::System.Guid CatalogItem
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "Catalog Item")));
+                return ((global::System.Guid)(GetValue("Guid", "Catalog Item")));
             }
             set
             {
@@ -97,22 +98,22 @@ namespace ElroLia
         /// <summary>
         /// The key "Line Item ID" must match exactly in both accessors.
         /// </summary>
-        public System.Guid LineItemID
+        public global::System.Guid LineItemID
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "Line Item ID")));
+                return ((global::System.Guid)(GetValue("Guid", "Line Item ID")));
             }
             set
             {
                 SetValue("Guid", "Line Item ID", value);
             }
         }
-        public System.Guid Owner
+        public global::System.Guid Owner
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "Owner")));
+                return ((global::System.Guid)(GetValue("Guid", "Owner")));
             }
             set
             {
@@ -122,11 +123,11 @@ namespace ElroLia
         /// <summary>
         /// The underscore-prefixed keys are part of the column names and must stay as written.
         /// </summary>
-        public System.Guid _CurrencyGuid
+        public global::System.Guid _CurrencyGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "_CurrencyGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "_CurrencyGuid")));
             }
             set
             {

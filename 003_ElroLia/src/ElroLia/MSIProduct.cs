@@ -1,14 +1,9 @@
 using System;
 using System.Collections;
-using Alvovio.WFTasks.ActionLibrary;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ResourceModelService.DataContracts;
-using Alvovio.Workflow.Core.ResourceModelService.ServiceContracts;
 using LogicBase.Core;
 using System.Reflection.Emit;
 using System.Xml.Serialization;
-using LogicBase.Packaging;
-using VisualStudioIntegration.XmlDesignerBase;
 
 namespace ElroLia 
 {
@@ -26,7 +21,7 @@ namespace ElroLia
       /// </summary>
       public MSIProduct() 
        { 
-        _resourceTypeGUID = new System.Guid("fa42a504-fe0c-4127-8999-5993ffdc1561");
+        _resourceTypeGUID = new global::System.Guid("fa42a504-fe0c-4127-8999-5993ffdc1561");
 		CreateDate = DateTime.Now;
        } 
       /// <summary>

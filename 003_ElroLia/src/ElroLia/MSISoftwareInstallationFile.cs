@@ -1,14 +1,9 @@
 using System;
 using System.Collections;
-using Alvovio.WFTasks.ActionLibrary;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ResourceModelService.DataContracts;
-using Alvovio.Workflow.Core.ResourceModelService.ServiceContracts;
 using LogicBase.Core;
 using System.Reflection.Emit;
 using System.Xml.Serialization;
-using LogicBase.Packaging;
-using VisualStudioIntegration.XmlDesignerBase;
 
 namespace ElroLia 
 {
@@ -26,7 +21,7 @@ namespace ElroLia
       /// </summary>
       public MSISoftwareInstallationFile() 
        { 
-        _resourceTypeGUID = new System.Guid("1875ce55-25aa-41ef-a7bb-e1c3e74e723e");
+        _resourceTypeGUID = new global::System.Guid("1875ce55-25aa-41ef-a7bb-e1c3e74e723e");
 		CreateDate = DateTime.Now;
        } 
       /// <summary>

@@ -1,14 +1,9 @@
 using System;
 using System.Collections;
-using Alvovio.WFTasks.ActionLibrary;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ResourceModelService.DataContracts;
-using Alvovio.Workflow.Core.ResourceModelService.ServiceContracts;
 using LogicBase.Core;
 using System.Reflection.Emit;
 using System.Xml.Serialization;
-using LogicBase.Packaging;
-using VisualStudioIntegration.XmlDesignerBase;
 
 namespace ElroLia 
 {
@@ -39,7 +34,7 @@ namespace ElroLia
       /// </summary>
       public MasterLicenseAgreement() 
        { 
-        _resourceTypeGUID = new System.Guid("6dce56c2-31d5-47ce-9e0e-4241ec7c117a");
+        _resourceTypeGUID = new global::System.Guid("6dce56c2-31d5-47ce-9e0e-4241ec7c117a");
 		CreateDate = DateTime.Now;
        } 
       /// <summary>

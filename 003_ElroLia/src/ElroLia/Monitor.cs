@@ -1,14 +1,9 @@
 using System;
 using System.Collections;
-using Alvovio.WFTasks.ActionLibrary;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ResourceModelService.DataContracts;
-using Alvovio.Workflow.Core.ResourceModelService.ServiceContracts;
 using LogicBase.Core;
 using System.Reflection.Emit;
 using System.Xml.Serialization;
-using LogicBase.Packaging;
-using VisualStudioIntegration.XmlDesignerBase;
 
 namespace ElroLia 
 {
@@ -45,7 +40,7 @@ namespace ElroLia
       /// </summary>
       public Monitor() 
        { 
-        _resourceTypeGUID = new System.Guid("fe46d9ce-b71c-4de4-b790-242a9ef1a5d3");
+        _resourceTypeGUID = new global::System.Guid("fe46d9ce-b71c-4de4-b790-242a9ef1a5d3");
 		CreateDate = DateTime.Now;
        } 
       /// <summary>

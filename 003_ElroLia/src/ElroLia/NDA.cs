@@ -1,14 +1,9 @@
 using System;
 using System.Collections;
-using Alvovio.WFTasks.ActionLibrary;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ResourceModelService.DataContracts;
-using Alvovio.Workflow.Core.ResourceModelService.ServiceContracts;
 using LogicBase.Core;
 using System.Reflection.Emit;
 using System.Xml.Serialization;
-using LogicBase.Packaging;
-using VisualStudioIntegration.XmlDesignerBase;
 
 namespace ElroLia 
 {
@@ -38,7 +33,7 @@ namespace ElroLia
       /// </summary>
       public NDA() 
        { 
-        _resourceTypeGUID = new System.Guid("3724b3f8-6eff-48e3-8b94-8ab47dbae7f6");
+        _resourceTypeGUID = new global::System.Guid("3724b3f8-6eff-48e3-8b94-8ab47dbae7f6");
 		CreateDate = DateTime.Now;
        } 
       /// <summary>

@@ -1,11 +1,8 @@
 using System;
 
 using System.Web.Services;
-using Alvovio.Workflow.Exceptions;
 
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.BaseClasses;
-using Alvovio.Workflow.Client;
 
 namespace ElroLia {
 	/// <summary>
@@ -68,9 +65,9 @@ namespace ElroLia {
 		/// The unboxing cast throws if the row holds no value for this field, because DateTime
 		/// cannot be null.
 		/// </summary>
-		public System.DateTime ActionDate {
+		public global::System.DateTime ActionDate {
 			get {
-				return (System.DateTime)this.GetValue("DateTime", "ActionDate");
+				return (global::System.DateTime)this.GetValue("DateTime", "ActionDate");
 			}
 			set {}
 		}

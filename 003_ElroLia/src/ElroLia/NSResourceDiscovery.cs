@@ -1,11 +1,8 @@
 using System;
 
 using System.Web.Services;
-using Alvovio.Workflow.Exceptions;
 
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.BaseClasses;
-using Alvovio.Workflow.Client;
 
 namespace ElroLia {
 	/// <summary>
@@ -24,9 +21,9 @@ namespace ElroLia {
 
 		#region Strongly typed DataClass methods
 
-		public System.DateTime StartTime {
+		public global::System.DateTime StartTime {
 			get {
-				return (System.DateTime)this.GetValue("DateTime", "StartTime");
+				return (global::System.DateTime)this.GetValue("DateTime", "StartTime");
 			}
 			set {}
 		}

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only wrapper for a scheduled event row. No setter stores anything.
@@ -21,11 +22,11 @@ namespace ElroLia
         /// <summary>
         /// Unboxing to DateTime throws on a null cell instead of giving DateTime.MinValue.
         /// </summary>
-        public System.DateTime StartTime
+        public global::System.DateTime StartTime
         {
             get
             {
-                return ((System.DateTime)(GetValue("DateTime", "StartTime")));
+                return ((global::System.DateTime)(GetValue("DateTime", "StartTime")));
             }
             set
             {
@@ -34,11 +35,11 @@ namespace ElroLia
         /// <summary>
         /// A Guid column, so a null cell makes the cast throw.
         /// </summary>
-        public System.Guid ItemGuid
+        public global::System.Guid ItemGuid
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "ItemGuid")));
+                return ((global::System.Guid)(GetValue("Guid", "ItemGuid")));
             }
             set
             {

@@ -12,15 +12,15 @@ namespace ElroLia
         {
             // Both constructors set the same type GUID, because the base constructors leave it
             // unset.
-            _dataClassTypeGuid = new System.Guid("34bf4c08-28aa-42be-87d3-f6b2a99f26e4");
+            _dataClassTypeGuid = new global::System.Guid("34bf4c08-28aa-42be-87d3-f6b2a99f26e4");
         }
         public NSSecurityDescriptorChange(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) :
                 base(data)
         {
-            _dataClassTypeGuid = new System.Guid("34bf4c08-28aa-42be-87d3-f6b2a99f26e4");
+            _dataClassTypeGuid = new global::System.Guid("34bf4c08-28aa-42be-87d3-f6b2a99f26e4");
         }
         
-        public System.Guid EventGuid
+        public global::System.Guid EventGuid
         {
             get
             {
@@ -45,7 +45,7 @@ namespace ElroLia
             }
         }
         
-        public System.Guid ItemGuid
+        public global::System.Guid ItemGuid
         {
             get
             {
@@ -89,7 +89,7 @@ namespace ElroLia
             }
         }
         
-        public System.Guid PermissionGuid
+        public global::System.Guid PermissionGuid
         {
             get
             {
@@ -111,7 +111,7 @@ namespace ElroLia
             }
         }
         
-        public System.DateTime Time
+        public global::System.DateTime Time
         {
             get
             {
@@ -146,7 +146,7 @@ namespace ElroLia
             }
         }
         
-        public System.Guid InheritedFromGuid
+        public global::System.Guid InheritedFromGuid
         {
             get
             {

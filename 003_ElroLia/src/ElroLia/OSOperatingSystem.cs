@@ -10,12 +10,12 @@ namespace ElroLia
     {
         public OSOperatingSystem()
         {
-            _dataClassTypeGuid = new System.Guid("59727265-e02d-936d-d5fc-1accf4836477");
+            _dataClassTypeGuid = new global::System.Guid("59727265-e02d-936d-d5fc-1accf4836477");
         }
         public OSOperatingSystem(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) :
                 base(data)
         {
-            _dataClassTypeGuid = new System.Guid("59727265-e02d-936d-d5fc-1accf4836477");
+            _dataClassTypeGuid = new global::System.Guid("59727265-e02d-936d-d5fc-1accf4836477");
         }
         
         public string OSName

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
     using LogicBase.Core.Data;
 /// <summary>
 /// Handler for SNMPHostResources. Every handler in this file follows the same three-member pattern,

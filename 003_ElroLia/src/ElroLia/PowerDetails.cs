@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Writable wrapper. Every setter passes the same type tag and column key that its getter

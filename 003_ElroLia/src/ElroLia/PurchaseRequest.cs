@@ -1,10 +1,10 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
 namespace ElroLia
 {
-   using System;
-   using System.Collections;
-   using System.Xml.Serialization;
-   using Brareza.Workflow.Resource;
-   using System.ServiceModel;
    /// <summary>
    /// Typed wrapper over a purchase request resource. Each data section is held in a field, exposed
    /// as a property whose setter marks that section dirty, and list sections get Add and Remove

@@ -1,10 +1,10 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
 namespace ElroLia
 {
-   using System;
-   using System.Collections;
-   using System.Xml.Serialization;
-   using Brareza.Workflow.Resource;
-   using System.ServiceModel;
    /// <summary>
    /// Typed wrapper over a rack resource, with single sections such as identity and details and
    /// list sections such as usage, ownership and cost items.

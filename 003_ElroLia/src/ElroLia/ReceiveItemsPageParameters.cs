@@ -1,10 +1,10 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
 namespace ElroLia
 {
-   using System;
-   using System.Collections;
-   using System.Xml.Serialization;
-   using Brareza.Workflow.Resource;
-   using System.ServiceModel;
    /// <summary>
    /// Parameter resource for the receive-items page, carrying only an Audit list and a Manufacturer
    /// section.

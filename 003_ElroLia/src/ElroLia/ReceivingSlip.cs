@@ -1,10 +1,10 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
 namespace ElroLia
 {
-   using System;
-   using System.Collections;
-   using System.Xml.Serialization;
-   using Brareza.Workflow.Resource;
-   using System.ServiceModel;
    /// <summary>
    /// Typed wrapper over a receiving slip, with slip details plus lists of parent lines, upgrade
    /// events, associated documents and received line items.

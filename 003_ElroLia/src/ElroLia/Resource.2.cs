@@ -1,10 +1,10 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
 namespace ElroLia
 {
-   using System;
-   using System.Collections;
-   using System.Xml.Serialization;
-   using Brareza.Workflow.Resource;
-   using System.ServiceModel;
    /// <summary>
    /// Generic resource carrying only an Audit list section.
    /// </summary>

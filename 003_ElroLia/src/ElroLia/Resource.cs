@@ -26,7 +26,7 @@ namespace ElroLia {
 			// carries it; changing it makes new instances a different type.
 			_resourceTypeGUID = new Guid("b7f34109-3328-4191-98cf-2d78b19cefad");
 			// CreateDate uses DateTime.Now, which is local time, not UTC.
-			CreateDate = System.DateTime.Now;
+			CreateDate = global::System.DateTime.Now;
 
 		}
 
@@ -191,7 +191,7 @@ namespace ElroLia {
 		/// </summary>
 		public Peripheral() {
 			_resourceTypeGUID = new Guid("09095d15-330c-406c-87ef-ce2a621dcfca");
-			CreateDate = System.DateTime.Now;
+			CreateDate = global::System.DateTime.Now;
 
 		}
 
@@ -371,7 +371,7 @@ namespace ElroLia {
 
 		public PocketPCInventoryPackage() {
 			_resourceTypeGUID = new Guid("ca41df49-a9c2-49c4-8bd7-37301fd76f5d");
-			CreateDate = System.DateTime.Now;
+			CreateDate = global::System.DateTime.Now;
 
 		}
 
@@ -419,7 +419,7 @@ namespace ElroLia {
 
 		public Power() {
 			_resourceTypeGUID = new Guid("9a5be355-98ef-4ea4-978e-334e635ea858");
-			CreateDate = System.DateTime.Now;
+			CreateDate = global::System.DateTime.Now;
 
 		}
 
@@ -478,7 +478,7 @@ namespace ElroLia {
 
 		public PrintQueue() {
 			_resourceTypeGUID = new Guid("8b829331-ab15-446b-9fbf-35df7014b1a9");
-			CreateDate = System.DateTime.Now;
+			CreateDate = global::System.DateTime.Now;
 
 		}
 
@@ -552,7 +552,7 @@ namespace ElroLia {
 
 		public Project() {
 			_resourceTypeGUID = new Guid("69a330cc-ff3b-49ca-a40e-b027b70254e1");
-			CreateDate = System.DateTime.Now;
+			CreateDate = global::System.DateTime.Now;
 
 		}
 
@@ -626,7 +626,7 @@ namespace ElroLia {
 
 		public PurchaseOrder() {
 			_resourceTypeGUID = new Guid("df81e731-09ab-4391-b2d9-3b16e9c4aa86");
-			CreateDate = System.DateTime.Now;
+			CreateDate = global::System.DateTime.Now;
 
 		}
 
@@ -777,7 +777,7 @@ namespace ElroLia {
 
 		public PurchaseOrderBase() {
 			_resourceTypeGUID = new Guid("9a96fcfd-45de-4215-b474-93d979435968");
-			CreateDate = System.DateTime.Now;
+			CreateDate = global::System.DateTime.Now;
 
 		}
 

@@ -99,7 +99,7 @@ namespace ElroLia
     /// An optional array to specify which data to fetch when retrieving the results.
     /// </param>
     /// <returns>An array of Contract.</returns>
-    public Contract[] GetContractByIds(System.Guid[] ids, ContractDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
+    public Contract[] GetContractByIds(global::System.Guid[] ids, ContractDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
     {
       // The cast requires the helper to return a Contract array for typeof(Contract).
       // fetchDataWith limits which data classes are loaded.
@@ -761,7 +761,7 @@ namespace ElroLia
     /// An optional array to specify which data to fetch when retrieving the results.
     /// </param>
     /// <returns>An array of CostCenter.</returns>
-    public CostCenter[] GetCostCenterByIds(System.Guid[] ids, CostCenterDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
+    public CostCenter[] GetCostCenterByIds(global::System.Guid[] ids, CostCenterDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
     {
       // The cast requires the helper to return a CostCenter array for typeof(CostCenter).
       return (CostCenter[])ServiceHelper.GetResourcesById(ids, fetchDataWith,  typeof(CostCenter), nsName, token); 

@@ -8,7 +8,7 @@ namespace ElroLia
         /// The passed object is changed in place: it gets its id on first save and its dirty flags
         /// are reset.
         /// </summary>
-        public System.Guid SaveCostType(CostType costType, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public global::System.Guid SaveCostType(CostType costType, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 
@@ -16,13 +16,13 @@ namespace ElroLia
 
             // An empty Guid marks a record that has never been saved. CreateResource is called
             // first so the server assigns the real id before any data classes are written.
-            if (costType.Id.Equals(new System.Guid())) // New cost type, call CreateResource to get new guid
+            if (costType.Id.Equals(new global::System.Guid())) // New cost type, call CreateResource to get new guid
             {
                 isNew = true;
 
                 CostType newCostType = (CostType)ServiceHelper.CreateResource(costType.Name, costType.Description,
                     costType.ParentFolderGUID,
-                    System.Type.GetType("ElroLia.CostType"),
+                    global::System.Type.GetType("ElroLia.CostType"),
                     nsName, token);
 
                 // The new id, owner and creation fields are copied onto the caller's object.
@@ -37,8 +37,8 @@ namespace ElroLia
 
             Alvovio.Workflow.Core.ResourceModelService.ResourceData resData = ServiceHelper.CreateResourceDataFromResource(costType);
 
-            System.Collections.ArrayList classList = new System.Collections.ArrayList();
-            System.Collections.ArrayList rowList = new System.Collections.ArrayList();
+            global::System.Collections.ArrayList classList = new global::System.Collections.ArrayList();
+            global::System.Collections.ArrayList rowList = new global::System.Collections.ArrayList();
             Alvovio.Workflow.Core.ResourceModelService.DataClassData entry;
 
             // A data class is sent only when it is non-null and either the record is new or the
@@ -94,7 +94,7 @@ namespace ElroLia
             this.DeleteCostTypeById(costType.Id, nsName, token);
         }
 
-        public void DeleteCostTypeById(System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void DeleteCostTypeById(global::System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             rms.DeleteResource(costTypeId);
@@ -107,9 +107,9 @@ namespace ElroLia
             return this.GetIsInstalledForCostTypeById(costType.Id, nsName, token);
         }
 
-        public InventoryRule GetIsInstalledForCostTypeById(System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public InventoryRule GetIsInstalledForCostTypeById(global::System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(costTypeId, "IsInstalledForCostType", System.Type.GetType("ElroLia.CostType"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(costTypeId, "IsInstalledForCostType", global::System.Type.GetType("ElroLia.CostType"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
             // Only the first associated rule is returned, even if several exist. Null means no
             // link.
@@ -126,7 +126,7 @@ namespace ElroLia
             this.ClearIsInstalledForCostTypeById(costType.Id, nsName, token);
         }
 
-        public void ClearIsInstalledForCostTypeById(System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearIsInstalledForCostTypeById(global::System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             InventoryRule child = this.GetIsInstalledForCostTypeById(costTypeId, nsName, token);
@@ -135,7 +135,7 @@ namespace ElroLia
             {
                 // Only the one child found by the getter is unlinked. No call is made when there
                 // is no link.
-                rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCostType"), costTypeId, new System.Guid[] { child.Id });
+                rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCostType"), costTypeId, new global::System.Guid[] { child.Id });
             }
         }
 
@@ -144,14 +144,14 @@ namespace ElroLia
             this.SetIsInstalledForCostTypeById(costType.Id, isInstalled.Id, nsName, token);
         }
 
-        public void SetIsInstalledForCostTypeById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetIsInstalledForCostTypeById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             // The existing link is cleared before the new one is formed, so a cost type keeps at
             // most one IsInstalled rule. The clear runs as a separate call, so the two steps are
             // not combined into one operation.
             this.ClearIsInstalledForCostTypeById(parentId, nsName, token);
-            rms.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCostType"), parentId, new System.Guid[] { childId });
+            rms.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCostType"), parentId, new global::System.Guid[] { childId });
         }
         #endregion
 
@@ -161,9 +161,9 @@ namespace ElroLia
             return this.GetIsApplicableForCostTypeById(costType.Id, nsName, token);
         }
 
-        public InventoryRule GetIsApplicableForCostTypeById(System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public InventoryRule GetIsApplicableForCostTypeById(global::System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(costTypeId, "IsApplicableForCostType", System.Type.GetType("ElroLia.CostType"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(costTypeId, "IsApplicableForCostType", global::System.Type.GetType("ElroLia.CostType"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
             if (children.Length > 0)
             {
@@ -178,14 +178,14 @@ namespace ElroLia
             this.ClearIsApplicableForCostTypeById(costType.Id, nsName, token);
         }
 
-        public void ClearIsApplicableForCostTypeById(System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearIsApplicableForCostTypeById(global::System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             InventoryRule child = this.GetIsApplicableForCostTypeById(costTypeId, nsName, token);
 
             if (child != null)
             {
-                rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCostType"), costTypeId, new System.Guid[] { child.Id });
+                rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCostType"), costTypeId, new global::System.Guid[] { child.Id });
             }
         }
 
@@ -194,13 +194,13 @@ namespace ElroLia
             this.SetIsApplicableForCostTypeById(costType.Id, isApplicable.Id, nsName, token);
         }
 
-        public void SetIsApplicableForCostTypeById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetIsApplicableForCostTypeById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             // The old applicability link is cleared first, so setting a rule replaces the current
             // one instead of adding a second.
             this.ClearIsApplicableForCostTypeById(parentId, nsName, token);
-            rms.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCostType"), parentId, new System.Guid[] { childId });
+            rms.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCostType"), parentId, new global::System.Guid[] { childId });
         }
         #endregion
 
@@ -214,9 +214,9 @@ namespace ElroLia
         /// Unlike the IsInstalled and IsApplicable links, this association can hold many rules, so
         /// the whole array is returned.
         /// </summary>
-        public InventoryRule[] GetDefaultPackageRuleForCostTypeById(System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public InventoryRule[] GetDefaultPackageRuleForCostTypeById(global::System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(costTypeId, "DefaultPackageRuleForCostType", System.Type.GetType("ElroLia.CostType"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(costTypeId, "DefaultPackageRuleForCostType", global::System.Type.GetType("ElroLia.CostType"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
             return children;
         }
@@ -226,7 +226,7 @@ namespace ElroLia
             this.ClearDefaultPackageRuleForCostTypeById(costType.Id, nsName, token);
         }
 
-        public void ClearDefaultPackageRuleForCostTypeById(System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearDefaultPackageRuleForCostTypeById(global::System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             InventoryRule[] children = this.GetDefaultPackageRuleForCostTypeById(costTypeId, nsName, token);
@@ -245,7 +245,7 @@ namespace ElroLia
             this.RemoveDefaultPackageRuleForCostTypeById(ServiceHelper.BuildGuidsFromResources(defaultPackageRule), costType.Id, nsName, token);
         }
 
-        public void RemoveDefaultPackageRuleForCostTypeById(System.Guid[] defaultPackageRuleIds, System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void RemoveDefaultPackageRuleForCostTypeById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid costTypeId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 
@@ -262,14 +262,14 @@ namespace ElroLia
             this.SetDefaultPackageRuleForCostTypeById(costType.Id, defaultPackageRule.Id, nsName, token);
         }
 
-        public void SetDefaultPackageRuleForCostTypeById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetDefaultPackageRuleForCostTypeById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             // All existing default package rules are removed before one is added. Calling Set with
             // rule B when A and C are linked leaves only B. To add a rule without dropping the
             // others, FormAssociation would be needed without this clear.
             this.ClearDefaultPackageRuleForCostTypeById(parentId, nsName, token);
-            rms.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCostType"), parentId, new System.Guid[] { childId });
+            rms.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCostType"), parentId, new global::System.Guid[] { childId });
         }
         #endregion
 
@@ -278,20 +278,20 @@ namespace ElroLia
         /// fetchDataWith chooses which data classes are loaded with each CPU. Classes not listed
         /// are left unfilled on the returned objects.
         /// </summary>
-        public CPU[] GetCPUByIds(System.Guid[] ids, CPUDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public CPU[] GetCPUByIds(global::System.Guid[] ids, CPUDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            return (CPU[])ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.CPU"), nsName, token);
+            return (CPU[])ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.CPU"), nsName, token);
         }
 
         public CPU[] GetAllCPUs(CPUDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            return (CPU[])ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.CPU"), fetchDataWith, nsName, token);
+            return (CPU[])ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.CPU"), fetchDataWith, nsName, token);
         }
 
         /// <summary>
         /// Same create-or-update flow as SaveCostType. A CPU writes only the Audit data class.
         /// </summary>
-        public System.Guid SaveCPU(CPU cPU, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public global::System.Guid SaveCPU(CPU cPU, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 
@@ -299,13 +299,13 @@ namespace ElroLia
 
             // An empty Guid means the CPU is new and must get a server id before its data is
             // saved.
-            if (cPU.Id.Equals(new System.Guid())) // New cPU, call CreateResource to get new guid
+            if (cPU.Id.Equals(new global::System.Guid())) // New cPU, call CreateResource to get new guid
             {
                 isNew = true;
 
                 CPU newCPU = (CPU)ServiceHelper.CreateResource(cPU.Name, cPU.Description,
                     cPU.ParentFolderGUID,
-                    System.Type.GetType("ElroLia.CPU"),
+                    global::System.Type.GetType("ElroLia.CPU"),
                     nsName, token);
 
                 // The server's id and creation fields are copied onto the caller's object before
@@ -318,8 +318,8 @@ namespace ElroLia
 
             Alvovio.Workflow.Core.ResourceModelService.ResourceData resData = ServiceHelper.CreateResourceDataFromResource(cPU);
 
-            System.Collections.ArrayList classList = new System.Collections.ArrayList();
-            System.Collections.ArrayList rowList = new System.Collections.ArrayList();
+            global::System.Collections.ArrayList classList = new global::System.Collections.ArrayList();
+            global::System.Collections.ArrayList rowList = new global::System.Collections.ArrayList();
             Alvovio.Workflow.Core.ResourceModelService.DataClassData entry;
 
             // On a new CPU a non-null Audit array is always sent. On an existing one it is sent
@@ -355,7 +355,7 @@ namespace ElroLia
             this.DeleteCPUById(cPU.Id, nsName, token);
         }
 
-        public void DeleteCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void DeleteCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             rms.DeleteResource(cPUId);
@@ -372,9 +372,9 @@ namespace ElroLia
         /// A CPU is treated as having one manufacturer. If several are linked, the first is
         /// returned. Null means none.
         /// </summary>
-        public Company GetManufacturerForCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public Company GetManufacturerForCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            Company[] children = (Company[])ServiceHelper.GetAssociatedResourcesForParent(cPUId, "ManufacturerForCPU", System.Type.GetType("ElroLia.CPU"), System.Type.GetType("ElroLia.Company"), nsName, token);
+            Company[] children = (Company[])ServiceHelper.GetAssociatedResourcesForParent(cPUId, "ManufacturerForCPU", global::System.Type.GetType("ElroLia.CPU"), global::System.Type.GetType("ElroLia.Company"), nsName, token);
 
             if (children.Length > 0)
             {
@@ -389,14 +389,14 @@ namespace ElroLia
             this.ClearManufacturerForCPUById(cPU.Id, nsName, token);
         }
 
-        public void ClearManufacturerForCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearManufacturerForCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             Company child = this.GetManufacturerForCPUById(cPUId, nsName, token);
 
             if (child != null)
             {
-                rms.BreakAssociation(EnumHelper.GetGuidForEnum("ManufacturerForCPU"), cPUId, new System.Guid[] { child.Id });
+                rms.BreakAssociation(EnumHelper.GetGuidForEnum("ManufacturerForCPU"), cPUId, new global::System.Guid[] { child.Id });
             }
         }
 
@@ -405,13 +405,13 @@ namespace ElroLia
             this.SetManufacturerForCPUById(cPU.Id, manufacturer.Id, nsName, token);
         }
 
-        public void SetManufacturerForCPUById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetManufacturerForCPUById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             // Clearing first keeps the manufacturer link single-valued, so setting a company
             // replaces the previous one.
             this.ClearManufacturerForCPUById(parentId, nsName, token);
-            rms.FormAssociation(EnumHelper.GetGuidForEnum("ManufacturerForCPU"), parentId, new System.Guid[] { childId });
+            rms.FormAssociation(EnumHelper.GetGuidForEnum("ManufacturerForCPU"), parentId, new global::System.Guid[] { childId });
         }
         #endregion
 
@@ -421,9 +421,9 @@ namespace ElroLia
             return this.GetIsInstalledForCPUById(cPU.Id, nsName, token);
         }
 
-        public InventoryRule GetIsInstalledForCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public InventoryRule GetIsInstalledForCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(cPUId, "IsInstalledForCPU", System.Type.GetType("ElroLia.CPU"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(cPUId, "IsInstalledForCPU", global::System.Type.GetType("ElroLia.CPU"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
             // Only the first associated rule is returned. Null means no rule is linked.
             if (children.Length > 0)
@@ -439,14 +439,14 @@ namespace ElroLia
             this.ClearIsInstalledForCPUById(cPU.Id, nsName, token);
         }
 
-        public void ClearIsInstalledForCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearIsInstalledForCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             InventoryRule child = this.GetIsInstalledForCPUById(cPUId, nsName, token);
 
             if (child != null)
             {
-                rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCPU"), cPUId, new System.Guid[] { child.Id });
+                rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCPU"), cPUId, new global::System.Guid[] { child.Id });
             }
         }
 
@@ -455,13 +455,13 @@ namespace ElroLia
             this.SetIsInstalledForCPUById(cPU.Id, isInstalled.Id, nsName, token);
         }
 
-        public void SetIsInstalledForCPUById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetIsInstalledForCPUById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             // The old IsInstalled link is broken before the new one is formed, so at most one
             // remains.
             this.ClearIsInstalledForCPUById(parentId, nsName, token);
-            rms.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCPU"), parentId, new System.Guid[] { childId });
+            rms.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCPU"), parentId, new global::System.Guid[] { childId });
         }
         #endregion
 
@@ -471,9 +471,9 @@ namespace ElroLia
             return this.GetIsApplicableForCPUById(cPU.Id, nsName, token);
         }
 
-        public InventoryRule GetIsApplicableForCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public InventoryRule GetIsApplicableForCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(cPUId, "IsApplicableForCPU", System.Type.GetType("ElroLia.CPU"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(cPUId, "IsApplicableForCPU", global::System.Type.GetType("ElroLia.CPU"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
             if (children.Length > 0)
             {
@@ -488,14 +488,14 @@ namespace ElroLia
             this.ClearIsApplicableForCPUById(cPU.Id, nsName, token);
         }
 
-        public void ClearIsApplicableForCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearIsApplicableForCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             InventoryRule child = this.GetIsApplicableForCPUById(cPUId, nsName, token);
 
             if (child != null)
             {
-                rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCPU"), cPUId, new System.Guid[] { child.Id });
+                rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCPU"), cPUId, new global::System.Guid[] { child.Id });
             }
         }
 
@@ -504,12 +504,12 @@ namespace ElroLia
             this.SetIsApplicableForCPUById(cPU.Id, isApplicable.Id, nsName, token);
         }
 
-        public void SetIsApplicableForCPUById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetIsApplicableForCPUById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             // Clearing first keeps a single applicability rule per CPU.
             this.ClearIsApplicableForCPUById(parentId, nsName, token);
-            rms.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCPU"), parentId, new System.Guid[] { childId });
+            rms.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCPU"), parentId, new global::System.Guid[] { childId });
         }
         #endregion
 
@@ -519,11 +519,11 @@ namespace ElroLia
             return this.GetDefaultPackageRuleForCPUById(cPU.Id, nsName, token);
         }
 
-        public InventoryRule[] GetDefaultPackageRuleForCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public InventoryRule[] GetDefaultPackageRuleForCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             // This association is many-valued, so the full array is returned rather than its first
             // entry.
-            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(cPUId, "DefaultPackageRuleForCPU", System.Type.GetType("ElroLia.CPU"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+            InventoryRule[] children = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(cPUId, "DefaultPackageRuleForCPU", global::System.Type.GetType("ElroLia.CPU"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
             return children;
         }
@@ -533,7 +533,7 @@ namespace ElroLia
             this.ClearDefaultPackageRuleForCPUById(cPU.Id, nsName, token);
         }
 
-        public void ClearDefaultPackageRuleForCPUById(System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearDefaultPackageRuleForCPUById(global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             InventoryRule[] children = this.GetDefaultPackageRuleForCPUById(cPUId, nsName, token);
@@ -550,7 +550,7 @@ namespace ElroLia
             this.RemoveDefaultPackageRuleForCPUById(ServiceHelper.BuildGuidsFromResources(defaultPackageRule), cPU.Id, nsName, token);
         }
 
-        public void RemoveDefaultPackageRuleForCPUById(System.Guid[] defaultPackageRuleIds, System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void RemoveDefaultPackageRuleForCPUById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid cPUId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 
@@ -567,31 +567,31 @@ namespace ElroLia
             this.SetDefaultPackageRuleForCPUById(cPU.Id, defaultPackageRule.Id, nsName, token);
         }
 
-        public void SetDefaultPackageRuleForCPUById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetDefaultPackageRuleForCPUById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             // Setting clears every linked default package rule first, so afterwards exactly one
             // rule is linked.
             this.ClearDefaultPackageRuleForCPUById(parentId, nsName, token);
-            rms.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCPU"), parentId, new System.Guid[] { childId });
+            rms.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCPU"), parentId, new global::System.Guid[] { childId });
         }
         #endregion
 
         #region CPUFamily Methods
-        public CPUFamily[] GetCPUFamilyByIds(System.Guid[] ids, CPUFamilyDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public CPUFamily[] GetCPUFamilyByIds(global::System.Guid[] ids, CPUFamilyDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            return (CPUFamily[])ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.CPUFamily"), nsName, token);
+            return (CPUFamily[])ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.CPUFamily"), nsName, token);
         }
 
         public CPUFamily[] GetAllCPUFamilies(CPUFamilyDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
-            return (CPUFamily[])ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.CPUFamily"), fetchDataWith, nsName, token);
+            return (CPUFamily[])ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.CPUFamily"), fetchDataWith, nsName, token);
         }
 
         /// <summary>
         /// Same create-or-update flow as SaveCPU. A CPU family writes only the Audit data class.
         /// </summary>
-        public System.Guid SaveCPUFamily(CPUFamily cPUFamily, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public global::System.Guid SaveCPUFamily(CPUFamily cPUFamily, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 
@@ -599,13 +599,13 @@ namespace ElroLia
 
             // An empty Guid marks a new family. CreateResource supplies the id that the payload
             // below carries.
-            if (cPUFamily.Id.Equals(new System.Guid())) // New cPUFamily, call CreateResource to get new guid
+            if (cPUFamily.Id.Equals(new global::System.Guid())) // New cPUFamily, call CreateResource to get new guid
             {
                 isNew = true;
 
                 CPUFamily newCPUFamily = (CPUFamily)ServiceHelper.CreateResource(cPUFamily.Name, cPUFamily.Description,
                     cPUFamily.ParentFolderGUID,
-                    System.Type.GetType("ElroLia.CPUFamily"),
+                    global::System.Type.GetType("ElroLia.CPUFamily"),
                     nsName, token);
 
                 cPUFamily.SetProtectedInfo("_id", newCPUFamily.Id);
@@ -616,8 +616,8 @@ namespace ElroLia
 
             Alvovio.Workflow.Core.ResourceModelService.ResourceData resData = ServiceHelper.CreateResourceDataFromResource(cPUFamily);
 
-            System.Collections.ArrayList classList = new System.Collections.ArrayList();
-            System.Collections.ArrayList rowList = new System.Collections.ArrayList();
+            global::System.Collections.ArrayList classList = new global::System.Collections.ArrayList();
+            global::System.Collections.ArrayList rowList = new global::System.Collections.ArrayList();
             Alvovio.Workflow.Core.ResourceModelService.DataClassData entry;
 
             // Audit is sent for a new family whenever it is non-null, and for an existing one only
@@ -656,7 +656,7 @@ namespace ElroLia
         /// <summary>
         /// Deletes by id alone. No association is cleared here before the delete.
         /// </summary>
-        public void DeleteCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void DeleteCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService rms = ServiceHelper.GetService(nsName, token);
             rms.DeleteResource(cPUFamilyId);

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Xml.Serialization;
 
 using LogicBase.Components.Default.Security;
-using LogicBase.Framework.Xml;
 using Alvovio.Workflow.Core.ResourceModelService;
 
 namespace ElroLia

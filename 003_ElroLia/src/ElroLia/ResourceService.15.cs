@@ -19,12 +19,12 @@ namespace ElroLia
         /// <summary>
         /// SetIsInstalledForDepreciationScheduleById
         /// </summary>
-        public void SetIsInstalledForDepreciationScheduleById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsInstalledForDepreciationScheduleById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // The existing IsInstalled link is cleared first, so the schedule keeps a single
             // installed-for target.
             ClearIsInstalledForDepreciationScheduleById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForDepreciationSchedule"), parentId, new System.Guid[] { childId });
+            service.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForDepreciationSchedule"), parentId, new global::System.Guid[] { childId });
         }
 
         /// <summary>
@@ -37,10 +37,10 @@ namespace ElroLia
         /// <summary>
         /// GetIsApplicableForDepreciationScheduleById
         /// </summary>
-        public InventoryRule GetIsApplicableForDepreciationScheduleById(System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsApplicableForDepreciationScheduleById(global::System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
             // The type names are resolved by reflection; a renamed class would make GetType return
             // null.
-            InventoryRule[] res =  (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(depreciationScheduleId, "IsApplicableForDepreciationSchedule", System.Type.GetType("ElroLia.DepreciationSchedule"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+            InventoryRule[] res =  (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(depreciationScheduleId, "IsApplicableForDepreciationSchedule", global::System.Type.GetType("ElroLia.DepreciationSchedule"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
             // Only the first associated rule is returned; with no association the result is null,
             // not an exception.
             if (res.Length > 0) {
@@ -60,12 +60,12 @@ namespace ElroLia
         /// <summary>
         /// ClearIsApplicableForDepreciationScheduleById
         /// </summary>
-        public void ClearIsApplicableForDepreciationScheduleById(System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
+        public void ClearIsApplicableForDepreciationScheduleById(global::System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // Only the first associated rule is found, so only that one link is broken.
             InventoryRule resource = GetIsApplicableForDepreciationScheduleById(depreciationScheduleId, nsName, token);
             if (resource != null) {
-                service.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForDepreciationSchedule"), depreciationScheduleId, new System.Guid[] { resource.Id });
+                service.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForDepreciationSchedule"), depreciationScheduleId, new global::System.Guid[] { resource.Id });
             }
         }
 
@@ -79,12 +79,12 @@ namespace ElroLia
         /// <summary>
         /// SetIsApplicableForDepreciationScheduleById
         /// </summary>
-        public void SetIsApplicableForDepreciationScheduleById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsApplicableForDepreciationScheduleById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // Clearing before forming keeps this a one-to-one link: the previous rule is unlinked,
             // then the new one linked.
             ClearIsApplicableForDepreciationScheduleById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForDepreciationSchedule"), parentId, new System.Guid[] { childId });
+            service.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForDepreciationSchedule"), parentId, new global::System.Guid[] { childId });
         }
 
         /// <summary>
@@ -97,8 +97,8 @@ namespace ElroLia
         /// <summary>
         /// GetDefaultPackageRuleForDepreciationScheduleById
         /// </summary>
-        public InventoryRule[] GetDefaultPackageRuleForDepreciationScheduleById(System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
-            return (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(depreciationScheduleId, "DefaultPackageRuleForDepreciationSchedule", System.Type.GetType("ElroLia.DepreciationSchedule"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+        public InventoryRule[] GetDefaultPackageRuleForDepreciationScheduleById(global::System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
+            return (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(depreciationScheduleId, "DefaultPackageRuleForDepreciationSchedule", global::System.Type.GetType("ElroLia.DepreciationSchedule"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace ElroLia
         /// <summary>
         /// ClearDefaultPackageRuleForDepreciationScheduleById
         /// </summary>
-        public void ClearDefaultPackageRuleForDepreciationScheduleById(System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForDepreciationScheduleById(global::System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // Every associated rule is unlinked in one call; an empty or null result skips the
             // service call.
@@ -131,7 +131,7 @@ namespace ElroLia
         /// <summary>
         /// RemoveDefaultPackageRuleForDepreciationScheduleById
         /// </summary>
-        public void RemoveDefaultPackageRuleForDepreciationScheduleById(System.Guid[] defaultPackageRuleIds, System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForDepreciationScheduleById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid depreciationScheduleId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // A null or empty id list is ignored instead of being sent to BreakAssociation.
             if (defaultPackageRuleIds != null && defaultPackageRuleIds.Length > 0) {
@@ -149,41 +149,41 @@ namespace ElroLia
         /// <summary>
         /// SetDefaultPackageRuleForDepreciationScheduleById
         /// </summary>
-        public void SetDefaultPackageRuleForDepreciationScheduleById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForDepreciationScheduleById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // Although this association holds many rules, Set clears all of them first, so
             // afterwards only childId is linked. Adding one without losing others needs a direct
             // FormAssociation.
             ClearDefaultPackageRuleForDepreciationScheduleById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForDepreciationSchedule"), parentId, new System.Guid[] { childId });
+            service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForDepreciationSchedule"), parentId, new global::System.Guid[] { childId });
         }
 
         /// <summary>
         /// GetDeskPhoneByIds
         /// </summary>
-        public DeskPhone[] GetDeskPhoneByIds(System.Guid[] ids, DeskPhoneDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
+        public DeskPhone[] GetDeskPhoneByIds(global::System.Guid[] ids, DeskPhoneDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
             // Which data classes are loaded on each phone depends on fetchDataWith.
-            return (DeskPhone[]) ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.DeskPhone"), nsName, token);
+            return (DeskPhone[]) ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.DeskPhone"), nsName, token);
         }
 
         /// <summary>
         /// GetAllDeskPhones
         /// </summary>
         public DeskPhone[] GetAllDeskPhones(DeskPhoneDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
-            return (DeskPhone[]) ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.DeskPhone"), fetchDataWith, nsName, token);
+            return (DeskPhone[]) ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.DeskPhone"), fetchDataWith, nsName, token);
         }
 
         /// <summary>
         /// SaveDeskPhone
         /// </summary>
-        public System.Guid SaveDeskPhone(DeskPhone deskPhone, string nsName, ProxySecurityToken token) {
+        public global::System.Guid SaveDeskPhone(DeskPhone deskPhone, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             bool isNew = false;
             // An empty Id marks an unsaved phone: the resource is created first so the data
             // classes below can be written against a real Id.
-            if (deskPhone.Id.Equals(System.Guid.Empty)) {
+            if (deskPhone.Id.Equals(global::System.Guid.Empty)) {
                 isNew = true;
-                DeskPhone newResource = (DeskPhone) ServiceHelper.CreateResource(deskPhone.Name, deskPhone.Description, deskPhone.ParentFolderGUID, System.Type.GetType("ElroLia.DeskPhone"), nsName, token);
+                DeskPhone newResource = (DeskPhone) ServiceHelper.CreateResource(deskPhone.Name, deskPhone.Description, deskPhone.ParentFolderGUID, global::System.Type.GetType("ElroLia.DeskPhone"), nsName, token);
                 // The Id is set through SetProtectedInfo, so from here on the object counts as
                 // existing; a second SaveDeskPhone call on it takes the update path.
                 deskPhone.SetProtectedInfo("_id", newResource.Id);
@@ -326,7 +326,7 @@ namespace ElroLia
         /// <summary>
         /// DeleteDeskPhoneById
         /// </summary>
-        public void DeleteDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+        public void DeleteDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // Only the resource is deleted here; nothing in this method unlinks its associations
             // first.
@@ -343,8 +343,8 @@ namespace ElroLia
         /// <summary>
         /// GetUserOwnersForDeskPhoneById
         /// </summary>
-        public User GetUserOwnersForDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
-            User[] res =  (User[]) ServiceHelper.GetAssociatedResourcesForParent(deskPhoneId, "UserOwnersForDeskPhone", System.Type.GetType("ElroLia.DeskPhone"), System.Type.GetType("ElroLia.User"), nsName, token);
+        public User GetUserOwnersForDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+            User[] res =  (User[]) ServiceHelper.GetAssociatedResourcesForParent(deskPhoneId, "UserOwnersForDeskPhone", global::System.Type.GetType("ElroLia.DeskPhone"), global::System.Type.GetType("ElroLia.User"), nsName, token);
             // Only the first associated user is returned; with none the result is null.
             if (res.Length > 0) {
                 return res[0];
@@ -363,12 +363,12 @@ namespace ElroLia
         /// <summary>
         /// ClearUserOwnersForDeskPhoneById
         /// </summary>
-        public void ClearUserOwnersForDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+        public void ClearUserOwnersForDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // Only the first user found is unlinked.
             User resource = GetUserOwnersForDeskPhoneById(deskPhoneId, nsName, token);
             if (resource != null) {
-                service.BreakAssociation(EnumHelper.GetGuidForEnum("UserOwnersForDeskPhone"), deskPhoneId, new System.Guid[] { resource.Id });
+                service.BreakAssociation(EnumHelper.GetGuidForEnum("UserOwnersForDeskPhone"), deskPhoneId, new global::System.Guid[] { resource.Id });
             }
         }
 
@@ -382,11 +382,11 @@ namespace ElroLia
         /// <summary>
         /// SetUserOwnersForDeskPhoneById
         /// </summary>
-        public void SetUserOwnersForDeskPhoneById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetUserOwnersForDeskPhoneById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // Clearing first makes the phone have a single user owner after the call.
             ClearUserOwnersForDeskPhoneById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("UserOwnersForDeskPhone"), parentId, new System.Guid[] { childId });
+            service.FormAssociation(EnumHelper.GetGuidForEnum("UserOwnersForDeskPhone"), parentId, new global::System.Guid[] { childId });
         }
 
         /// <summary>
@@ -399,8 +399,8 @@ namespace ElroLia
         /// <summary>
         /// GetAssociatedAssetsForDeskPhoneById
         /// </summary>
-        public Asset[] GetAssociatedAssetsForDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
-            return (Asset[]) ServiceHelper.GetAssociatedResourcesForParent(deskPhoneId, "AssociatedAssetsForDeskPhone", System.Type.GetType("ElroLia.DeskPhone"), System.Type.GetType("ElroLia.Asset"), nsName, token);
+        public Asset[] GetAssociatedAssetsForDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+            return (Asset[]) ServiceHelper.GetAssociatedResourcesForParent(deskPhoneId, "AssociatedAssetsForDeskPhone", global::System.Type.GetType("ElroLia.DeskPhone"), global::System.Type.GetType("ElroLia.Asset"), nsName, token);
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace ElroLia
         /// <summary>
         /// ClearAssociatedAssetsForDeskPhoneById
         /// </summary>
-        public void ClearAssociatedAssetsForDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+        public void ClearAssociatedAssetsForDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // All associated assets are unlinked together; an empty result makes no service call.
             Asset[] resources = GetAssociatedAssetsForDeskPhoneById(deskPhoneId, nsName, token);
@@ -432,7 +432,7 @@ namespace ElroLia
         /// <summary>
         /// RemoveAssociatedAssetsForDeskPhoneById
         /// </summary>
-        public void RemoveAssociatedAssetsForDeskPhoneById(System.Guid[] associatedAssetsIds, System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+        public void RemoveAssociatedAssetsForDeskPhoneById(global::System.Guid[] associatedAssetsIds, global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // A null or empty list of asset ids does nothing.
             if (associatedAssetsIds != null && associatedAssetsIds.Length > 0) {
@@ -450,12 +450,12 @@ namespace ElroLia
         /// <summary>
         /// SetAssociatedAssetsForDeskPhoneById
         /// </summary>
-        public void SetAssociatedAssetsForDeskPhoneById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetAssociatedAssetsForDeskPhoneById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // All existing asset links are removed before childId is linked, so Set leaves exactly
             // one asset even though the association can hold many.
             ClearAssociatedAssetsForDeskPhoneById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("AssociatedAssetsForDeskPhone"), parentId, new System.Guid[] { childId });
+            service.FormAssociation(EnumHelper.GetGuidForEnum("AssociatedAssetsForDeskPhone"), parentId, new global::System.Guid[] { childId });
         }
 
         /// <summary>
@@ -468,8 +468,8 @@ namespace ElroLia
         /// <summary>
         /// GetBookDepreciationForDeskPhoneById
         /// </summary>
-        public DepreciationSchedule GetBookDepreciationForDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
-            DepreciationSchedule[] res =  (DepreciationSchedule[]) ServiceHelper.GetAssociatedResourcesForParent(deskPhoneId, "BookDepreciationForDeskPhone", System.Type.GetType("ElroLia.DeskPhone"), System.Type.GetType("ElroLia.DepreciationSchedule"), nsName, token);
+        public DepreciationSchedule GetBookDepreciationForDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+            DepreciationSchedule[] res =  (DepreciationSchedule[]) ServiceHelper.GetAssociatedResourcesForParent(deskPhoneId, "BookDepreciationForDeskPhone", global::System.Type.GetType("ElroLia.DeskPhone"), global::System.Type.GetType("ElroLia.DepreciationSchedule"), nsName, token);
             // Only the first book depreciation schedule is returned; with none the result is null.
             if (res.Length > 0) {
                 return res[0];
@@ -488,11 +488,11 @@ namespace ElroLia
         /// <summary>
         /// ClearBookDepreciationForDeskPhoneById
         /// </summary>
-        public void ClearBookDepreciationForDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+        public void ClearBookDepreciationForDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             DepreciationSchedule resource = GetBookDepreciationForDeskPhoneById(deskPhoneId, nsName, token);
             if (resource != null) {
-                service.BreakAssociation(EnumHelper.GetGuidForEnum("BookDepreciationForDeskPhone"), deskPhoneId, new System.Guid[] { resource.Id });
+                service.BreakAssociation(EnumHelper.GetGuidForEnum("BookDepreciationForDeskPhone"), deskPhoneId, new global::System.Guid[] { resource.Id });
             }
         }
 
@@ -506,11 +506,11 @@ namespace ElroLia
         /// <summary>
         /// SetBookDepreciationForDeskPhoneById
         /// </summary>
-        public void SetBookDepreciationForDeskPhoneById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetBookDepreciationForDeskPhoneById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // The previous book schedule is unlinked first, keeping a single one per phone.
             ClearBookDepreciationForDeskPhoneById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("BookDepreciationForDeskPhone"), parentId, new System.Guid[] { childId });
+            service.FormAssociation(EnumHelper.GetGuidForEnum("BookDepreciationForDeskPhone"), parentId, new global::System.Guid[] { childId });
         }
 
         /// <summary>
@@ -523,8 +523,8 @@ namespace ElroLia
         /// <summary>
         /// GetDepartmentOwnersForDeskPhoneById
         /// </summary>
-        public Department GetDepartmentOwnersForDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
-            Department[] res =  (Department[]) ServiceHelper.GetAssociatedResourcesForParent(deskPhoneId, "DepartmentOwnersForDeskPhone", System.Type.GetType("ElroLia.DeskPhone"), System.Type.GetType("ElroLia.Department"), nsName, token);
+        public Department GetDepartmentOwnersForDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+            Department[] res =  (Department[]) ServiceHelper.GetAssociatedResourcesForParent(deskPhoneId, "DepartmentOwnersForDeskPhone", global::System.Type.GetType("ElroLia.DeskPhone"), global::System.Type.GetType("ElroLia.Department"), nsName, token);
             // Only the first owning department is returned; with none the result is null.
             if (res.Length > 0) {
                 return res[0];
@@ -543,11 +543,11 @@ namespace ElroLia
         /// <summary>
         /// ClearDepartmentOwnersForDeskPhoneById
         /// </summary>
-        public void ClearDepartmentOwnersForDeskPhoneById(System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
+        public void ClearDepartmentOwnersForDeskPhoneById(global::System.Guid deskPhoneId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             Department resource = GetDepartmentOwnersForDeskPhoneById(deskPhoneId, nsName, token);
             if (resource != null) {
-                service.BreakAssociation(EnumHelper.GetGuidForEnum("DepartmentOwnersForDeskPhone"), deskPhoneId, new System.Guid[] { resource.Id });
+                service.BreakAssociation(EnumHelper.GetGuidForEnum("DepartmentOwnersForDeskPhone"), deskPhoneId, new global::System.Guid[] { resource.Id });
             }
         }
 
@@ -561,11 +561,11 @@ namespace ElroLia
         /// <summary>
         /// SetDepartmentOwnersForDeskPhoneById
         /// </summary>
-        public void SetDepartmentOwnersForDeskPhoneById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetDepartmentOwnersForDeskPhoneById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             // The previous department owner is unlinked first, keeping a single one per phone.
             ClearDepartmentOwnersForDeskPhoneById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("DepartmentOwnersForDeskPhone"), parentId, new System.Guid[] { childId });
+            service.FormAssociation(EnumHelper.GetGuidForEnum("DepartmentOwnersForDeskPhone"), parentId, new global::System.Guid[] { childId });
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using LogicBase.Framework;
 using LogicBase.Framework.Utilities;
 using Alvovio.Workflow.Core.ResourceModelService;
 using ElroLia;
-using Alvovio.Workflow.Core.ResourceModelService.Utility;
 
 namespace ElroLia
 {

@@ -20,7 +20,7 @@ namespace ElroLia
         /// <para>Gets IsApplicableForFixedAssetStatusResourceType association target for FixedAssetStatusResourceType.</para>
         /// </summary>
         public InventoryRule GetIsApplicableForFixedAssetStatusResourceTypeById(
-            System.Guid fixedAssetStatusResourceTypeId,
+            global::System.Guid fixedAssetStatusResourceTypeId,
             string nsName, ProxySecurityToken token)
         {
             // The association is looked up by its name string, and both types by their full names.
@@ -29,8 +29,8 @@ namespace ElroLia
                 ServiceHelper.GetAssociatedResourcesForParent(
                 fixedAssetStatusResourceTypeId,
                 "IsApplicableForFixedAssetStatusResourceType",
-                System.Type.GetType("ElroLia.FixedAssetStatusResourceType"), 
-                System.Type.GetType("ElroLia.InventoryRule"),
+                global::System.Type.GetType("ElroLia.FixedAssetStatusResourceType"), 
+                global::System.Type.GetType("ElroLia.InventoryRule"),
                 nsName, token);
             // Treated as a single-valued association: the first returned resource wins and any
             // others are ignored. Returns null when there are none.
@@ -57,7 +57,7 @@ namespace ElroLia
         /// <para>Breaks existing association(s) for IsApplicableForFixedAssetStatusResourceType association.</para>
         /// </summary>
         public void ClearIsApplicableForFixedAssetStatusResourceTypeById(
-            System.Guid fixedAssetStatusResourceTypeId,
+            global::System.Guid fixedAssetStatusResourceTypeId,
             string nsName, ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -75,7 +75,7 @@ namespace ElroLia
                 resourceModelService.BreakAssociation(
                     EnumHelper.GetGuidForEnum("IsApplicableForFixedAssetStatusResourceType"),
                     fixedAssetStatusResourceTypeId,
-                    new System.Guid[] {isApplicable.Id});
+                    new global::System.Guid[] {isApplicable.Id});
             }
         }
 
@@ -97,7 +97,7 @@ namespace ElroLia
         /// <para>Creates new IsApplicableForFixedAssetStatusResourceType association.</para>
         /// </summary>
         public void SetIsApplicableForFixedAssetStatusResourceTypeById(
-            System.Guid parentId, System.Guid childId, string nsName,
+            global::System.Guid parentId, global::System.Guid childId, string nsName,
             ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -110,7 +110,7 @@ namespace ElroLia
             resourceModelService.FormAssociation(
                 EnumHelper.GetGuidForEnum("IsApplicableForFixedAssetStatusResourceType"),
                 parentId,
-                new System.Guid[] {childId});
+                new global::System.Guid[] {childId});
         }
     
         #endregion
@@ -135,7 +135,7 @@ namespace ElroLia
         /// <para>Gets DefaultPackageRuleForFixedAssetStatusResourceType association targets for FixedAssetStatusResourceType.</para>
         /// </summary>
         public InventoryRule[] GetDefaultPackageRuleForFixedAssetStatusResourceTypeById(
-            System.Guid fixedAssetStatusResourceTypeId,
+            global::System.Guid fixedAssetStatusResourceTypeId,
             string nsName, ProxySecurityToken token)
         {
             // Can return several rules. The Clear below breaks all of them at once.
@@ -143,8 +143,8 @@ namespace ElroLia
                 ServiceHelper.GetAssociatedResourcesForParent(
                 fixedAssetStatusResourceTypeId,
                 "DefaultPackageRuleForFixedAssetStatusResourceType",
-                System.Type.GetType("ElroLia.FixedAssetStatusResourceType"), 
-                System.Type.GetType("ElroLia.InventoryRule"),
+                global::System.Type.GetType("ElroLia.FixedAssetStatusResourceType"), 
+                global::System.Type.GetType("ElroLia.InventoryRule"),
                 nsName, token);
         }
 
@@ -164,7 +164,7 @@ namespace ElroLia
         /// <para>Breaks existing association(s) for DefaultPackageRuleForFixedAssetStatusResourceType association.</para>
         /// </summary>
         public void ClearDefaultPackageRuleForFixedAssetStatusResourceTypeById(
-            System.Guid fixedAssetStatusResourceTypeId,
+            global::System.Guid fixedAssetStatusResourceTypeId,
             string nsName, ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -201,8 +201,8 @@ namespace ElroLia
         /// <para>Removes DefaultPackageRuleForFixedAssetStatusResourceType association to the specified InventoryRule resources.</para>
         /// </summary>
         public void RemoveDefaultPackageRuleForFixedAssetStatusResourceTypeById(
-            System.Guid[] defaultPackageRuleIds, 
-            System.Guid fixedAssetStatusResourceTypeId, string nsName, 
+            global::System.Guid[] defaultPackageRuleIds, 
+            global::System.Guid fixedAssetStatusResourceTypeId, string nsName, 
             ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -235,7 +235,7 @@ namespace ElroLia
         /// <para>Creates new DefaultPackageRuleForFixedAssetStatusResourceType association.</para>
         /// </summary>
         public void SetDefaultPackageRuleForFixedAssetStatusResourceTypeById(
-            System.Guid parentId, System.Guid childId, string nsName,
+            global::System.Guid parentId, global::System.Guid childId, string nsName,
             ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -250,7 +250,7 @@ namespace ElroLia
             resourceModelService.FormAssociation(
                 EnumHelper.GetGuidForEnum("DefaultPackageRuleForFixedAssetStatusResourceType"),
                 parentId,
-                new System.Guid[] {childId});
+                new global::System.Guid[] {childId});
         }
     
         #endregion
@@ -274,7 +274,7 @@ namespace ElroLia
         /// 
         /// An array of FurnitureAndFixtures resource objects is returned.
         /// </remarks>
-        public FurnitureAndFixtures[] GetFurnitureAndFixturesByIds(System.Guid[] ids, 
+        public FurnitureAndFixtures[] GetFurnitureAndFixturesByIds(global::System.Guid[] ids, 
                 FurnitureAndFixturesDataClasses[] fetchDataWith, string nsName, 
                 ProxySecurityToken token)
         {
@@ -286,7 +286,7 @@ namespace ElroLia
                 ServiceHelper.GetResourcesById(
                 ids,
                 fetchDataWith,
-                System.Type.GetType("ElroLia.FurnitureAndFixtures"), nsName, token);        }
+                global::System.Type.GetType("ElroLia.FurnitureAndFixtures"), nsName, token);        }
 
         /// <summary>
         /// <para>Gets instances of FurnitureAndFixtures resource objects.</para>
@@ -309,7 +309,7 @@ namespace ElroLia
             // limits which data classes are loaded for each one.
             return (FurnitureAndFixtures[])
                 ServiceHelper.GetAllResourcesOfType(
-                    System.Type.GetType("ElroLia.FurnitureAndFixtures"), fetchDataWith,
+                    global::System.Type.GetType("ElroLia.FurnitureAndFixtures"), fetchDataWith,
                     nsName, token);
         }
 
@@ -329,7 +329,7 @@ namespace ElroLia
         /// 
         /// After the save, isDirty flags on the passed FurnitureAndFixtures object are cleared.
         /// </remarks>
-        public System.Guid SaveFurnitureAndFixtures(FurnitureAndFixtures furnitureAndFixtures, 
+        public global::System.Guid SaveFurnitureAndFixtures(FurnitureAndFixtures furnitureAndFixtures, 
                 string nsName, ProxySecurityToken token)
         {
             // The service is fetched before any branching so that creation and the final save go
@@ -338,7 +338,7 @@ namespace ElroLia
             bool isNew = false;
 
             // If we're creating a new resource, let CreateResource populate our required field guids
-            if (furnitureAndFixtures.Id.Equals(System.Guid.Empty))
+            if (furnitureAndFixtures.Id.Equals(global::System.Guid.Empty))
             {
                 isNew = true;
                 // Only a resource with Guid.Empty as its Id is created here. Any other Id is
@@ -349,7 +349,7 @@ namespace ElroLia
                     furnitureAndFixtures.Name, 
                     furnitureAndFixtures.Description, 
                     furnitureAndFixtures.ParentFolderGUID, 
-                    System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
+                    global::System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
                     nsName, token);
                 // Update in-memory rep with DB generated Id and creation info.
                 furnitureAndFixtures.SetProtectedInfo("_id", furnitureAndFixturesOut.Id);
@@ -548,7 +548,7 @@ namespace ElroLia
         /// in the Management Server database.
         /// </remarks>
         public void DeleteFurnitureAndFixturesById(
-                System.Guid furnitureAndFixturesId, string nsName, 
+                global::System.Guid furnitureAndFixturesId, string nsName, 
                 ProxySecurityToken token)
         {
             ResourceModelService rs = ServiceHelper.GetService(nsName, token);
@@ -581,15 +581,15 @@ namespace ElroLia
         /// <para>Gets UserOwners association target for UserOwnersFor.</para>
         /// </summary>
         public User GetUserOwnersForFurnitureAndFixturesById(
-            System.Guid furnitureAndFixturesId,
+            global::System.Guid furnitureAndFixturesId,
             string nsName, ProxySecurityToken token)
         {
             User[] parents = (User[])
                 ServiceHelper.GetAssociatedResourcesForParent(
                 furnitureAndFixturesId,
                 "UserOwnersForFurnitureAndFixtures",
-                System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
-                System.Type.GetType("ElroLia.User"),
+                global::System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
+                global::System.Type.GetType("ElroLia.User"),
                 nsName, token);
             // A single-valued association: returns the first owner, or null when none is linked.
             if (parents.Length > 0)
@@ -615,7 +615,7 @@ namespace ElroLia
         /// <para>Breaks existing association(s) for UserOwnersFurnitureAndFixtures association.</para>
         /// </summary>
         public void ClearUserOwnersForFurnitureAndFixturesById(
-            System.Guid furnitureAndFixturesId,
+            global::System.Guid furnitureAndFixturesId,
             string nsName, ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -630,7 +630,7 @@ namespace ElroLia
                 resourceModelService.BreakAssociation(
                     EnumHelper.GetGuidForEnum("UserOwnersForFurnitureAndFixtures"),
                     furnitureAndFixturesId,
-                    new System.Guid[] {userOwners.Id});
+                    new global::System.Guid[] {userOwners.Id});
             }
         }
 
@@ -652,7 +652,7 @@ namespace ElroLia
         /// <para>Creates new UserOwnersFor association.</para>
         /// </summary>
         public void SetUserOwnersForFurnitureAndFixturesById(
-            System.Guid parentId, System.Guid childId, string nsName,
+            global::System.Guid parentId, global::System.Guid childId, string nsName,
             ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -663,7 +663,7 @@ namespace ElroLia
             resourceModelService.FormAssociation(
                 EnumHelper.GetGuidForEnum("UserOwnersForFurnitureAndFixtures"),
                 parentId,
-                new System.Guid[] {childId});
+                new global::System.Guid[] {childId});
         }
     
         #endregion
@@ -689,15 +689,15 @@ namespace ElroLia
         /// <para>Gets AssociatedAssets association targets for UserOwnersFor.</para>
         /// </summary>
         public Asset[] GetAssociatedAssetsForFurnitureAndFixturesById(
-            System.Guid furnitureAndFixturesId,
+            global::System.Guid furnitureAndFixturesId,
             string nsName, ProxySecurityToken token)
         {
             return (Asset[])
                 ServiceHelper.GetAssociatedResourcesForParent(
                 furnitureAndFixturesId,
                 "AssociatedAssetsForFurnitureAndFixtures",
-                System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
-                System.Type.GetType("ElroLia.Asset"),
+                global::System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
+                global::System.Type.GetType("ElroLia.Asset"),
                 nsName, token);
         }
 
@@ -717,7 +717,7 @@ namespace ElroLia
         /// <para>Breaks existing association(s) for AssociatedAssetsFurnitureAndFixtures association.</para>
         /// </summary>
         public void ClearAssociatedAssetsForFurnitureAndFixturesById(
-            System.Guid furnitureAndFixturesId,
+            global::System.Guid furnitureAndFixturesId,
             string nsName, ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -752,8 +752,8 @@ namespace ElroLia
         /// <para>Removes AssociatedAssetsFurnitureAndFixtures association to the specified Asset resources.</para>
         /// </summary>
         public void RemoveAssociatedAssetsForFurnitureAndFixturesById(
-            System.Guid[] associatedAssetsIds, 
-            System.Guid furnitureAndFixturesId, string nsName, 
+            global::System.Guid[] associatedAssetsIds, 
+            global::System.Guid furnitureAndFixturesId, string nsName, 
             ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -786,7 +786,7 @@ namespace ElroLia
         /// <para>Creates new AssociatedAssetsFurnitureAndFixtures association.</para>
         /// </summary>
         public void SetAssociatedAssetsForFurnitureAndFixturesById(
-            System.Guid parentId, System.Guid childId, string nsName,
+            global::System.Guid parentId, global::System.Guid childId, string nsName,
             ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -801,7 +801,7 @@ namespace ElroLia
             resourceModelService.FormAssociation(
                 EnumHelper.GetGuidForEnum("AssociatedAssetsForFurnitureAndFixtures"),
                 parentId,
-                new System.Guid[] {childId});
+                new global::System.Guid[] {childId});
         }
     
         #endregion
@@ -827,15 +827,15 @@ namespace ElroLia
         /// <para>Gets BookDepreciation association target for UserOwnersFor.</para>
         /// </summary>
         public DepreciationSchedule GetBookDepreciationForFurnitureAndFixturesById(
-            System.Guid furnitureAndFixturesId,
+            global::System.Guid furnitureAndFixturesId,
             string nsName, ProxySecurityToken token)
         {
             DepreciationSchedule[] parents = (DepreciationSchedule[])
                 ServiceHelper.GetAssociatedResourcesForParent(
                 furnitureAndFixturesId,
                 "BookDepreciationForFurnitureAndFixtures",
-                System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
-                System.Type.GetType("ElroLia.DepreciationSchedule"),
+                global::System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
+                global::System.Type.GetType("ElroLia.DepreciationSchedule"),
                 nsName, token);
             // Returns the first linked schedule, or null when there is none.
             if (parents.Length > 0)
@@ -861,7 +861,7 @@ namespace ElroLia
         /// <para>Breaks existing association(s) for BookDepreciationFurnitureAndFixtures association.</para>
         /// </summary>
         public void ClearBookDepreciationForFurnitureAndFixturesById(
-            System.Guid furnitureAndFixturesId,
+            global::System.Guid furnitureAndFixturesId,
             string nsName, ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -875,7 +875,7 @@ namespace ElroLia
                 resourceModelService.BreakAssociation(
                     EnumHelper.GetGuidForEnum("BookDepreciationForFurnitureAndFixtures"),
                     furnitureAndFixturesId,
-                    new System.Guid[] {bookDepreciation.Id});
+                    new global::System.Guid[] {bookDepreciation.Id});
             }
         }
 
@@ -897,7 +897,7 @@ namespace ElroLia
         /// <para>Creates new BookDepreciationFurnitureAndFixtures association.</para>
         /// </summary>
         public void SetBookDepreciationForFurnitureAndFixturesById(
-            System.Guid parentId, System.Guid childId, string nsName,
+            global::System.Guid parentId, global::System.Guid childId, string nsName,
             ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -909,7 +909,7 @@ namespace ElroLia
             resourceModelService.FormAssociation(
                 EnumHelper.GetGuidForEnum("BookDepreciationForFurnitureAndFixtures"),
                 parentId,
-                new System.Guid[] {childId});
+                new global::System.Guid[] {childId});
         }
     
         #endregion
@@ -935,15 +935,15 @@ namespace ElroLia
         /// <para>Gets DepartmentOwners association target for UserOwnersFor.</para>
         /// </summary>
         public Department GetDepartmentOwnersForFurnitureAndFixturesById(
-            System.Guid furnitureAndFixturesId,
+            global::System.Guid furnitureAndFixturesId,
             string nsName, ProxySecurityToken token)
         {
             Department[] parents = (Department[])
                 ServiceHelper.GetAssociatedResourcesForParent(
                 furnitureAndFixturesId,
                 "DepartmentOwnersForFurnitureAndFixtures",
-                System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
-                System.Type.GetType("ElroLia.Department"),
+                global::System.Type.GetType("ElroLia.FurnitureAndFixtures"), 
+                global::System.Type.GetType("ElroLia.Department"),
                 nsName, token);
             // Returns the first linked department, or null when there is none.
             if (parents.Length > 0)
@@ -969,7 +969,7 @@ namespace ElroLia
         /// <para>Breaks existing association(s) for DepartmentOwnersFurnitureAndFixtures association.</para>
         /// </summary>
         public void ClearDepartmentOwnersForFurnitureAndFixturesById(
-            System.Guid furnitureAndFixturesId,
+            global::System.Guid furnitureAndFixturesId,
             string nsName, ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = 
@@ -983,7 +983,7 @@ namespace ElroLia
                 resourceModelService.BreakAssociation(
                     EnumHelper.GetGuidForEnum("DepartmentOwnersForFurnitureAndFixtures"),
                     furnitureAndFixturesId,
-                    new System.Guid[] {departmentOwners.Id});
+                    new global::System.Guid[] {departmentOwners.Id});
             }
         }
 

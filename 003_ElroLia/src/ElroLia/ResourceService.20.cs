@@ -2,7 +2,6 @@ using System;
 using LogicBase.Components.Default.Security;
 using System.Collections;
 using Alvovio.Workflow.Core.ResourceModelService;
-using LogicBase.Core.Task;
 
 namespace ElroLia
 {

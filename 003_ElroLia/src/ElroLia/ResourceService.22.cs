@@ -3,13 +3,7 @@ using System.ComponentModel;
 using System.Collections;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols ;
-using Alvovio.Workflow.Core.FabricService;
-using Alvovio.Workflow.Core.Fabric;
 using Alvovio.Workflow.Core.ResourceModelService ;
-using LogicBase.Components.Services.CacheService;
-using LogicBase.Components.Services.StorageService;
-using LogicBase.Components.Services.LocalizationService;
-using LogicBase.Components.Services.LocalConfig;  
 using LogicBase.Components.Default.Security;
 using LogicBase.Components;
 
@@ -166,7 +160,7 @@ namespace ElroLia
         /// <summary>
         /// A null or empty id array is a no-op and makes no service call.
         /// </summary>
-        public void RemoveDefaultPackageRuleForMacLicenseById(System.Guid[] defaultPackageRuleIds, System.Guid macLicenseId, string nsName, ProxySecurityToken token)
+        public void RemoveDefaultPackageRuleForMacLicenseById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid macLicenseId, string nsName, ProxySecurityToken token)
         {
 		    Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 		    if(null != defaultPackageRuleIds && defaultPackageRuleIds.Length > 0)
@@ -645,7 +639,7 @@ namespace ElroLia
         /// <summary>
         /// A null or empty id array is a no-op.
         /// </summary>
-        public void RemoveDefaultPackageRuleForMasterLeaseById(System.Guid[] defaultPackageRuleIds, System.Guid masterLeaseId, string nsName, ProxySecurityToken token)
+        public void RemoveDefaultPackageRuleForMasterLeaseById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid masterLeaseId, string nsName, ProxySecurityToken token)
         {
 		    Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 		    if(null != defaultPackageRuleIds && defaultPackageRuleIds.Length > 0)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ObjectModel.Design;
 using LogicBase.Components.Default.Security;
 
 namespace ElroLia

@@ -8,7 +8,7 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation LocationForMonitor between a Monitor and Location resource
 		/// </summary>
-		public void SetLocationForMonitorById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetLocationForMonitorById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// The service handle is fetched before clearing, but the clear step below opens its
 			// own handle through the same helper.
@@ -22,13 +22,13 @@ namespace ElroLia
 			// The relation is keyed by the GUID that EnumHelper maps to the name
 			// "LocationForMonitor". The name must match the one used when clearing, or the old
 			// link would stay.
-			s.FormAssociation(EnumHelper.GetGuidForEnum("LocationForMonitor"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("LocationForMonitor"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the Tax Depreciation value for the specificed Monitor
 		/// </summary>
-		public DepreciationSchedule GetTaxDepreciationForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public DepreciationSchedule GetTaxDepreciationForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// A null monitor throws NullReferenceException here, before any service call is made.
 			return this.GetTaxDepreciationForMonitorById(monitor.Id, nsName, token);
@@ -37,7 +37,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Tax Depreciation value for the specificed Monitor by Id
 		/// </summary>
-		public DepreciationSchedule GetTaxDepreciationForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public DepreciationSchedule GetTaxDepreciationForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// Type.GetType resolves these names only while the classes stay in the ElroLia
 			// namespace of this assembly. Renaming either class breaks the lookup at run time, not
@@ -59,7 +59,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Tax Depreciation value for the specificed Monitor
 		/// </summary>
-		public void ClearTaxDepreciationForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearTaxDepreciationForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearTaxDepreciationForMonitorById(monitor.Id, nsName, token);
 		}
@@ -67,7 +67,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Tax Depreciation value for the specificed Monitor by Id
 		/// </summary>
-		public void ClearTaxDepreciationForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearTaxDepreciationForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -77,14 +77,14 @@ namespace ElroLia
 			// clearing twice is harmless.
 			if (associated != null)
 			{
-				s.BreakAssociation(EnumHelper.GetGuidForEnum("TaxDepreciationForMonitor"), monitorId, new System.Guid[] { associated.Id });
+				s.BreakAssociation(EnumHelper.GetGuidForEnum("TaxDepreciationForMonitor"), monitorId, new global::System.Guid[] { associated.Id });
 			}
 		}
 
 		/// <summary>
 		/// Associate the Tax Depreciation to the specificed Monitor
 		/// </summary>
-		public void SetTaxDepreciationForMonitor(Monitor monitor, DepreciationSchedule taxDepreciation, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetTaxDepreciationForMonitor(Monitor monitor, DepreciationSchedule taxDepreciation, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetTaxDepreciationForMonitorById(monitor.Id, taxDepreciation.Id, nsName, token);
 		}
@@ -92,7 +92,7 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation TaxDepreciationForMonitor between a Monitor and Depreciation Schedule resource
 		/// </summary>
-		public void SetTaxDepreciationForMonitorById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetTaxDepreciationForMonitorById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -100,13 +100,13 @@ namespace ElroLia
 			// depreciation schedule. If the form call then fails, the monitor is left with none.
 			this.ClearTaxDepreciationForMonitorById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("TaxDepreciationForMonitor"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("TaxDepreciationForMonitor"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the CostCenter for the Monitor
 		/// </summary>
-		public CostCenter[] GetCostCenterForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public CostCenter[] GetCostCenterForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return this.GetCostCenterForMonitorById(monitor.Id, nsName, token);
 		}
@@ -114,7 +114,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the CostCenter for the Monitor by Id
 		/// </summary>
-		public CostCenter[] GetCostCenterForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public CostCenter[] GetCostCenterForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// Cost centers are many-valued, so the whole array is returned as given, with no
 			// first-item choice.
@@ -124,7 +124,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the CostCenter for the Monitor
 		/// </summary>
-		public void ClearCostCenterForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearCostCenterForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearCostCenterForMonitorById(monitor.Id, nsName, token);
 		}
@@ -132,7 +132,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the CostCenter for the Monitor
 		/// </summary>
-		public void ClearCostCenterForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearCostCenterForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -151,7 +151,7 @@ namespace ElroLia
 		/// <summary>
 		/// Remove the CostCenter from the Monitor
 		/// </summary>
-		public void RemoveCostCenterForMonitor(CostCenter[] costCenter, Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void RemoveCostCenterForMonitor(CostCenter[] costCenter, Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// Resources are turned into their ids so that the by-id overload holds the only
 			// service logic.
@@ -161,7 +161,7 @@ namespace ElroLia
 		/// <summary>
 		/// Remove the CostCenter from the Monitor
 		/// </summary>
-		public void RemoveCostCenterForMonitorById(System.Guid[] costCenterIds, System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void RemoveCostCenterForMonitorById(global::System.Guid[] costCenterIds, global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -176,7 +176,7 @@ namespace ElroLia
 		/// <summary>
 		/// Associate the CostCenter to the Monitor
 		/// </summary>
-		public void SetCostCenterForMonitor(Monitor monitor, CostCenter costCenter, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetCostCenterForMonitor(Monitor monitor, CostCenter costCenter, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetCostCenterForMonitorById(monitor.Id, costCenter.Id, nsName, token);
 		}
@@ -184,7 +184,7 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation CostCenterForMonitor between a Monitor and Cost Center resource
 		/// </summary>
-		public void SetCostCenterForMonitorById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetCostCenterForMonitorById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -193,13 +193,13 @@ namespace ElroLia
 			// the rest.
 			this.ClearCostCenterForMonitorById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("CostCenterForMonitor"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("CostCenterForMonitor"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the Catalog Item associated to a Monitor
 		/// </summary>
-		public FixedAssetCatalogItem GetAssociatedCatalogItemForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public FixedAssetCatalogItem GetAssociatedCatalogItemForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return this.GetAssociatedCatalogItemForMonitorById(monitor.Id, nsName, token);
 		}
@@ -207,7 +207,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Catalog Item associated to a Monitor by Id
 		/// </summary>
-		public FixedAssetCatalogItem GetAssociatedCatalogItemForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public FixedAssetCatalogItem GetAssociatedCatalogItemForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			FixedAssetCatalogItem[] data = (FixedAssetCatalogItem[])ServiceHelper.GetAssociatedResourcesForParent(monitorId, "AssociatedCatalogItemForMonitor", Type.GetType("ElroLia.Monitor"), Type.GetType("ElroLia.FixedAssetCatalogItem"), nsName, token);
 
@@ -225,7 +225,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Catalog Item associated to a Monitor
 		/// </summary>
-		public void ClearAssociatedCatalogItemForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearAssociatedCatalogItemForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearAssociatedCatalogItemForMonitorById(monitor.Id, nsName, token);
 		}
@@ -233,7 +233,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Catalog Item associated to a Monitor by Id
 		/// </summary>
-		public void ClearAssociatedCatalogItemForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearAssociatedCatalogItemForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -241,14 +241,14 @@ namespace ElroLia
 			// Nothing is broken when no catalog item is linked.
 			if (associated != null)
 			{
-				s.BreakAssociation(EnumHelper.GetGuidForEnum("AssociatedCatalogItemForMonitor"), monitorId, new System.Guid[] { associated.Id });
+				s.BreakAssociation(EnumHelper.GetGuidForEnum("AssociatedCatalogItemForMonitor"), monitorId, new global::System.Guid[] { associated.Id });
 			}
 		}
 
 		/// <summary>
 		/// Associate Catalog Item to a Monitor
 		/// </summary>
-		public void SetAssociatedCatalogItemForMonitor(Monitor monitor, FixedAssetCatalogItem associatedCatalogItem, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetAssociatedCatalogItemForMonitor(Monitor monitor, FixedAssetCatalogItem associatedCatalogItem, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetAssociatedCatalogItemForMonitorById(monitor.Id, associatedCatalogItem.Id, nsName, token);
 		}
@@ -256,7 +256,7 @@ namespace ElroLia
 		/// <summary>
 		/// Associate Catalog Item to a Monitor
 		/// </summary>
-		public void SetAssociatedCatalogItemForMonitorById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetAssociatedCatalogItemForMonitorById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -264,13 +264,13 @@ namespace ElroLia
 			// item.
 			this.ClearAssociatedCatalogItemForMonitorById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("AssociatedCatalogItemForMonitor"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("AssociatedCatalogItemForMonitor"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the Status value for the specificed Monitor
 		/// </summary>
-		public FixedAssetStatusResourceType GetStatusForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public FixedAssetStatusResourceType GetStatusForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return this.GetStatusForMonitorById(monitor.Id, nsName, token);
 		}
@@ -278,7 +278,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Status value for the specificed Monitor by Id
 		/// </summary>
-		public FixedAssetStatusResourceType GetStatusForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public FixedAssetStatusResourceType GetStatusForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			FixedAssetStatusResourceType[] data = (FixedAssetStatusResourceType[])ServiceHelper.GetAssociatedResourcesForParent(monitorId, "StatusForMonitor", Type.GetType("ElroLia.Monitor"), Type.GetType("ElroLia.FixedAssetStatusResourceType"), nsName, token);
 
@@ -296,7 +296,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Status value for the specificed Monitor
 		/// </summary>
-		public void ClearStatusForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearStatusForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearStatusForMonitorById(monitor.Id, nsName, token);
 		}
@@ -304,21 +304,21 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Status value for the specificed Monitor by Id
 		/// </summary>
-		public void ClearStatusForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearStatusForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
 			FixedAssetStatusResourceType associated = this.GetStatusForMonitorById(monitorId, nsName, token);
 			if (associated != null)
 			{
-				s.BreakAssociation(EnumHelper.GetGuidForEnum("StatusForMonitor"), monitorId, new System.Guid[] { associated.Id });
+				s.BreakAssociation(EnumHelper.GetGuidForEnum("StatusForMonitor"), monitorId, new global::System.Guid[] { associated.Id });
 			}
 		}
 
 		/// <summary>
 		/// Associate the Status to the specificed Monitor
 		/// </summary>
-		public void SetStatusForMonitor(Monitor monitor, FixedAssetStatusResourceType status, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetStatusForMonitor(Monitor monitor, FixedAssetStatusResourceType status, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetStatusForMonitorById(monitor.Id, status.Id, nsName, token);
 		}
@@ -326,7 +326,7 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation StatusForMonitor between a Monitor and FixedAssetStatus resource
 		/// </summary>
-		public void SetStatusForMonitorById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetStatusForMonitorById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -334,13 +334,13 @@ namespace ElroLia
 			// two statuses.
 			this.ClearStatusForMonitorById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("StatusForMonitor"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("StatusForMonitor"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the Audit_Type for the specificed Monitor
 		/// </summary>
-		public InventoryRule GetIsInstalledForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsInstalledForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return this.GetIsInstalledForMonitorById(monitor.Id, nsName, token);
 		}
@@ -348,7 +348,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Audit_Type for the specificed Monitor by Id
 		/// </summary>
-		public InventoryRule GetIsInstalledForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsInstalledForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			InventoryRule[] data = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(monitorId, "IsInstalledForMonitor", Type.GetType("ElroLia.Monitor"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
@@ -366,7 +366,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Audit_Type for the specificed Monitor
 		/// </summary>
-		public void ClearIsInstalledForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsInstalledForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearIsInstalledForMonitorById(monitor.Id, nsName, token);
 		}
@@ -374,21 +374,21 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Audit_Type for the specificed Monitor by Id
 		/// </summary>
-		public void ClearIsInstalledForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsInstalledForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
 			InventoryRule associated = this.GetIsInstalledForMonitorById(monitorId, nsName, token);
 			if (associated != null)
 			{
-				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForMonitor"), monitorId, new System.Guid[] { associated.Id });
+				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForMonitor"), monitorId, new global::System.Guid[] { associated.Id });
 			}
 		}
 
 		/// <summary>
 		/// Associate the Audit_Type to the specificed Monitor
 		/// </summary>
-		public void SetIsInstalledForMonitor(Monitor monitor, InventoryRule isInstalled, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsInstalledForMonitor(Monitor monitor, InventoryRule isInstalled, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetIsInstalledForMonitorById(monitor.Id, isInstalled.Id, nsName, token);
 		}
@@ -396,20 +396,20 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation IsInstalledForMonitor between a Monitor and InventoryRuleBase resource
 		/// </summary>
-		public void SetIsInstalledForMonitorById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsInstalledForMonitorById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
 			// The clear runs first so that only the new IsInstalled rule remains linked.
 			this.ClearIsInstalledForMonitorById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForMonitor"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForMonitor"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the Audit_Type for the specificed Monitor
 		/// </summary>
-		public InventoryRule GetIsApplicableForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsApplicableForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return this.GetIsApplicableForMonitorById(monitor.Id, nsName, token);
 		}
@@ -417,7 +417,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Audit_Type for the specificed Monitor by Id
 		/// </summary>
-		public InventoryRule GetIsApplicableForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsApplicableForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			InventoryRule[] data = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(monitorId, "IsApplicableForMonitor", Type.GetType("ElroLia.Monitor"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
@@ -436,7 +436,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Audit_Type for the specificed Monitor
 		/// </summary>
-		public void ClearIsApplicableForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsApplicableForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearIsApplicableForMonitorById(monitor.Id, nsName, token);
 		}
@@ -444,21 +444,21 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Audit_Type for the specificed Monitor by Id
 		/// </summary>
-		public void ClearIsApplicableForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsApplicableForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
 			InventoryRule associated = this.GetIsApplicableForMonitorById(monitorId, nsName, token);
 			if (associated != null)
 			{
-				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForMonitor"), monitorId, new System.Guid[] { associated.Id });
+				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForMonitor"), monitorId, new global::System.Guid[] { associated.Id });
 			}
 		}
 
 		/// <summary>
 		/// Associate the Audit_Type to the specificed Monitor
 		/// </summary>
-		public void SetIsApplicableForMonitor(Monitor monitor, InventoryRule isApplicable, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsApplicableForMonitor(Monitor monitor, InventoryRule isApplicable, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetIsApplicableForMonitorById(monitor.Id, isApplicable.Id, nsName, token);
 		}
@@ -466,20 +466,20 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation IsApplicableForMonitor between a Monitor and InventoryRuleBase resource
 		/// </summary>
-		public void SetIsApplicableForMonitorById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsApplicableForMonitorById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
 			// The old IsApplicable rule is unlinked first so that only one remains.
 			this.ClearIsApplicableForMonitorById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForMonitor"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForMonitor"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the Default_Package_Rule for the Monitor
 		/// </summary>
-		public InventoryRule[] GetDefaultPackageRuleForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule[] GetDefaultPackageRuleForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return this.GetDefaultPackageRuleForMonitorById(monitor.Id, nsName, token);
 		}
@@ -487,7 +487,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Default_Package_Rule for the Monitor by Id
 		/// </summary>
-		public InventoryRule[] GetDefaultPackageRuleForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule[] GetDefaultPackageRuleForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// Default package rules are many-valued, and the full array is returned.
 			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(monitorId, "DefaultPackageRuleForMonitor", Type.GetType("ElroLia.Monitor"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
@@ -496,7 +496,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Default_Package_Rule for the Monitor
 		/// </summary>
-		public void ClearDefaultPackageRuleForMonitor(Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearDefaultPackageRuleForMonitor(Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearDefaultPackageRuleForMonitorById(monitor.Id, nsName, token);
 		}
@@ -504,7 +504,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Default_Package_Rule for the Monitor
 		/// </summary>
-		public void ClearDefaultPackageRuleForMonitorById(System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearDefaultPackageRuleForMonitorById(global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -521,7 +521,7 @@ namespace ElroLia
 		/// <summary>
 		/// Remove the Default_Package_Rule from the Monitor
 		/// </summary>
-		public void RemoveDefaultPackageRuleForMonitor(InventoryRule[] defaultPackageRule, Monitor monitor, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void RemoveDefaultPackageRuleForMonitor(InventoryRule[] defaultPackageRule, Monitor monitor, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.RemoveDefaultPackageRuleForMonitorById(ServiceHelper.BuildGuidsFromResources(defaultPackageRule), monitor.Id, nsName, token);
 		}
@@ -529,7 +529,7 @@ namespace ElroLia
 		/// <summary>
 		/// Remove the Default_Package_Rule from the Monitor
 		/// </summary>
-		public void RemoveDefaultPackageRuleForMonitorById(System.Guid[] defaultPackageRuleIds, System.Guid monitorId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void RemoveDefaultPackageRuleForMonitorById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid monitorId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -543,7 +543,7 @@ namespace ElroLia
 		/// <summary>
 		/// Associate the Default_Package_Rule to the Monitor
 		/// </summary>
-		public void SetDefaultPackageRuleForMonitor(Monitor monitor, InventoryRule defaultPackageRule, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetDefaultPackageRuleForMonitor(Monitor monitor, InventoryRule defaultPackageRule, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetDefaultPackageRuleForMonitorById(monitor.Id, defaultPackageRule.Id, nsName, token);
 		}
@@ -551,7 +551,7 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation DefaultPackageRuleForMonitor between a Monitor and Inventory Rule resource
 		/// </summary>
-		public void SetDefaultPackageRuleForMonitorById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetDefaultPackageRuleForMonitorById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -559,13 +559,13 @@ namespace ElroLia
 			// one.
 			this.ClearDefaultPackageRuleForMonitorById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForMonitor"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForMonitor"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the specified MSI Product Resources by their Ids
 		/// </summary>
-		public MSIProduct[] GetMSIProductByIds(System.Guid[] ids, MSIProductDataClasses[] fetchDataWith, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public MSIProduct[] GetMSIProductByIds(global::System.Guid[] ids, MSIProductDataClasses[] fetchDataWith, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// fetchDataWith chooses which data classes are loaded together with each product.
 			return (MSIProduct[])ServiceHelper.GetResourcesById(ids, fetchDataWith, Type.GetType("ElroLia.MSIProduct"), nsName, token);
@@ -574,7 +574,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get all MSI Product Resources
 		/// </summary>
-		public MSIProduct[] GetAllMSIProducts(MSIProductDataClasses[] fetchDataWith, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public MSIProduct[] GetAllMSIProducts(MSIProductDataClasses[] fetchDataWith, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// This returns every MSI product, with the data classes named in fetchDataWith loaded.
 			return (MSIProduct[])ServiceHelper.GetAllResourcesOfType(Type.GetType("ElroLia.MSIProduct"), fetchDataWith, nsName, token);
@@ -583,14 +583,14 @@ namespace ElroLia
 		/// <summary>
 		/// Save the specified MSI Product Resource
 		/// </summary>
-		public System.Guid SaveMSIProduct(MSIProduct mSIProduct, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public global::System.Guid SaveMSIProduct(MSIProduct mSIProduct, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			bool isNew = false;
 
 			// An empty Id marks a product that does not exist on the server yet. It is created
 			// first to obtain an id, owner and creation audit values.
-			if (mSIProduct.Id == System.Guid.Empty)
+			if (mSIProduct.Id == global::System.Guid.Empty)
 			{
 				isNew = true;
 				// The creation call sends only the name, description and parent folder. The rest
@@ -609,8 +609,8 @@ namespace ElroLia
 			// The resource data is built only after the id is set. Built earlier, it would carry
 			// Guid.Empty for a new product.
 			Alvovio.Workflow.Core.ResourceModelService.ResourceData resourceData = ServiceHelper.CreateResourceDataFromResource(mSIProduct);
-			System.Collections.ArrayList classDataSet = new System.Collections.ArrayList();
-			System.Collections.ArrayList rowsArray = new System.Collections.ArrayList();
+			global::System.Collections.ArrayList classDataSet = new global::System.Collections.ArrayList();
+			global::System.Collections.ArrayList rowsArray = new global::System.Collections.ArrayList();
 
 			// Audit rows are sent only for a new product or when Audit is marked dirty. Otherwise
 			// no Audit class data is sent.
@@ -651,7 +651,7 @@ namespace ElroLia
 		/// <summary>
 		/// Delete the specified MSI Product Resource
 		/// </summary>
-		public void DeleteMSIProduct(MSIProduct mSIProduct, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void DeleteMSIProduct(MSIProduct mSIProduct, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.DeleteMSIProductById(mSIProduct.Id, nsName, token);
 		}
@@ -659,7 +659,7 @@ namespace ElroLia
 		/// <summary>
 		/// Delete the specified MSI Product Resource
 		/// </summary>
-		public void DeleteMSIProductById(System.Guid mSIProductId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void DeleteMSIProductById(global::System.Guid mSIProductId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -670,7 +670,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Audit_Type for the specificed MSI Product
 		/// </summary>
-		public InventoryRule GetIsInstalledForMSIProduct(MSIProduct mSIProduct, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsInstalledForMSIProduct(MSIProduct mSIProduct, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return this.GetIsInstalledForMSIProductById(mSIProduct.Id, nsName, token);
 		}
@@ -678,7 +678,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Audit_Type for the specificed MSI Product by Id
 		/// </summary>
-		public InventoryRule GetIsInstalledForMSIProductById(System.Guid mSIProductId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsInstalledForMSIProductById(global::System.Guid mSIProductId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			InventoryRule[] data = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSIProductId, "IsInstalledForMSIProduct", Type.GetType("ElroLia.MSIProduct"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
@@ -696,7 +696,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Audit_Type for the specificed MSI Product
 		/// </summary>
-		public void ClearIsInstalledForMSIProduct(MSIProduct mSIProduct, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsInstalledForMSIProduct(MSIProduct mSIProduct, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearIsInstalledForMSIProductById(mSIProduct.Id, nsName, token);
 		}
@@ -704,7 +704,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Audit_Type for the specificed MSI Product by Id
 		/// </summary>
-		public void ClearIsInstalledForMSIProductById(System.Guid mSIProductId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsInstalledForMSIProductById(global::System.Guid mSIProductId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -712,14 +712,14 @@ namespace ElroLia
 			// Nothing is broken when no IsInstalled rule is linked.
 			if (associated != null)
 			{
-				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForMSIProduct"), mSIProductId, new System.Guid[] { associated.Id });
+				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForMSIProduct"), mSIProductId, new global::System.Guid[] { associated.Id });
 			}
 		}
 
 		/// <summary>
 		/// Associate the Audit_Type to the specificed MSI Product
 		/// </summary>
-		public void SetIsInstalledForMSIProduct(MSIProduct mSIProduct, InventoryRule isInstalled, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsInstalledForMSIProduct(MSIProduct mSIProduct, InventoryRule isInstalled, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetIsInstalledForMSIProductById(mSIProduct.Id, isInstalled.Id, nsName, token);
 		}
@@ -727,20 +727,20 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation IsInstalledForMSIProduct between a MSI Product and InventoryRuleBase resource
 		/// </summary>
-		public void SetIsInstalledForMSIProductById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsInstalledForMSIProductById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
 			// The old rule is cleared first so that the product keeps a single IsInstalled rule.
 			this.ClearIsInstalledForMSIProductById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForMSIProduct"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForMSIProduct"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the Audit_Type for the specificed MSI Product
 		/// </summary>
-		public InventoryRule GetIsApplicableForMSIProduct(MSIProduct mSIProduct, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsApplicableForMSIProduct(MSIProduct mSIProduct, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			return this.GetIsApplicableForMSIProductById(mSIProduct.Id, nsName, token);
 		}
@@ -748,7 +748,7 @@ namespace ElroLia
 		/// <summary>
 		/// Get the Audit_Type for the specificed MSI Product by Id
 		/// </summary>
-		public InventoryRule GetIsApplicableForMSIProductById(System.Guid mSIProductId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule GetIsApplicableForMSIProductById(global::System.Guid mSIProductId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			InventoryRule[] data = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSIProductId, "IsApplicableForMSIProduct", Type.GetType("ElroLia.MSIProduct"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
 
@@ -766,7 +766,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Audit_Type for the specificed MSI Product
 		/// </summary>
-		public void ClearIsApplicableForMSIProduct(MSIProduct mSIProduct, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsApplicableForMSIProduct(MSIProduct mSIProduct, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.ClearIsApplicableForMSIProductById(mSIProduct.Id, nsName, token);
 		}
@@ -774,7 +774,7 @@ namespace ElroLia
 		/// <summary>
 		/// Clear the Audit_Type for the specificed MSI Product by Id
 		/// </summary>
-		public void ClearIsApplicableForMSIProductById(System.Guid mSIProductId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void ClearIsApplicableForMSIProductById(global::System.Guid mSIProductId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
@@ -782,14 +782,14 @@ namespace ElroLia
 			// Nothing is broken when no IsApplicable rule is linked.
 			if (associated != null)
 			{
-				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForMSIProduct"), mSIProductId, new System.Guid[] { associated.Id });
+				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForMSIProduct"), mSIProductId, new global::System.Guid[] { associated.Id });
 			}
 		}
 
 		/// <summary>
 		/// Associate the Audit_Type to the specificed MSI Product
 		/// </summary>
-		public void SetIsApplicableForMSIProduct(MSIProduct mSIProduct, InventoryRule isApplicable, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsApplicableForMSIProduct(MSIProduct mSIProduct, InventoryRule isApplicable, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			this.SetIsApplicableForMSIProductById(mSIProduct.Id, isApplicable.Id, nsName, token);
 		}
@@ -797,20 +797,20 @@ namespace ElroLia
 		/// <summary>
 		/// Set the relation IsApplicableForMSIProduct between a MSI Product and InventoryRuleBase resource
 		/// </summary>
-		public void SetIsApplicableForMSIProductById(System.Guid parentId, System.Guid childId, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void SetIsApplicableForMSIProductById(global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService s = ServiceHelper.GetService(nsName, token);
 
 			// The old rule is cleared first so that the product keeps a single IsApplicable rule.
 			this.ClearIsApplicableForMSIProductById(parentId, nsName, token);
 
-			s.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForMSIProduct"), parentId, new System.Guid[] { childId });
+			s.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForMSIProduct"), parentId, new global::System.Guid[] { childId });
 		}
 
 		/// <summary>
 		/// Get the Default_Package_Rule for the MSI Product
 		/// </summary>
-		public InventoryRule[] GetDefaultPackageRuleForMSIProduct(MSIProduct mSIProduct, System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public InventoryRule[] GetDefaultPackageRuleForMSIProduct(MSIProduct mSIProduct, global::System.String nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// A null product throws NullReferenceException here, before any service call is made.
 			return this.GetDefaultPackageRuleForMSIProductById(mSIProduct.Id, nsName, token);

@@ -1,10 +1,6 @@
 using System;
 using System.Collections;
 using Alvovio.Workflow.Core.ResourceModelService;
-using LogicBase.Framework.Resources;
-using LogicBase.Framework.DataClasses;
-using LogicBase.Framework.Utility;
-using LogicBase.Framework.Repository.Enterprise;
 
 namespace ElroLia
 {
@@ -24,7 +20,7 @@ namespace ElroLia
 			// match the name used by Clear, Remove and Set, which turn the same string into a Guid
 			// through EnumHelper. The type names passed to Type.GetType must include the ElroLia
 			// namespace, or the lookup cannot resolve them.
-			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSIProductId, "DefaultPackageRuleForMSIProduct", System.Type.GetType("ElroLia.MSIProduct"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSIProductId, "DefaultPackageRuleForMSIProduct", global::System.Type.GetType("ElroLia.MSIProduct"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 		}
 
 		/// <summary>
@@ -152,7 +148,7 @@ namespace ElroLia
 			// The ids are passed through as given, so duplicate or unknown ids are resolved by
 			// ServiceHelper. fetchDataWith lists the data classes to load alongside each resource
 			// in the same request.
-			return (MSISoftwareInstallationFile[])ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), nsName, token);
+			return (MSISoftwareInstallationFile[])ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), nsName, token);
 		}
 
 		/// <summary>
@@ -167,7 +163,7 @@ namespace ElroLia
 		{
 			// Returns every MSISoftwareInstallationFile in the namespace, so the result size grows
 			// with the repository.
-			return (MSISoftwareInstallationFile[])ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), fetchDataWith, nsName, token);
+			return (MSISoftwareInstallationFile[])ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), fetchDataWith, nsName, token);
 		}
 
 		/// <summary>
@@ -192,7 +188,7 @@ namespace ElroLia
 			if (mSISoftwareInstallationFile.Id == Guid.Empty)
 			{
 				isNew=true;
-				MSISoftwareInstallationFile createdResource = (MSISoftwareInstallationFile)ServiceHelper.CreateResource(mSISoftwareInstallationFile.Name, mSISoftwareInstallationFile.Description, mSISoftwareInstallationFile.ParentFolderGUID, System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), nsName, token);
+				MSISoftwareInstallationFile createdResource = (MSISoftwareInstallationFile)ServiceHelper.CreateResource(mSISoftwareInstallationFile.Name, mSISoftwareInstallationFile.Description, mSISoftwareInstallationFile.ParentFolderGUID, global::System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), nsName, token);
 				// Id has no public setter here, so the created resource's Id is written through
 				// the protected "_id" field. Later saves of the same object then take the update
 				// path instead of creating a duplicate.
@@ -309,7 +305,7 @@ namespace ElroLia
 		/// <returns>The associated instance.</returns>
 		public SoftwareInstallationType GetSoftwareInstallationTypeForMSISoftwareInstallationFileById(Guid mSISoftwareInstallationFileId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			SoftwareInstallationType[] resources = (SoftwareInstallationType[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "SoftwareInstallationTypeForMSISoftwareInstallationFile", System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), System.Type.GetType("ElroLia.SoftwareInstallationType"), nsName, token);
+			SoftwareInstallationType[] resources = (SoftwareInstallationType[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "SoftwareInstallationTypeForMSISoftwareInstallationFile", global::System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), global::System.Type.GetType("ElroLia.SoftwareInstallationType"), nsName, token);
 			// The result is not checked for null, so this relies on
 			// GetAssociatedResourcesForParent returning an empty array when nothing is linked.
 			// When more than one type is linked, only the first returned is used.
@@ -416,7 +412,7 @@ namespace ElroLia
 		/// <returns>The associated instance.</returns>
 		public SoftwareComponent[] GetSoftwareComponentInstalledByMSISoftwareInstallationFileById(Guid mSISoftwareInstallationFileId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return (SoftwareComponent[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "SoftwareComponentInstalledByMSISoftwareInstallationFile", System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), System.Type.GetType("ElroLia.SoftwareComponent"), nsName, token);
+			return (SoftwareComponent[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "SoftwareComponentInstalledByMSISoftwareInstallationFile", global::System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), global::System.Type.GetType("ElroLia.SoftwareComponent"), nsName, token);
 		}
 
 		/// <summary>
@@ -544,7 +540,7 @@ namespace ElroLia
 		/// <returns>The associated instance.</returns>
 		public InventoryRule GetIsInstalledForMSISoftwareInstallationFileById(Guid mSISoftwareInstallationFileId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			InventoryRule[] resources = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "IsInstalledForMSISoftwareInstallationFile", System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+			InventoryRule[] resources = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "IsInstalledForMSISoftwareInstallationFile", global::System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 			// Only the first linked rule is returned, and null when none is linked. The result
 			// array is assumed to be non-null.
 			if (resources.Length > 0)
@@ -646,7 +642,7 @@ namespace ElroLia
 		/// <returns>The associated instance.</returns>
 		public InventoryRule GetIsApplicableForMSISoftwareInstallationFileById(Guid mSISoftwareInstallationFileId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			InventoryRule[] resources = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "IsApplicableForMSISoftwareInstallationFile", System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+			InventoryRule[] resources = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "IsApplicableForMSISoftwareInstallationFile", global::System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 			// Only the first linked rule is returned, and null when none is linked. The result
 			// array is assumed to be non-null.
 			if (resources.Length > 0)
@@ -748,7 +744,7 @@ namespace ElroLia
 		/// <returns>The associated instance.</returns>
 		public InventoryRule[] GetDefaultPackageRuleForMSISoftwareInstallationFileById(Guid mSISoftwareInstallationFileId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "DefaultPackageRuleForMSISoftwareInstallationFile", System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(mSISoftwareInstallationFileId, "DefaultPackageRuleForMSISoftwareInstallationFile", global::System.Type.GetType("ElroLia.MSISoftwareInstallationFile"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 		}
 
 		/// <summary>
@@ -864,7 +860,7 @@ namespace ElroLia
 		{
 			// The ids are passed through unchanged, and fetchDataWith lists the data classes
 			// loaded alongside each NDA.
-			return (NDA[])ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.NDA"), nsName, token);
+			return (NDA[])ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.NDA"), nsName, token);
 		}
 
 		/// <summary>
@@ -878,7 +874,7 @@ namespace ElroLia
 		public NDA[] GetAllNDAs(ElroLia.NDADataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// Returns every NDA in the namespace.
-			return (NDA[])ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.NDA"), fetchDataWith, nsName, token);
+			return (NDA[])ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.NDA"), fetchDataWith, nsName, token);
 		}
 	}
 }

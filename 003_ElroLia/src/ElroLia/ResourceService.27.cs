@@ -3,7 +3,6 @@ using System.Collections;
 using System.Xml.Serialization;
 using Alvovio.Workflow.Core.ResourceModelService;
 using LogicBase.Components.Default.Security;
-using LogicBase.Framework.Common;
 
 namespace ElroLia {
     public partial class ResourceService {

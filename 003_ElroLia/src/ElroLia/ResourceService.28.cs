@@ -1,8 +1,9 @@
+using System;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+
 namespace ElroLia
 {
-	using System;
-	using System.Web.Services;
-	using System.Web.Services.Protocols;
 
 	using Alvovio.Workflow.Core.ResourceModelService;
 
@@ -163,7 +164,7 @@ namespace ElroLia
 		/// <summary>
 		/// Removes an CostCenterForNetworkDevice via the CostCenterForNetworkDevice Association.
 		/// </summary>
-		public void RemoveCostCenterForNetworkDeviceById(Guid[] costCenterIds, System.Guid networkDeviceId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void RemoveCostCenterForNetworkDeviceById(Guid[] costCenterIds, global::System.Guid networkDeviceId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService rmService = ServiceHelper.GetService(nsName, token);
 			// A null or empty id list returns without calling the service, so removing nothing is
@@ -526,7 +527,7 @@ namespace ElroLia
 		/// <summary>
 		/// Removes an InventoryRuleType via the Default Package Rule for Network Device Association.
 		/// </summary>
-		public void RemoveDefaultPackageRuleForNetworkDeviceById(Guid[] defaultPackageRuleIds, System.Guid networkDeviceId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void RemoveDefaultPackageRuleForNetworkDeviceById(Guid[] defaultPackageRuleIds, global::System.Guid networkDeviceId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			ResourceModelService rmService = ServiceHelper.GetService(nsName, token);
 			// A null or empty list makes no service call; only the listed rules are unlinked.

@@ -1,15 +1,16 @@
+using System;
+using System.Collections;
+using System.Web.Services;
+
 namespace ElroLia
 {
-    using System; 
-    using System.Collections;
-    using System.Web.Services;
     using Alvovio.Workflow.Core.ResourceModelService;
     using LogicBase.Components.Default.Security;
 
 
     public partial class ResourceService
     {
-        public System.Guid SaveNetworkPrinter( NetworkPrinter networkPrinter, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public global::System.Guid SaveNetworkPrinter( NetworkPrinter networkPrinter, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
@@ -17,7 +18,7 @@ namespace ElroLia
             // An empty Id marks a printer that is not yet on the server. The resource is created
             // first so that the save below has a real ResourceGUID to write its data classes
             // under.
-            if(networkPrinter.Id == System.Guid.Empty)
+            if(networkPrinter.Id == global::System.Guid.Empty)
             {
                 isNew = true;
                 // The type name string must match this namespace and class exactly. Type.GetType
@@ -228,7 +229,7 @@ namespace ElroLia
             DeleteNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public void DeleteNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void DeleteNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Deletion is by Id only. The networkPrinter object passed to DeleteNetworkPrinter is
@@ -241,7 +242,7 @@ namespace ElroLia
             return GetUserOwnersForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public User GetUserOwnersForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public User GetUserOwnersForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             // The association name here is also the key passed to EnumHelper by the clear and set
             // methods, so the two strings must stay identical.
@@ -260,7 +261,7 @@ namespace ElroLia
             ClearUserOwnersForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public void ClearUserOwnersForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearUserOwnersForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The current link is read first because BreakAssociation needs the child Id. When
@@ -270,7 +271,7 @@ namespace ElroLia
             {
                 // Only the one child found by the lookup is unlinked. If the server held more than
                 // one, the rest would stay linked.
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("UserOwnersForNetworkPrinter"), networkPrinterId, new System.Guid[]{currentAssociation.Id});
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("UserOwnersForNetworkPrinter"), networkPrinterId, new global::System.Guid[]{currentAssociation.Id});
             }
             return;
         }
@@ -280,14 +281,14 @@ namespace ElroLia
             SetUserOwnersForNetworkPrinterById(networkPrinter.Id, userOwners.Id, nsName, token);
         }
 
-        public void SetUserOwnersForNetworkPrinterById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetUserOwnersForNetworkPrinterById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Clearing before forming keeps at most one user owner linked. Without it, a second
             // Set would add a link beside the old one, and the Get method would return only the
             // first.
             ClearUserOwnersForNetworkPrinterById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("UserOwnersForNetworkPrinter"), parentId, new System.Guid[]{childId});
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("UserOwnersForNetworkPrinter"), parentId, new global::System.Guid[]{childId});
             return;
         }
 
@@ -296,7 +297,7 @@ namespace ElroLia
             return GetAssociatedAssetsForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public Asset[] GetAssociatedAssetsForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public Asset[] GetAssociatedAssetsForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             // The result is returned exactly as the helper gives it. The clear method below checks
             // it for null before use.
@@ -308,7 +309,7 @@ namespace ElroLia
             ClearAssociatedAssetsForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public void ClearAssociatedAssetsForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearAssociatedAssetsForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             Asset[] currentAssociations = GetAssociatedAssetsForNetworkPrinterById(networkPrinterId, nsName, token);
@@ -328,7 +329,7 @@ namespace ElroLia
             RemoveAssociatedAssetsForNetworkPrinterById(ServiceHelper.BuildGuidsFromResources(associatedAssets), networkPrinter.Id, nsName, token);
         }
 
-        public void RemoveAssociatedAssetsForNetworkPrinterById(System.Guid[] associatedAssetsIds, System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void RemoveAssociatedAssetsForNetworkPrinterById(global::System.Guid[] associatedAssetsIds, global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // A null or empty Id list makes no server call.
@@ -344,7 +345,7 @@ namespace ElroLia
             SetAssociatedAssetsForNetworkPrinterById(networkPrinter.Id, associatedAssets.Id, nsName, token);
         }
 
-        public void SetAssociatedAssetsForNetworkPrinterById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetAssociatedAssetsForNetworkPrinterById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Set replaces all linked assets with the single given asset, not appending it. Use
@@ -352,7 +353,7 @@ namespace ElroLia
             ClearAssociatedAssetsForNetworkPrinterById(parentId, nsName, token);
             // The child is sent as a one-element array because FormAssociation takes a list of
             // child Ids.
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("AssociatedAssetsForNetworkPrinter"), parentId, new System.Guid[]{childId});
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("AssociatedAssetsForNetworkPrinter"), parentId, new global::System.Guid[]{childId});
             return;
         }
 
@@ -361,7 +362,7 @@ namespace ElroLia
             return GetBookDepreciationForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public DepreciationSchedule GetBookDepreciationForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public DepreciationSchedule GetBookDepreciationForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             // Book and custom depreciation use the same target type but separate association
             // names. Setting one never clears the other.
@@ -378,13 +379,13 @@ namespace ElroLia
             ClearBookDepreciationForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public void ClearBookDepreciationForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearBookDepreciationForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             DepreciationSchedule currentAssociation = GetBookDepreciationForNetworkPrinterById(networkPrinterId, nsName, token);
             if (currentAssociation != null)
             {
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("BookDepreciationForNetworkPrinter"), networkPrinterId, new System.Guid[]{currentAssociation.Id});
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("BookDepreciationForNetworkPrinter"), networkPrinterId, new global::System.Guid[]{currentAssociation.Id});
             }
             return;
         }
@@ -394,12 +395,12 @@ namespace ElroLia
             SetBookDepreciationForNetworkPrinterById(networkPrinter.Id, bookDepreciation.Id, nsName, token);
         }
 
-        public void SetBookDepreciationForNetworkPrinterById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetBookDepreciationForNetworkPrinterById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Clearing first keeps one book depreciation schedule per printer.
             ClearBookDepreciationForNetworkPrinterById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("BookDepreciationForNetworkPrinter"), parentId, new System.Guid[]{childId});
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("BookDepreciationForNetworkPrinter"), parentId, new global::System.Guid[]{childId});
             return;
         }
 
@@ -408,7 +409,7 @@ namespace ElroLia
             return GetDepartmentOwnersForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public Department GetDepartmentOwnersForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public Department GetDepartmentOwnersForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             // DepartmentOwners and Department are separate relations to the same Department type,
             // each kept single-valued by its own clear-then-set.
@@ -425,13 +426,13 @@ namespace ElroLia
             ClearDepartmentOwnersForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public void ClearDepartmentOwnersForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearDepartmentOwnersForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             Department currentAssociation = GetDepartmentOwnersForNetworkPrinterById(networkPrinterId, nsName, token);
             if (currentAssociation != null)
             {
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("DepartmentOwnersForNetworkPrinter"), networkPrinterId, new System.Guid[]{currentAssociation.Id});
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("DepartmentOwnersForNetworkPrinter"), networkPrinterId, new global::System.Guid[]{currentAssociation.Id});
             }
             return;
         }
@@ -441,13 +442,13 @@ namespace ElroLia
             SetDepartmentOwnersForNetworkPrinterById(networkPrinter.Id, departmentOwners.Id, nsName, token);
         }
 
-        public void SetDepartmentOwnersForNetworkPrinterById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetDepartmentOwnersForNetworkPrinterById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Clearing first keeps one owning department. This does not affect the link made by
             // SetDepartmentForNetworkPrinter.
             ClearDepartmentOwnersForNetworkPrinterById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("DepartmentOwnersForNetworkPrinter"), parentId, new System.Guid[]{childId});
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("DepartmentOwnersForNetworkPrinter"), parentId, new global::System.Guid[]{childId});
             return;
         }
 
@@ -456,7 +457,7 @@ namespace ElroLia
             return GetCustomDepreciationForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public DepreciationSchedule GetCustomDepreciationForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public DepreciationSchedule GetCustomDepreciationForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             // Only the first custom schedule is returned, and null means none is linked.
             DepreciationSchedule[] tempResources = (DepreciationSchedule[])ServiceHelper.GetAssociatedResourcesForParent(networkPrinterId, "CustomDepreciationForNetworkPrinter", Type.GetType("ElroLia.NetworkPrinter"), Type.GetType("ElroLia.DepreciationSchedule"), nsName, token);
@@ -472,13 +473,13 @@ namespace ElroLia
             ClearCustomDepreciationForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public void ClearCustomDepreciationForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearCustomDepreciationForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             DepreciationSchedule currentAssociation = GetCustomDepreciationForNetworkPrinterById(networkPrinterId, nsName, token);
             if (currentAssociation != null)
             {
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("CustomDepreciationForNetworkPrinter"), networkPrinterId, new System.Guid[]{currentAssociation.Id});
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("CustomDepreciationForNetworkPrinter"), networkPrinterId, new global::System.Guid[]{currentAssociation.Id});
             }
             return;
         }
@@ -488,12 +489,12 @@ namespace ElroLia
             SetCustomDepreciationForNetworkPrinterById(networkPrinter.Id, customDepreciation.Id, nsName, token);
         }
 
-        public void SetCustomDepreciationForNetworkPrinterById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetCustomDepreciationForNetworkPrinterById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Clearing first keeps one custom depreciation schedule per printer.
             ClearCustomDepreciationForNetworkPrinterById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("CustomDepreciationForNetworkPrinter"), parentId, new System.Guid[]{childId});
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("CustomDepreciationForNetworkPrinter"), parentId, new global::System.Guid[]{childId});
             return;
         }
 
@@ -502,7 +503,7 @@ namespace ElroLia
             return GetDepartmentForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public Department GetDepartmentForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public Department GetDepartmentForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             Department[] tempResources = (Department[])ServiceHelper.GetAssociatedResourcesForParent(networkPrinterId, "DepartmentForNetworkPrinter", Type.GetType("ElroLia.NetworkPrinter"), Type.GetType("ElroLia.Department"), nsName, token);
             if (tempResources.Length > 0)
@@ -517,13 +518,13 @@ namespace ElroLia
             ClearDepartmentForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public void ClearDepartmentForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void ClearDepartmentForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             Department currentAssociation = GetDepartmentForNetworkPrinterById(networkPrinterId, nsName, token);
             if (currentAssociation != null)
             {
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("DepartmentForNetworkPrinter"), networkPrinterId, new System.Guid[]{currentAssociation.Id});
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("DepartmentForNetworkPrinter"), networkPrinterId, new global::System.Guid[]{currentAssociation.Id});
             }
             return;
         }
@@ -533,13 +534,13 @@ namespace ElroLia
             SetDepartmentForNetworkPrinterById(networkPrinter.Id, department.Id, nsName, token);
         }
 
-        public void SetDepartmentForNetworkPrinterById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public void SetDepartmentForNetworkPrinterById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Clearing first keeps one department per printer, separate from the department owners
             // relation.
             ClearDepartmentForNetworkPrinterById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("DepartmentForNetworkPrinter"), parentId, new System.Guid[]{childId});
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("DepartmentForNetworkPrinter"), parentId, new global::System.Guid[]{childId});
             return;
         }
 
@@ -548,7 +549,7 @@ namespace ElroLia
             return GetLocationForNetworkPrinterById(networkPrinter.Id, nsName, token);
         }
 
-        public Location GetLocationForNetworkPrinterById(System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+        public Location GetLocationForNetworkPrinterById(global::System.Guid networkPrinterId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
         {
             // Location is read here like the other single links: the first match is returned, or
             // null when none is linked.

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-	using System;
 	using LogicBase.Components.Default.Security;
 	using ResourceModelService = Alvovio.Workflow.Core.ResourceModelService.ResourceModelService;
 	

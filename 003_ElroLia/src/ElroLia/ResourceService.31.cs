@@ -1,12 +1,13 @@
+using System;
+using System.Linq;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.Collections;
+
 namespace ElroLia
 {
     using LogicBase.Components.Default.Security;
     using Alvovio.Workflow.Core.ResourceModelService;
-    using System;
-    using System.Linq;
-    using System.ComponentModel;
-    using System.Xml.Serialization;
-    using System.Collections;
 
     public partial class ResourceService
     {
@@ -25,7 +26,7 @@ namespace ElroLia
                 isNewResource = true;
                 // The type is looked up by its full name string, so renaming the class or
                 // namespace makes Type.GetType return null here rather than fail at compile time.
-                NetworkResource networkResourceEmpty = (NetworkResource)ServiceHelper.CreateResource(networkResource.Name, networkResource.Description, networkResource.ParentFolderGUID, System.Type.GetType("ElroLia.NetworkResource"), nsName, token);
+                NetworkResource networkResourceEmpty = (NetworkResource)ServiceHelper.CreateResource(networkResource.Name, networkResource.Description, networkResource.ParentFolderGUID, global::System.Type.GetType("ElroLia.NetworkResource"), nsName, token);
                 networkResource.SetProtectedInfo("_id", networkResourceEmpty.Id);
                 networkResource.OwnerNSGUID =  networkResourceEmpty.OwnerNSGUID;
                 networkResource.CreateDate =  networkResourceEmpty.CreateDate;
@@ -239,7 +240,7 @@ namespace ElroLia
             // The helper's result is cast to a User array. The association is treated as
             // single-valued, so only the first entry is used.
             User[] resources = (User[])ServiceHelper.GetAssociatedResourcesForParent(networkResourceId, "UserOwnersForNetworkResource",
-                    System.Type.GetType("ElroLia.NetworkResource"), System.Type.GetType("ElroLia.User"), nsName, token);
+                    global::System.Type.GetType("ElroLia.NetworkResource"), global::System.Type.GetType("ElroLia.User"), nsName, token);
 
             // When no owner is linked, the caller gets null rather than an exception.
             if (resources.Length > 0)
@@ -297,7 +298,7 @@ namespace ElroLia
             // The asset association can hold many links, so every linked asset is returned. None
             // are cut down to one.
             return (Asset[])ServiceHelper.GetAssociatedResourcesForParent(networkResourceId, "AssociatedAssetsForNetworkResource",
-                    System.Type.GetType("ElroLia.NetworkResource"), System.Type.GetType("ElroLia.Asset"), nsName, token);
+                    global::System.Type.GetType("ElroLia.NetworkResource"), global::System.Type.GetType("ElroLia.Asset"), nsName, token);
         }
 
         public void ClearAssociatedAssetsForNetworkResource(NetworkResource networkResource, String nsName, ProxySecurityToken token)
@@ -362,7 +363,7 @@ namespace ElroLia
             // different association names. A schedule linked as one kind is therefore never
             // returned as the other.
             DepreciationSchedule[] resources = (DepreciationSchedule[])ServiceHelper.GetAssociatedResourcesForParent(networkResourceId, "BookDepreciationForNetworkResource",
-                    System.Type.GetType("ElroLia.NetworkResource"), System.Type.GetType("ElroLia.DepreciationSchedule"), nsName, token);
+                    global::System.Type.GetType("ElroLia.NetworkResource"), global::System.Type.GetType("ElroLia.DepreciationSchedule"), nsName, token);
 
             // An empty result gives null. When more than one schedule is linked, only the first is
             // returned.
@@ -418,7 +419,7 @@ namespace ElroLia
             // Department owner and department are separate associations, so a department can be
             // linked through one of them without the other.
             Department[] resources = (Department[])ServiceHelper.GetAssociatedResourcesForParent(networkResourceId, "DepartmentOwnersForNetworkResource",
-                    System.Type.GetType("ElroLia.NetworkResource"), System.Type.GetType("ElroLia.Department"), nsName, token);
+                    global::System.Type.GetType("ElroLia.NetworkResource"), global::System.Type.GetType("ElroLia.Department"), nsName, token);
 
             if (resources.Length > 0)
             {
@@ -472,7 +473,7 @@ namespace ElroLia
             // Custom depreciation is read through its own association name, not the book
             // depreciation one.
             DepreciationSchedule[] resources = (DepreciationSchedule[])ServiceHelper.GetAssociatedResourcesForParent(networkResourceId, "CustomDepreciationForNetworkResource",
-                    System.Type.GetType("ElroLia.NetworkResource"), System.Type.GetType("ElroLia.DepreciationSchedule"), nsName, token);
+                    global::System.Type.GetType("ElroLia.NetworkResource"), global::System.Type.GetType("ElroLia.DepreciationSchedule"), nsName, token);
 
             if (resources.Length > 0)
             {
@@ -526,7 +527,7 @@ namespace ElroLia
             // This reads the department association, which is distinct from the department owner
             // association above.
             Department[] resources = (Department[])ServiceHelper.GetAssociatedResourcesForParent(networkResourceId, "DepartmentForNetworkResource",
-                    System.Type.GetType("ElroLia.NetworkResource"), System.Type.GetType("ElroLia.Department"), nsName, token);
+                    global::System.Type.GetType("ElroLia.NetworkResource"), global::System.Type.GetType("ElroLia.Department"), nsName, token);
 
             if (resources.Length > 0)
             {
@@ -580,7 +581,7 @@ namespace ElroLia
             // Location is treated as single-valued, so the first linked location is returned, or
             // null when none is linked.
             Location[] resources = (Location[])ServiceHelper.GetAssociatedResourcesForParent(networkResourceId, "LocationForNetworkResource",
-                    System.Type.GetType("ElroLia.NetworkResource"), System.Type.GetType("ElroLia.Location"), nsName, token);
+                    global::System.Type.GetType("ElroLia.NetworkResource"), global::System.Type.GetType("ElroLia.Location"), nsName, token);
 
             if (resources.Length > 0)
             {

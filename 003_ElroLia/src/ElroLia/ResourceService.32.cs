@@ -1,27 +1,20 @@
+using System;
+using System.Data.Sql;
+using System.Data.SqlClient;
+using System.Xml.Serialization;
+using System.Web;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+
 namespace ElroLia
 {
-   using System;
-   using System.Data.Sql;
-   using System.Data.SqlClient; 
-   using System.Xml.Serialization;
-   using System.Web;  
-   using System.Web.Services;  
-   using System.Web.Services.Protocols;
    
-   using Alvovio.Workflow.Common;
    using Alvovio.Workflow.Components;
-   using Alvovio.Workflow.Library;
    using Alvovio.Workflow.Core;
-   using Alvovio.Workflow.Core.DataLayerService;
-   using Alvovio.Workflow.Core.DataLayerService.Operators;
    using Alvovio.Workflow.Core.ResourceModelService;
-   using Alvovio.Workflow.Core.ActivityTracking;
-   using Alvovio.Workflow.Core.Diagnostics;
-   using Alvovio.Workflow.Core.Handles;
    
    using LogicBase.Core;
    using LogicBase.Framework; 
-   using LogicBase.Framework.NetXtremeServices.AuthenticationService;
    using LogicBase.Components.Default;
    using LogicBase.Components.Default.Security;
    

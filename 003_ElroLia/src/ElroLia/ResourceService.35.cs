@@ -1,11 +1,7 @@
 using System;
 using System.Collections;
 using LogicBase.Components.Default.Security;
-using LogicBase.Framework.Business;
-using LogicBase.Framework.Presentation;
-using LogicBase.Framework.Output.DataView;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Components.DecisionMaking;
 using System.Web.Services;
 using System.Security.Cryptography;
 using LogicBase.Core;
@@ -116,7 +112,7 @@ namespace ElroLia
 			}
 			// This has to run after the new Id has been copied in, because the ResourceData takes
 			// its ResourceGUID from the resource. That GUID is also the value this method returns.
-			ResourceData resourceData = ServiceHelper.CreateResourceDataFromResource((Resource)patchSoftwareUpdate);
+			ResourceData resourceData = ServiceHelper.CreateResourceDataFromResource((BaseResource)patchSoftwareUpdate);
 			ArrayList dataClassList = new ArrayList();
 			ArrayList dataClassRows = new ArrayList();
 			// Audit rows are sent only for a new resource or when Audit was changed since the last
@@ -137,7 +133,7 @@ namespace ElroLia
 					// holding only nulls, or an empty array, still sends the Audit class, but with
 					// zero rows.
 					if (dataClassObject != null)
-						dataClassRows.Add(((DataClassObject)dataClassObject).MyDataRow);
+						dataClassRows.Add(((BaseDataClass)dataClassObject).MyDataRow);
 				}
 				// ToArray with an element type returns a typed DataClassRowData array. The untyped
 				// overload returns object[], and the cast would then fail at run time.

@@ -6,7 +6,7 @@ namespace ElroLia
 	public partial class ResourceService
 	{
 		public void ClearApplicableSoftwareReleaseForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -38,8 +38,8 @@ namespace ElroLia
 		}
 
 		public void RemoveApplicableSoftwareReleaseForPatchSoftwareUpdateById(
-			System.Guid[] applicableSoftwareReleaseIds,
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid[] applicableSoftwareReleaseIds,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -63,8 +63,8 @@ namespace ElroLia
 		}
 
 		public void SetApplicableSoftwareReleaseForPatchSoftwareUpdateById(
-			System.Guid parentId,
-			System.Guid childId,
+			global::System.Guid parentId,
+			global::System.Guid childId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -88,7 +88,7 @@ namespace ElroLia
 		}
 
 		public ComputerDevice[] GetApplicableComputerDeviceForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -109,7 +109,7 @@ namespace ElroLia
 		}
 
 		public void ClearApplicableComputerDeviceForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -136,8 +136,8 @@ namespace ElroLia
 		}
 
 		public void RemoveApplicableComputerDeviceForPatchSoftwareUpdateById(
-			System.Guid[] applicableComputerDeviceIds,
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid[] applicableComputerDeviceIds,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -161,8 +161,8 @@ namespace ElroLia
 		}
 
 		public void SetApplicableComputerDeviceForPatchSoftwareUpdateById(
-			System.Guid parentId,
-			System.Guid childId,
+			global::System.Guid parentId,
+			global::System.Guid childId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -186,7 +186,7 @@ namespace ElroLia
 		}
 
 		public ServicePack[] GetApplicableServicePackForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -205,7 +205,7 @@ namespace ElroLia
 		}
 
 		public void ClearApplicableServicePackForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -232,8 +232,8 @@ namespace ElroLia
 		}
 
 		public void RemoveApplicableServicePackForPatchSoftwareUpdateById(
-			System.Guid[] applicableServicePackIds,
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid[] applicableServicePackIds,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -257,8 +257,8 @@ namespace ElroLia
 		}
 
 		public void SetApplicableServicePackForPatchSoftwareUpdateById(
-			System.Guid parentId,
-			System.Guid childId,
+			global::System.Guid parentId,
+			global::System.Guid childId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -281,7 +281,7 @@ namespace ElroLia
 		}
 
 		public InventoryRule GetIsInstalledForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -307,7 +307,7 @@ namespace ElroLia
 		}
 
 		public void ClearIsInstalledForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -334,8 +334,8 @@ namespace ElroLia
 		}
 
 		public void SetIsInstalledForPatchSoftwareUpdateById(
-			System.Guid parentId,
-			System.Guid childId,
+			global::System.Guid parentId,
+			global::System.Guid childId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -358,7 +358,7 @@ namespace ElroLia
 		}
 
 		public InventoryRule GetIsApplicableForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -384,7 +384,7 @@ namespace ElroLia
 		}
 
 		public void ClearIsApplicableForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -411,8 +411,8 @@ namespace ElroLia
 		}
 
 		public void SetIsApplicableForPatchSoftwareUpdateById(
-			System.Guid parentId,
-			System.Guid childId,
+			global::System.Guid parentId,
+			global::System.Guid childId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -435,7 +435,7 @@ namespace ElroLia
 		}
 
 		public InventoryRule[] GetDefaultPackageRuleForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -454,7 +454,7 @@ namespace ElroLia
 		}
 
 		public void ClearDefaultPackageRuleForPatchSoftwareUpdateById(
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -481,8 +481,8 @@ namespace ElroLia
 		}
 
 		public void RemoveDefaultPackageRuleForPatchSoftwareUpdateById(
-			System.Guid[] defaultPackageRuleIds,
-			System.Guid patchSoftwareUpdateId,
+			global::System.Guid[] defaultPackageRuleIds,
+			global::System.Guid patchSoftwareUpdateId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -506,8 +506,8 @@ namespace ElroLia
 		}
 
 		public void SetDefaultPackageRuleForPatchSoftwareUpdateById(
-			System.Guid parentId,
-			System.Guid childId,
+			global::System.Guid parentId,
+			global::System.Guid childId,
 			string nsName,
 			LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
@@ -520,7 +520,7 @@ namespace ElroLia
 				EnumHelper.GetGuidForEnum("DefaultPackageRuleForPatchSoftwareUpdate"), parentId, new [] {childId});
 		}
 
-		public Peripheral[] GetPeripheralByIds(System.Guid[] ids, PeripheralDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public Peripheral[] GetPeripheralByIds(global::System.Guid[] ids, PeripheralDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			// fetchDataWith picks which data classes are loaded with each peripheral; the result
 			// is cast to Peripheral[], so the helper must return an array of that exact type.

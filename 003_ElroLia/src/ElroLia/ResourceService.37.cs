@@ -1,9 +1,10 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Web.Services;
+
 namespace ElroLia
 {
-    using System;
-    using System.Collections;
-    using System.ComponentModel;
-    using System.Web.Services;
     using LogicBase.Components.Default.Security;
     using Alvovio.Workflow.Core.ResourceModelService;
 	

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using LogicBase.Framework.AttributeAnnotations;
 using Alvovio.Workflow.Core.ResourceModelService;
 using ElroLia;
-using LogicBase.Framework.ServiceLocation;
 using LogicBase.Components.Default.Security;
 
 namespace ElroLia

@@ -1,6 +1,7 @@
+using System;
+using System.Collections;
+
 namespace ElroLia {
-    using System;
-    using System.Collections;
     using LogicBase.Components.Default.Security;
     using Alvovio.Workflow.Core.ResourceModelService;
     
@@ -11,7 +12,7 @@ namespace ElroLia {
         /// Looks up the current linked rules and breaks them in a single call. Nothing is sent when
         /// there are none.
         /// </summary>
-        public void ClearDefaultPackageRuleForPocketPCInventoryPackageById(System.Guid pocketPCInventoryPackageId, string nsName, ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForPocketPCInventoryPackageById(global::System.Guid pocketPCInventoryPackageId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             InventoryRule[] resourcesToBreak = this.GetDefaultPackageRuleForPocketPCInventoryPackageById(pocketPCInventoryPackageId, nsName, token);
             if (((resourcesToBreak != null) 
@@ -32,7 +33,7 @@ namespace ElroLia {
         /// A null or empty id array is a no-op, so no BreakAssociation call is made with nothing to
         /// break.
         /// </summary>
-        public void RemoveDefaultPackageRuleForPocketPCInventoryPackageById(System.Guid[] defaultPackageRuleIds, System.Guid pocketPCInventoryPackageId, string nsName, ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForPocketPCInventoryPackageById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid pocketPCInventoryPackageId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             if (((defaultPackageRuleIds != null) 
                         && (0 < defaultPackageRuleIds.Length))) {
@@ -49,23 +50,23 @@ namespace ElroLia {
         /// has exactly this one default rule. The two calls are separate. If FormAssociation fails,
         /// the old links are already gone.
         /// </summary>
-        public void SetDefaultPackageRuleForPocketPCInventoryPackageById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForPocketPCInventoryPackageById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             // The clear must run before the form, or the new rule would be added beside the
             // existing ones.
             this.ClearDefaultPackageRuleForPocketPCInventoryPackageById(parentId, nsName, token);
-            thisService.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForPocketPCInventoryPackage"), parentId, new System.Guid[] {
+            thisService.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForPocketPCInventoryPackage"), parentId, new global::System.Guid[] {
                         childId});
         }
         
-        public Power[] GetPowerByIds(System.Guid[] ids, PowerDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
+        public Power[] GetPowerByIds(global::System.Guid[] ids, PowerDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
             // System.Type.GetType needs the exact namespace-qualified name. It returns null if the
             // type is renamed or moved, so these strings must track the class names.
-            return ((Power[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.Power"), nsName, token)));
+            return ((Power[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.Power"), nsName, token)));
         }
         
         public Power[] GetAllPowers(PowerDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
-            return ((Power[])(ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.Power"), fetchDataWith, nsName, token)));
+            return ((Power[])(ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.Power"), fetchDataWith, nsName, token)));
         }
         
         /// <summary>
@@ -73,16 +74,16 @@ namespace ElroLia {
         /// Returns the resource GUID the save used. Only the data classes that are new or marked
         /// dirty are sent, so unchanged detail records are left as they are.
         /// </summary>
-        public System.Guid SavePower(Power power, string nsName, ProxySecurityToken token) {
+        public global::System.Guid SavePower(Power power, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             bool newlyCreated = false;
             // Guid.Empty is the only marker for "not yet stored". Any other Id is treated as an
             // existing resource and no create call is made.
-            if (power.Id.Equals(System.Guid.Empty)) {
+            if (power.Id.Equals(global::System.Guid.Empty)) {
                 newlyCreated = true;
                 // CreateResource makes the bare resource first, so the data-class save below has a
                 // real ResourceGUID to attach to.
-                Power CreatedPower = ((Power)(ServiceHelper.CreateResource(power.Name, power.Description, power.ParentFolderGUID, System.Type.GetType("ElroLia.Power"), nsName, token)));
+                Power CreatedPower = ((Power)(ServiceHelper.CreateResource(power.Name, power.Description, power.ParentFolderGUID, global::System.Type.GetType("ElroLia.Power"), nsName, token)));
                 // The Id is written through SetProtectedInfo with the "_id" key rather than a
                 // setter. CreateResourceDataFromResource, called next, reads the power, so the new
                 // Id must already be in place.
@@ -156,7 +157,7 @@ namespace ElroLia {
         /// <summary>
         /// Deletes by Id only, with no check that the power exists or is loaded.
         /// </summary>
-        public void DeletePowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void DeletePowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             thisService.DeleteResource(powerId);
         }
@@ -165,17 +166,17 @@ namespace ElroLia {
             return this.GetNetworkResourceForPowerById(power.Id, nsName, token);
         }
         
-        public NetworkResource[] GetNetworkResourceForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public NetworkResource[] GetNetworkResourceForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             // The association name string selects the relationship. It must match the name used in
             // the Clear, Remove and Set methods for the same link.
-            return ((NetworkResource[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "NetworkResourceForPower", System.Type.GetType("ElroLia.Power"), System.Type.GetType("ElroLia.NetworkResource"), nsName, token)));
+            return ((NetworkResource[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "NetworkResourceForPower", global::System.Type.GetType("ElroLia.Power"), global::System.Type.GetType("ElroLia.NetworkResource"), nsName, token)));
         }
         
         public void ClearNetworkResourceForPower(Power power, string nsName, ProxySecurityToken token) {
             this.ClearNetworkResourceForPowerById(power.Id, nsName, token);
         }
         
-        public void ClearNetworkResourceForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void ClearNetworkResourceForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             NetworkResource[] resourcesToBreak = this.GetNetworkResourceForPowerById(powerId, nsName, token);
             if (((resourcesToBreak != null) 
@@ -188,7 +189,7 @@ namespace ElroLia {
             this.RemoveNetworkResourceForPowerById(ServiceHelper.BuildGuidsFromResources(networkResource), power.Id, nsName, token);
         }
         
-        public void RemoveNetworkResourceForPowerById(System.Guid[] networkResourceIds, System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void RemoveNetworkResourceForPowerById(global::System.Guid[] networkResourceIds, global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             if (((networkResourceIds != null) 
                         && (0 < networkResourceIds.Length))) {
@@ -204,10 +205,10 @@ namespace ElroLia {
         /// Replaces all network resource links for this power with the single childId. Clear runs
         /// first, then form, as separate calls.
         /// </summary>
-        public void SetNetworkResourceForPowerById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetNetworkResourceForPowerById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             this.ClearNetworkResourceForPowerById(parentId, nsName, token);
-            thisService.FormAssociation(EnumHelper.GetGuidForEnum("NetworkResourceForPower"), parentId, new System.Guid[] {
+            thisService.FormAssociation(EnumHelper.GetGuidForEnum("NetworkResourceForPower"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -215,8 +216,8 @@ namespace ElroLia {
             return this.GetUPSForPowerById(power.Id, nsName, token);
         }
         
-        public UPS[] GetUPSForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
-            return ((UPS[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "UPSForPower", System.Type.GetType("ElroLia.Power"), System.Type.GetType("ElroLia.UPS"), nsName, token)));
+        public UPS[] GetUPSForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
+            return ((UPS[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "UPSForPower", global::System.Type.GetType("ElroLia.Power"), global::System.Type.GetType("ElroLia.UPS"), nsName, token)));
         }
         
         public void ClearUPSForPower(Power power, string nsName, ProxySecurityToken token) {
@@ -227,7 +228,7 @@ namespace ElroLia {
         /// The break uses the ids read just before, so links added between the read and the break
         /// are not removed.
         /// </summary>
-        public void ClearUPSForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void ClearUPSForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             UPS[] resourcesToBreak = this.GetUPSForPowerById(powerId, nsName, token);
             if (((resourcesToBreak != null) 
@@ -244,7 +245,7 @@ namespace ElroLia {
         /// A null or empty array does nothing. Only the listed UPS links are broken, and others
         /// stay.
         /// </summary>
-        public void RemoveUPSForPowerById(System.Guid[] uPSIds, System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void RemoveUPSForPowerById(global::System.Guid[] uPSIds, global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             if (((uPSIds != null) 
                         && (0 < uPSIds.Length))) {
@@ -260,10 +261,10 @@ namespace ElroLia {
         /// Replaces all UPS links with one. If FormAssociation throws after the clear, the power is
         /// left with no UPS.
         /// </summary>
-        public void SetUPSForPowerById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetUPSForPowerById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             this.ClearUPSForPowerById(parentId, nsName, token);
-            thisService.FormAssociation(EnumHelper.GetGuidForEnum("UPSForPower"), parentId, new System.Guid[] {
+            thisService.FormAssociation(EnumHelper.GetGuidForEnum("UPSForPower"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -275,8 +276,8 @@ namespace ElroLia {
         /// Only the first associated rule is returned, and null when there is none. Any further
         /// rules are ignored.
         /// </summary>
-        public InventoryRule GetIsInstalledForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
-            InventoryRule[] returnList = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "IsInstalledForPower", System.Type.GetType("ElroLia.Power"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
+        public InventoryRule GetIsInstalledForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
+            InventoryRule[] returnList = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "IsInstalledForPower", global::System.Type.GetType("ElroLia.Power"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
             if ((returnList.Length > 0)) {
                 return returnList[0];
             }
@@ -289,12 +290,12 @@ namespace ElroLia {
             this.ClearIsInstalledForPowerById(power.Id, nsName, token);
         }
         
-        public void ClearIsInstalledForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void ClearIsInstalledForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             // Only the rule the getter returns is unlinked, which is the first one found.
             InventoryRule resource = this.GetIsInstalledForPowerById(powerId, nsName, token);
             if ((resource != null)) {
-                thisService.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForPower"), powerId, new System.Guid[] {
+                thisService.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForPower"), powerId, new global::System.Guid[] {
                             resource.Id});
             }
         }
@@ -307,10 +308,10 @@ namespace ElroLia {
         /// The clear keeps the association at most one rule, which is what the single-result getter
         /// below expects.
         /// </summary>
-        public void SetIsInstalledForPowerById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsInstalledForPowerById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             this.ClearIsInstalledForPowerById(parentId, nsName, token);
-            thisService.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForPower"), parentId, new System.Guid[] {
+            thisService.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForPower"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -321,8 +322,8 @@ namespace ElroLia {
         /// <summary>
         /// Returns the first associated rule, or null when the power has no applicable rule.
         /// </summary>
-        public InventoryRule GetIsApplicableForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
-            InventoryRule[] returnList = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "IsApplicableForPower", System.Type.GetType("ElroLia.Power"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
+        public InventoryRule GetIsApplicableForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
+            InventoryRule[] returnList = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "IsApplicableForPower", global::System.Type.GetType("ElroLia.Power"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
             if ((returnList.Length > 0)) {
                 return returnList[0];
             }
@@ -335,11 +336,11 @@ namespace ElroLia {
             this.ClearIsApplicableForPowerById(power.Id, nsName, token);
         }
         
-        public void ClearIsApplicableForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void ClearIsApplicableForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             InventoryRule resource = this.GetIsApplicableForPowerById(powerId, nsName, token);
             if ((resource != null)) {
-                thisService.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForPower"), powerId, new System.Guid[] {
+                thisService.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForPower"), powerId, new global::System.Guid[] {
                             resource.Id});
             }
         }
@@ -352,10 +353,10 @@ namespace ElroLia {
         /// This follows the same clear-then-form rule as SetIsInstalledForPowerById, leaving at
         /// most one applicable rule.
         /// </summary>
-        public void SetIsApplicableForPowerById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsApplicableForPowerById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             this.ClearIsApplicableForPowerById(parentId, nsName, token);
-            thisService.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForPower"), parentId, new System.Guid[] {
+            thisService.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForPower"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -363,15 +364,15 @@ namespace ElroLia {
             return this.GetDefaultPackageRuleForPowerById(power.Id, nsName, token);
         }
         
-        public InventoryRule[] GetDefaultPackageRuleForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
-            return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "DefaultPackageRuleForPower", System.Type.GetType("ElroLia.Power"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
+        public InventoryRule[] GetDefaultPackageRuleForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
+            return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(powerId, "DefaultPackageRuleForPower", global::System.Type.GetType("ElroLia.Power"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
         }
         
         public void ClearDefaultPackageRuleForPower(Power power, string nsName, ProxySecurityToken token) {
             this.ClearDefaultPackageRuleForPowerById(power.Id, nsName, token);
         }
         
-        public void ClearDefaultPackageRuleForPowerById(System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForPowerById(global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             InventoryRule[] resourcesToBreak = this.GetDefaultPackageRuleForPowerById(powerId, nsName, token);
             if (((resourcesToBreak != null) 
@@ -384,7 +385,7 @@ namespace ElroLia {
             this.RemoveDefaultPackageRuleForPowerById(ServiceHelper.BuildGuidsFromResources(defaultPackageRule), power.Id, nsName, token);
         }
         
-        public void RemoveDefaultPackageRuleForPowerById(System.Guid[] defaultPackageRuleIds, System.Guid powerId, string nsName, ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForPowerById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid powerId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             if (((defaultPackageRuleIds != null) 
                         && (0 < defaultPackageRuleIds.Length))) {
@@ -399,31 +400,31 @@ namespace ElroLia {
         /// <summary>
         /// Replaces every default package rule for the power with childId.
         /// </summary>
-        public void SetDefaultPackageRuleForPowerById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForPowerById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             this.ClearDefaultPackageRuleForPowerById(parentId, nsName, token);
-            thisService.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForPower"), parentId, new System.Guid[] {
+            thisService.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForPower"), parentId, new global::System.Guid[] {
                         childId});
         }
         
-        public PrintQueue[] GetPrintQueueByIds(System.Guid[] ids, PrintQueueDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
-            return ((PrintQueue[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.PrintQueue"), nsName, token)));
+        public PrintQueue[] GetPrintQueueByIds(global::System.Guid[] ids, PrintQueueDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
+            return ((PrintQueue[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.PrintQueue"), nsName, token)));
         }
         
         public PrintQueue[] GetAllPrintQueues(PrintQueueDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
-            return ((PrintQueue[])(ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.PrintQueue"), fetchDataWith, nsName, token)));
+            return ((PrintQueue[])(ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.PrintQueue"), fetchDataWith, nsName, token)));
         }
         
         /// <summary>
         /// Follows the same create-then-save pattern as SavePower. Guid.Empty triggers creation,
         /// and only new or dirty data classes are written.
         /// </summary>
-        public System.Guid SavePrintQueue(PrintQueue printQueue, string nsName, ProxySecurityToken token) {
+        public global::System.Guid SavePrintQueue(PrintQueue printQueue, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             bool newlyCreated = false;
-            if (printQueue.Id.Equals(System.Guid.Empty)) {
+            if (printQueue.Id.Equals(global::System.Guid.Empty)) {
                 newlyCreated = true;
-                PrintQueue CreatedPrintQueue = ((PrintQueue)(ServiceHelper.CreateResource(printQueue.Name, printQueue.Description, printQueue.ParentFolderGUID, System.Type.GetType("ElroLia.PrintQueue"), nsName, token)));
+                PrintQueue CreatedPrintQueue = ((PrintQueue)(ServiceHelper.CreateResource(printQueue.Name, printQueue.Description, printQueue.ParentFolderGUID, global::System.Type.GetType("ElroLia.PrintQueue"), nsName, token)));
                 // The new Id must be set before CreateResourceDataFromResource reads the print
                 // queue.
                 printQueue.SetProtectedInfo("_id", CreatedPrintQueue.Id);
@@ -478,7 +479,7 @@ namespace ElroLia {
         /// <summary>
         /// Deletes by Id. Any object the caller still holds for this queue keeps its old state.
         /// </summary>
-        public void DeletePrintQueueById(System.Guid printQueueId, string nsName, ProxySecurityToken token) {
+        public void DeletePrintQueueById(global::System.Guid printQueueId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             thisService.DeleteResource(printQueueId);
         }
@@ -487,10 +488,10 @@ namespace ElroLia {
             return this.GetPrinterForPrintQueueById(printQueue.Id, nsName, token);
         }
         
-        public NetworkPrinter GetPrinterForPrintQueueById(System.Guid printQueueId, string nsName, ProxySecurityToken token) {
+        public NetworkPrinter GetPrinterForPrintQueueById(global::System.Guid printQueueId, string nsName, ProxySecurityToken token) {
             // The print queue is treated as having one printer. The first associated entry is
             // returned, or null if none.
-            NetworkPrinter[] returnList = ((NetworkPrinter[])(ServiceHelper.GetAssociatedResourcesForParent(printQueueId, "PrinterForPrintQueue", System.Type.GetType("ElroLia.PrintQueue"), System.Type.GetType("ElroLia.NetworkPrinter"), nsName, token)));
+            NetworkPrinter[] returnList = ((NetworkPrinter[])(ServiceHelper.GetAssociatedResourcesForParent(printQueueId, "PrinterForPrintQueue", global::System.Type.GetType("ElroLia.PrintQueue"), global::System.Type.GetType("ElroLia.NetworkPrinter"), nsName, token)));
             if ((returnList.Length > 0)) {
                 return returnList[0];
             }
@@ -503,12 +504,12 @@ namespace ElroLia {
             this.ClearPrinterForPrintQueueById(printQueue.Id, nsName, token);
         }
         
-        public void ClearPrinterForPrintQueueById(System.Guid printQueueId, string nsName, ProxySecurityToken token) {
+        public void ClearPrinterForPrintQueueById(global::System.Guid printQueueId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             // Nothing is broken when no printer is linked.
             NetworkPrinter resource = this.GetPrinterForPrintQueueById(printQueueId, nsName, token);
             if ((resource != null)) {
-                thisService.BreakAssociation(EnumHelper.GetGuidForEnum("PrinterForPrintQueue"), printQueueId, new System.Guid[] {
+                thisService.BreakAssociation(EnumHelper.GetGuidForEnum("PrinterForPrintQueue"), printQueueId, new global::System.Guid[] {
                             resource.Id});
             }
         }
@@ -521,10 +522,10 @@ namespace ElroLia {
         /// Leaves the print queue linked to exactly one printer, childId. The old link is broken
         /// before the new one is made.
         /// </summary>
-        public void SetPrinterForPrintQueueById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetPrinterForPrintQueueById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             this.ClearPrinterForPrintQueueById(parentId, nsName, token);
-            thisService.FormAssociation(EnumHelper.GetGuidForEnum("PrinterForPrintQueue"), parentId, new System.Guid[] {
+            thisService.FormAssociation(EnumHelper.GetGuidForEnum("PrinterForPrintQueue"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -532,9 +533,9 @@ namespace ElroLia {
             return this.GetIsInstalledForPrintQueueById(printQueue.Id, nsName, token);
         }
         
-        public InventoryRule GetIsInstalledForPrintQueueById(System.Guid printQueueId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsInstalledForPrintQueueById(global::System.Guid printQueueId, string nsName, ProxySecurityToken token) {
             // Returns the first installed rule for the print queue, or null.
-            InventoryRule[] returnList = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(printQueueId, "IsInstalledForPrintQueue", System.Type.GetType("ElroLia.PrintQueue"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
+            InventoryRule[] returnList = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(printQueueId, "IsInstalledForPrintQueue", global::System.Type.GetType("ElroLia.PrintQueue"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token)));
             if ((returnList.Length > 0)) {
                 return returnList[0];
             }
@@ -547,12 +548,12 @@ namespace ElroLia {
             this.ClearIsInstalledForPrintQueueById(printQueue.Id, nsName, token);
         }
         
-        public void ClearIsInstalledForPrintQueueById(System.Guid printQueueId, string nsName, ProxySecurityToken token) {
+        public void ClearIsInstalledForPrintQueueById(global::System.Guid printQueueId, string nsName, ProxySecurityToken token) {
             ResourceModelService thisService = ServiceHelper.GetService(nsName, token);
             // A null result means there is no link, and no call is made.
             InventoryRule resource = this.GetIsInstalledForPrintQueueById(printQueueId, nsName, token);
             if ((resource != null)) {
-                thisService.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForPrintQueue"), printQueueId, new System.Guid[] {
+                thisService.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForPrintQueue"), printQueueId, new global::System.Guid[] {
                             resource.Id});
             }
         }

@@ -18,20 +18,20 @@ namespace ElroLia{
 				nsName, token);
 		}
 
-		public void SetDefaultPackageRuleForBundleById(System.Guid parentId, 
-				 System.Guid childId, string nsName, ProxySecurityToken token) {
+		public void SetDefaultPackageRuleForBundleById(global::System.Guid parentId, 
+				 global::System.Guid childId, string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			// The existing default package rule is cleared first, so after this call the bundle
 			// has exactly one default package rule, the given child.
 			ClearDefaultPackageRuleForBundleById(parentId, nsName, token);
 			s.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForBundle"),
-				parentId, new System.Guid[]{childId});
+				parentId, new global::System.Guid[]{childId});
 		}
 		/// <summary>
 		/// Returns catalogs for the given ids, with only the data classes listed in fetchDataWith
 		/// filled in.
 		/// </summary>
-		public Catalog[] GetCatalogByIds(System.Guid[] ids, 
+		public Catalog[] GetCatalogByIds(global::System.Guid[] ids, 
 				 CatalogDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
 			return (Catalog[]) ServiceHelper.GetResourcesById(ids,
 				fetchDataWith, typeof(Catalog), nsName, token);
@@ -49,7 +49,7 @@ namespace ElroLia{
 		/// null does not remove its stored rows. Dirty flags are cleared only after SaveResource
 		/// returns, so a failed save keeps them for a retry.
 		/// </summary>
-		public System.Guid SaveCatalog(Catalog catalog, string nsName, ProxySecurityToken token) {
+		public global::System.Guid SaveCatalog(Catalog catalog, string nsName, ProxySecurityToken token) {
 			//Get a reference to the resource model service
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 		
@@ -164,7 +164,7 @@ namespace ElroLia{
 			this.DeleteCatalogById(catalog.Id, nsName, token);
 		}
 
-		public void DeleteCatalogById(System.Guid catalogId, string nsName, 
+		public void DeleteCatalogById(global::System.Guid catalogId, string nsName, 
                                                ProxySecurityToken token){
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			s.DeleteResource(catalogId);
@@ -179,7 +179,7 @@ namespace ElroLia{
 		/// Returns the first associated supplier, or null when none is linked. Any further
 		/// associated suppliers are ignored.
 		/// </summary>
-		public Company GetSupplierForCatalogById(System.Guid catalogId, string nsName, 
+		public Company GetSupplierForCatalogById(global::System.Guid catalogId, string nsName, 
 				 ProxySecurityToken token) {
 			Company[] children;
 			children = (Company[]) ServiceHelper.GetAssociatedResourcesForParent(
@@ -201,13 +201,13 @@ namespace ElroLia{
 		/// <summary>
 		/// Breaks only the first supplier found; does nothing when no supplier is linked.
 		/// </summary>
-		public void ClearSupplierForCatalogById(System.Guid catalogId, 
+		public void ClearSupplierForCatalogById(global::System.Guid catalogId, 
 				 string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			Company currentChildObject = GetSupplierForCatalogById(catalogId, nsName, token);
 			if (currentChildObject != null) {
 				s.BreakAssociation(EnumHelper.GetGuidForEnum("SupplierForCatalog"), 
-					catalogId, new System.Guid[] {currentChildObject.Id});
+					catalogId, new global::System.Guid[] {currentChildObject.Id});
 			}
 		}
 
@@ -216,14 +216,14 @@ namespace ElroLia{
 			this.SetSupplierForCatalogById(catalog.Id, supplier.Id, nsName, token);
 		}
 
-		public void SetSupplierForCatalogById(System.Guid parentId, System.Guid childId, string nsName,
+		public void SetSupplierForCatalogById(global::System.Guid parentId, global::System.Guid childId, string nsName,
 				ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			// Clearing before forming keeps the catalog linked to a single supplier; forming alone
 			// would add a second link that the getter would not return reliably.
 			ClearSupplierForCatalogById(parentId, nsName, token);
 			s.FormAssociation(EnumHelper.GetGuidForEnum("SupplierForCatalog"),
-				parentId, new System.Guid[]{childId});
+				parentId, new global::System.Guid[]{childId});
 		}
 		public InventoryRule GetIsInstalledForCatalog(Catalog catalog, string nsName, 
 				 ProxySecurityToken token) {
@@ -233,7 +233,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Returns the first linked installed-detection rule, or null when none is linked.
 		/// </summary>
-		public InventoryRule GetIsInstalledForCatalogById(System.Guid catalogId, string nsName, 
+		public InventoryRule GetIsInstalledForCatalogById(global::System.Guid catalogId, string nsName, 
 				 ProxySecurityToken token) {
 			InventoryRule[] children;
 			children = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
@@ -253,13 +253,13 @@ namespace ElroLia{
 		/// <summary>
 		/// Does nothing when no rule is linked.
 		/// </summary>
-		public void ClearIsInstalledForCatalogById(System.Guid catalogId, 
+		public void ClearIsInstalledForCatalogById(global::System.Guid catalogId, 
 				 string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			InventoryRule currentChildObject = GetIsInstalledForCatalogById(catalogId, nsName, token);
 			if (currentChildObject != null) {
 				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCatalog"), 
-					catalogId, new System.Guid[] {currentChildObject.Id});
+					catalogId, new global::System.Guid[] {currentChildObject.Id});
 			}
 		}
 
@@ -268,13 +268,13 @@ namespace ElroLia{
 			this.SetIsInstalledForCatalogById(catalog.Id, isInstalled.Id, nsName, token);
 		}
 
-		public void SetIsInstalledForCatalogById(System.Guid parentId, System.Guid childId, string nsName,
+		public void SetIsInstalledForCatalogById(global::System.Guid parentId, global::System.Guid childId, string nsName,
 				ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			// Clearing first keeps at most one installed-detection rule on the catalog.
 			ClearIsInstalledForCatalogById(parentId, nsName, token);
 			s.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCatalog"),
-				parentId, new System.Guid[]{childId});
+				parentId, new global::System.Guid[]{childId});
 		}
 		public InventoryRule GetIsApplicableForCatalog(Catalog catalog, string nsName, 
 				 ProxySecurityToken token) {
@@ -284,7 +284,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Returns the first linked applicability rule, or null when none is linked.
 		/// </summary>
-		public InventoryRule GetIsApplicableForCatalogById(System.Guid catalogId, string nsName, 
+		public InventoryRule GetIsApplicableForCatalogById(global::System.Guid catalogId, string nsName, 
 				 ProxySecurityToken token) {
 			InventoryRule[] children;
 			children = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
@@ -301,13 +301,13 @@ namespace ElroLia{
 			this.ClearIsApplicableForCatalogById(catalog.Id, nsName, token);
 		}
 
-		public void ClearIsApplicableForCatalogById(System.Guid catalogId, 
+		public void ClearIsApplicableForCatalogById(global::System.Guid catalogId, 
 				 string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			InventoryRule currentChildObject = GetIsApplicableForCatalogById(catalogId, nsName, token);
 			if (currentChildObject != null) {
 				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCatalog"), 
-					catalogId, new System.Guid[] {currentChildObject.Id});
+					catalogId, new global::System.Guid[] {currentChildObject.Id});
 			}
 		}
 
@@ -316,13 +316,13 @@ namespace ElroLia{
 			this.SetIsApplicableForCatalogById(catalog.Id, isApplicable.Id, nsName, token);
 		}
 
-		public void SetIsApplicableForCatalogById(System.Guid parentId, System.Guid childId, string nsName,
+		public void SetIsApplicableForCatalogById(global::System.Guid parentId, global::System.Guid childId, string nsName,
 				ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			// Clearing first keeps at most one applicability rule on the catalog.
 			ClearIsApplicableForCatalogById(parentId, nsName, token);
 			s.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCatalog"),
-				parentId, new System.Guid[]{childId});
+				parentId, new global::System.Guid[]{childId});
 		}
 		public InventoryRule[] GetDefaultPackageRuleForCatalog(Catalog catalog, string nsName, 
 				 ProxySecurityToken token) {
@@ -333,7 +333,7 @@ namespace ElroLia{
 		/// Unlike the single-rule getters, this returns every linked default package rule, possibly
 		/// an empty array.
 		/// </summary>
-		public InventoryRule[] GetDefaultPackageRuleForCatalogById(System.Guid catalogId, string nsName, 
+		public InventoryRule[] GetDefaultPackageRuleForCatalogById(global::System.Guid catalogId, string nsName, 
 				 ProxySecurityToken token) {
 			InventoryRule[] children;
 			children = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
@@ -346,7 +346,7 @@ namespace ElroLia{
 			this.ClearDefaultPackageRuleForCatalogById(catalog.Id, nsName, token);
 		}
 
-		public void ClearDefaultPackageRuleForCatalogById(System.Guid catalogId, 
+		public void ClearDefaultPackageRuleForCatalogById(global::System.Guid catalogId, 
 				 string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			InventoryRule[] currentChildObjects = GetDefaultPackageRuleForCatalogById(catalogId, nsName, token);
@@ -369,8 +369,8 @@ namespace ElroLia{
 		/// Unlinks only the given rules and leaves any others linked; a null or empty id array does
 		/// nothing.
 		/// </summary>
-		public void RemoveDefaultPackageRuleForCatalogById(System.Guid[] defaultPackageRuleIds,
-				 System.Guid catalogId, string nsName,
+		public void RemoveDefaultPackageRuleForCatalogById(global::System.Guid[] defaultPackageRuleIds,
+				 global::System.Guid catalogId, string nsName,
 				 ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			if ((defaultPackageRuleIds != null) && (defaultPackageRuleIds.Length > 0)) {
@@ -385,16 +385,16 @@ namespace ElroLia{
 				nsName, token);
 		}
 
-		public void SetDefaultPackageRuleForCatalogById(System.Guid parentId, 
-				 System.Guid childId, string nsName, ProxySecurityToken token) {
+		public void SetDefaultPackageRuleForCatalogById(global::System.Guid parentId, 
+				 global::System.Guid childId, string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			// Set replaces all existing default package rules with the single given one; to keep
 			// existing links and add one more, this method is not suitable.
 			ClearDefaultPackageRuleForCatalogById(parentId, nsName, token);
 			s.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCatalog"),
-				parentId, new System.Guid[]{childId});
+				parentId, new global::System.Guid[]{childId});
 		}
-		public CatalogItem[] GetCatalogItemByIds(System.Guid[] ids, 
+		public CatalogItem[] GetCatalogItemByIds(global::System.Guid[] ids, 
 				 CatalogItemDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
 			return (CatalogItem[]) ServiceHelper.GetResourcesById(ids,
 				fetchDataWith, typeof(CatalogItem), nsName, token);
@@ -412,7 +412,7 @@ namespace ElroLia{
 		/// single objects sent as one row each; Audit and AssociatedDocuments are arrays whose null
 		/// entries are skipped.
 		/// </summary>
-		public System.Guid SaveCatalogItem(CatalogItem catalogItem, string nsName, ProxySecurityToken token) {
+		public global::System.Guid SaveCatalogItem(CatalogItem catalogItem, string nsName, ProxySecurityToken token) {
 			//Get a reference to the resource model service
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 		
@@ -526,7 +526,7 @@ namespace ElroLia{
 			this.DeleteCatalogItemById(catalogItem.Id, nsName, token);
 		}
 
-		public void DeleteCatalogItemById(System.Guid catalogItemId, string nsName, 
+		public void DeleteCatalogItemById(global::System.Guid catalogItemId, string nsName, 
                                                ProxySecurityToken token){
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			s.DeleteResource(catalogItemId);
@@ -540,7 +540,7 @@ namespace ElroLia{
 		/// Returns the first linked installed-detection rule for the item, or null when none is
 		/// linked.
 		/// </summary>
-		public InventoryRule GetIsInstalledForCatalogItemById(System.Guid catalogItemId, string nsName, 
+		public InventoryRule GetIsInstalledForCatalogItemById(global::System.Guid catalogItemId, string nsName, 
 				 ProxySecurityToken token) {
 			InventoryRule[] children;
 			children = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
@@ -556,13 +556,13 @@ namespace ElroLia{
 			this.ClearIsInstalledForCatalogItemById(catalogItem.Id, nsName, token);
 		}
 
-		public void ClearIsInstalledForCatalogItemById(System.Guid catalogItemId, 
+		public void ClearIsInstalledForCatalogItemById(global::System.Guid catalogItemId, 
 				 string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			InventoryRule currentChildObject = GetIsInstalledForCatalogItemById(catalogItemId, nsName, token);
 			if (currentChildObject != null) {
 				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCatalogItem"), 
-					catalogItemId, new System.Guid[] {currentChildObject.Id});
+					catalogItemId, new global::System.Guid[] {currentChildObject.Id});
 			}
 		}
 		public void SetIsInstalledForCatalogItem(CatalogItem catalogItem, InventoryRule isInstalled, string nsName,
@@ -570,13 +570,13 @@ namespace ElroLia{
 			this.SetIsInstalledForCatalogItemById(catalogItem.Id, isInstalled.Id, nsName, token);
 		}
 
-		public void SetIsInstalledForCatalogItemById(System.Guid parentId, System.Guid childId, string nsName,
+		public void SetIsInstalledForCatalogItemById(global::System.Guid parentId, global::System.Guid childId, string nsName,
 				ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			// Clearing first keeps at most one installed-detection rule on the item.
 			ClearIsInstalledForCatalogItemById(parentId, nsName, token);
 			s.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCatalogItem"),
-				parentId, new System.Guid[]{childId});
+				parentId, new global::System.Guid[]{childId});
 		}
 		public InventoryRule GetIsApplicableForCatalogItem(CatalogItem catalogItem, string nsName, 
 				 ProxySecurityToken token) {
@@ -586,7 +586,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Returns the first linked applicability rule for the item, or null when none is linked.
 		/// </summary>
-		public InventoryRule GetIsApplicableForCatalogItemById(System.Guid catalogItemId, string nsName, 
+		public InventoryRule GetIsApplicableForCatalogItemById(global::System.Guid catalogItemId, string nsName, 
 				 ProxySecurityToken token) {
 			InventoryRule[] children;
 			children = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
@@ -602,13 +602,13 @@ namespace ElroLia{
 			this.ClearIsApplicableForCatalogItemById(catalogItem.Id, nsName, token);
 		}
 
-		public void ClearIsApplicableForCatalogItemById(System.Guid catalogItemId, 
+		public void ClearIsApplicableForCatalogItemById(global::System.Guid catalogItemId, 
 				 string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			InventoryRule currentChildObject = GetIsApplicableForCatalogItemById(catalogItemId, nsName, token);
 			if (currentChildObject != null) {
 				s.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCatalogItem"), 
-					catalogItemId, new System.Guid[] {currentChildObject.Id});
+					catalogItemId, new global::System.Guid[] {currentChildObject.Id});
 			}
 		}
 		public void SetIsApplicableForCatalogItem(CatalogItem catalogItem, InventoryRule isApplicable, string nsName,
@@ -616,13 +616,13 @@ namespace ElroLia{
 			this.SetIsApplicableForCatalogItemById(catalogItem.Id, isApplicable.Id, nsName, token);
 		}
 
-		public void SetIsApplicableForCatalogItemById(System.Guid parentId, System.Guid childId, string nsName,
+		public void SetIsApplicableForCatalogItemById(global::System.Guid parentId, global::System.Guid childId, string nsName,
 				ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			// Clearing first keeps at most one applicability rule on the item.
 			ClearIsApplicableForCatalogItemById(parentId, nsName, token);
 			s.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCatalogItem"),
-				parentId, new System.Guid[]{childId});
+				parentId, new global::System.Guid[]{childId});
 		}
 		public InventoryRule[] GetDefaultPackageRuleForCatalogItem(CatalogItem catalogItem, string nsName, 
 				 ProxySecurityToken token) {
@@ -632,7 +632,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Returns all linked default package rules for the item, possibly an empty array.
 		/// </summary>
-		public InventoryRule[] GetDefaultPackageRuleForCatalogItemById(System.Guid catalogItemId, string nsName, 
+		public InventoryRule[] GetDefaultPackageRuleForCatalogItemById(global::System.Guid catalogItemId, string nsName, 
 				 ProxySecurityToken token) {
 			InventoryRule[] children;
 			children = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
@@ -644,7 +644,7 @@ namespace ElroLia{
 			this.ClearDefaultPackageRuleForCatalogItemById(catalogItem.Id, nsName, token);
 		}
 
-		public void ClearDefaultPackageRuleForCatalogItemById(System.Guid catalogItemId, 
+		public void ClearDefaultPackageRuleForCatalogItemById(global::System.Guid catalogItemId, 
 				 string nsName, ProxySecurityToken token) {
 			ResourceModelService s = ServiceHelper.GetService(nsName, token);
 			InventoryRule[] currentChildObjects = GetDefaultPackageRuleForCatalogItemById(catalogItemId, nsName, token);

@@ -257,8 +257,8 @@ namespace ElroLia
 
 			Alvovio.Workflow.Core.ResourceModelService.ResourceData dataToSave = ServiceHelper.CreateResourceDataFromResource(purchaseOrderBase);
 			
-			System.Collections.ArrayList rowsToSave = new System.Collections.ArrayList();
-			System.Collections.ArrayList rows = new System.Collections.ArrayList();
+			global::System.Collections.ArrayList rowsToSave = new global::System.Collections.ArrayList();
+			global::System.Collections.ArrayList rows = new global::System.Collections.ArrayList();
 			
 			// On an existing record a data class is sent only when it is non-null and marked
 			// dirty, so unchanged classes are left as they are on the server. A null property is

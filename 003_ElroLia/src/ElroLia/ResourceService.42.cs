@@ -4,7 +4,6 @@ using LogicBase.Components.Default.Security;
 using Alvovio.Workflow.Core.ResourceModelService;
 namespace ElroLia
 {
-	using System;
 
 
 
@@ -25,7 +24,7 @@ namespace ElroLia
 			bool isNewResource = false;
 			// Guid.Empty marks a request that does not exist in the store yet. It is created first
 			// so that it has an id before its data classes are written.
-			if(purchaseRequest.Id.Equals(System.Guid.Empty))
+			if(purchaseRequest.Id.Equals(global::System.Guid.Empty))
 			{
 				isNewResource = true;
 				PurchaseRequest newResource = (PurchaseRequest)ServiceHelper.CreateResource(purchaseRequest.Name, purchaseRequest.Description, purchaseRequest.ParentFolderGUID, Type.GetType("ElroLia.PurchaseRequest"), nsName, token);

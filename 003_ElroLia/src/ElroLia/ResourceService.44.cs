@@ -26,7 +26,7 @@ namespace ElroLia
 		/// ---------------------------------------------------------------
 		
 		
-		public  void SetTaxDepreciationForRackById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void SetTaxDepreciationForRackById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -36,7 +36,7 @@ namespace ElroLia
 			
 			// Because the clear runs first, this leaves exactly one tax depreciation linked to the
 			// parent.
-			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("TaxDepreciationForRack"), parentId, new System.Guid[] {childId} );
+			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("TaxDepreciationForRack"), parentId, new global::System.Guid[] {childId} );
 			
 		}
 		
@@ -53,11 +53,11 @@ namespace ElroLia
 		}
 		
 		
-		public  CostCenter[] GetCostCenterForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  CostCenter[] GetCostCenterForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			// Multi-valued link: returns every associated cost center, cast to the concrete array
 			// type.
-			return (CostCenter[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "CostCenterForRack", System.Type.GetType("ElroLia."+"Rack"), System.Type.GetType("ElroLia."+"CostCenter"), nsName, token );
+			return (CostCenter[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "CostCenterForRack", global::System.Type.GetType("ElroLia."+"Rack"), global::System.Type.GetType("ElroLia."+"CostCenter"), nsName, token );
 		}
 		
 		
@@ -67,7 +67,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void ClearCostCenterForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void ClearCostCenterForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -92,7 +92,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void RemoveCostCenterForRackById(System.Guid[] costCenterIds, System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void RemoveCostCenterForRackById(global::System.Guid[] costCenterIds, global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -111,7 +111,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void SetCostCenterForRackById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void SetCostCenterForRackById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -122,7 +122,7 @@ namespace ElroLia
 			// Although this link allows many cost centers, Set first clears them all, so
 			// afterwards the rack has only this one. Use Remove and FormAssociation directly to
 			// add without replacing.
-			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("CostCenterForRack"), parentId, new System.Guid[] {childId} );
+			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("CostCenterForRack"), parentId, new global::System.Guid[] {childId} );
 			
 		}
 		
@@ -133,11 +133,11 @@ namespace ElroLia
 		}
 		
 		
-		public  FixedAssetCatalogItem GetAssociatedCatalogItemForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  FixedAssetCatalogItem GetAssociatedCatalogItemForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			// Type.GetType with a name that is not assembly-qualified resolves only types in the
 			// calling assembly or mscorlib, so these ElroLia types must sit in this assembly.
-			FixedAssetCatalogItem[] returnVal = (FixedAssetCatalogItem[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "AssociatedCatalogItemForRack", System.Type.GetType("ElroLia."+"Rack"), System.Type.GetType("ElroLia."+"FixedAssetCatalogItem"), nsName, token );
+			FixedAssetCatalogItem[] returnVal = (FixedAssetCatalogItem[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "AssociatedCatalogItemForRack", global::System.Type.GetType("ElroLia."+"Rack"), global::System.Type.GetType("ElroLia."+"FixedAssetCatalogItem"), nsName, token );
 			
 			// Single-valued link: when more than one child is associated, only the first returned
 			// is used. No match gives null.
@@ -158,7 +158,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void ClearAssociatedCatalogItemForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void ClearAssociatedCatalogItemForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -169,7 +169,7 @@ namespace ElroLia
 			// No current link means nothing to break, so clearing an unlinked rack does nothing.
 			if( association != null )
 			{
-				resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("AssociatedCatalogItemForRack"), rackId, new System.Guid[] {association.Id} );
+				resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("AssociatedCatalogItemForRack"), rackId, new global::System.Guid[] {association.Id} );
 			}
 		}
 		
@@ -180,7 +180,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void SetAssociatedCatalogItemForRackById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void SetAssociatedCatalogItemForRackById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -190,7 +190,7 @@ namespace ElroLia
 			
 			// Runs after the clear above, so the rack ends with exactly this one catalog item
 			// rather than gaining a second one.
-			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("AssociatedCatalogItemForRack"), parentId, new System.Guid[] {childId} );
+			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("AssociatedCatalogItemForRack"), parentId, new global::System.Guid[] {childId} );
 			
 		}
 		
@@ -201,11 +201,11 @@ namespace ElroLia
 		}
 		
 		
-		public  FixedAssetStatusResourceType GetStatusForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  FixedAssetStatusResourceType GetStatusForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			// Single-valued status: the first associated status is returned, or null when there is
 			// none.
-			FixedAssetStatusResourceType[] returnVal = (FixedAssetStatusResourceType[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "StatusForRack", System.Type.GetType("ElroLia."+"Rack"), System.Type.GetType("ElroLia."+"FixedAssetStatusResourceType"), nsName, token );
+			FixedAssetStatusResourceType[] returnVal = (FixedAssetStatusResourceType[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "StatusForRack", global::System.Type.GetType("ElroLia."+"Rack"), global::System.Type.GetType("ElroLia."+"FixedAssetStatusResourceType"), nsName, token );
 			
 			if( returnVal.Length > 0 ) 
 			{
@@ -224,7 +224,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void ClearStatusForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void ClearStatusForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -234,7 +234,7 @@ namespace ElroLia
 			{
 				// Breaks only the status found above. The same lookup, then break, pattern keeps
 				// the call a no-op when nothing is linked.
-				resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("StatusForRack"), rackId, new System.Guid[] {association.Id} );
+				resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("StatusForRack"), rackId, new global::System.Guid[] {association.Id} );
 			}
 		}
 		
@@ -245,7 +245,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void SetStatusForRackById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void SetStatusForRackById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -254,7 +254,7 @@ namespace ElroLia
 			
 			
 			// Clear and form always run together, so the rack keeps at most one status.
-			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("StatusForRack"), parentId, new System.Guid[] {childId} );
+			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("StatusForRack"), parentId, new global::System.Guid[] {childId} );
 			
 		}
 		
@@ -265,11 +265,11 @@ namespace ElroLia
 		}
 		
 		
-		public  InventoryRule GetIsInstalledForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  InventoryRule GetIsInstalledForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			// IsInstalled and IsApplicable both link a rack to InventoryRule but under different
 			// association names, so the same rule can fill either role on its own.
-			InventoryRule[] returnVal = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "IsInstalledForRack", System.Type.GetType("ElroLia."+"Rack"), System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
+			InventoryRule[] returnVal = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "IsInstalledForRack", global::System.Type.GetType("ElroLia."+"Rack"), global::System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
 			
 			if( returnVal.Length > 0 ) 
 			{
@@ -288,7 +288,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void ClearIsInstalledForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void ClearIsInstalledForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -298,7 +298,7 @@ namespace ElroLia
 			{
 				// Breaks only under the IsInstalledForRack association. An IsApplicable link to
 				// the same rule is not affected.
-				resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("IsInstalledForRack"), rackId, new System.Guid[] {association.Id} );
+				resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("IsInstalledForRack"), rackId, new global::System.Guid[] {association.Id} );
 			}
 		}
 		
@@ -309,7 +309,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void SetIsInstalledForRackById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void SetIsInstalledForRackById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -318,7 +318,7 @@ namespace ElroLia
 			
 			
 			// Replaces any earlier IsInstalled rule with this one.
-			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("IsInstalledForRack"), parentId, new System.Guid[] {childId} );
+			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("IsInstalledForRack"), parentId, new global::System.Guid[] {childId} );
 			
 		}
 		
@@ -329,11 +329,11 @@ namespace ElroLia
 		}
 		
 		
-		public  InventoryRule GetIsApplicableForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  InventoryRule GetIsApplicableForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			// Same lookup as IsInstalled, under the IsApplicableForRack association. Returns the
 			// first rule, or null.
-			InventoryRule[] returnVal = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "IsApplicableForRack", System.Type.GetType("ElroLia."+"Rack"), System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
+			InventoryRule[] returnVal = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "IsApplicableForRack", global::System.Type.GetType("ElroLia."+"Rack"), global::System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
 			
 			if( returnVal.Length > 0 ) 
 			{
@@ -352,7 +352,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void ClearIsApplicableForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void ClearIsApplicableForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -361,7 +361,7 @@ namespace ElroLia
 			if( association != null )
 			{
 				// Only the IsApplicableForRack link is broken.
-				resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("IsApplicableForRack"), rackId, new System.Guid[] {association.Id} );
+				resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("IsApplicableForRack"), rackId, new global::System.Guid[] {association.Id} );
 			}
 		}
 		
@@ -372,7 +372,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void SetIsApplicableForRackById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void SetIsApplicableForRackById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -381,7 +381,7 @@ namespace ElroLia
 			
 			
 			// Replaces any earlier IsApplicable rule with this one.
-			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("IsApplicableForRack"), parentId, new System.Guid[] {childId} );
+			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("IsApplicableForRack"), parentId, new global::System.Guid[] {childId} );
 			
 		}
 		
@@ -392,11 +392,11 @@ namespace ElroLia
 		}
 		
 		
-		public  InventoryRule[] GetDefaultPackageRuleForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  InventoryRule[] GetDefaultPackageRuleForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			// Default package rules are multi-valued, so the whole array is returned, not just its
 			// first element.
-			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "DefaultPackageRuleForRack", System.Type.GetType("ElroLia."+"Rack"), System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
+			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( rackId, "DefaultPackageRuleForRack", global::System.Type.GetType("ElroLia."+"Rack"), global::System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
 		}
 		
 		
@@ -406,7 +406,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void ClearDefaultPackageRuleForRackById(System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void ClearDefaultPackageRuleForRackById(global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -426,7 +426,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void RemoveDefaultPackageRuleForRackById(System.Guid[] defaultPackageRuleIds, System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void RemoveDefaultPackageRuleForRackById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid rackId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -446,7 +446,7 @@ namespace ElroLia
 		}
 		
 		
-		public  void SetDefaultPackageRuleForRackById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  void SetDefaultPackageRuleForRackById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
@@ -456,16 +456,16 @@ namespace ElroLia
 			
 			// Replaces every default package rule with this single one, the same as
 			// SetCostCenterForRack.
-			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("DefaultPackageRuleForRack"), parentId, new System.Guid[] {childId} );
+			resourceService.FormAssociation( EnumHelper.GetGuidForEnum("DefaultPackageRuleForRack"), parentId, new global::System.Guid[] {childId} );
 			
 		}
 		
 		
-		public  ReceiveItemsPageParameters[] GetReceiveItemsPageParametersByIds(System.Guid[] ids, ReceiveItemsPageParametersDataClasses[] fetchDataWith, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  ReceiveItemsPageParameters[] GetReceiveItemsPageParametersByIds(global::System.Guid[] ids, ReceiveItemsPageParametersDataClasses[] fetchDataWith, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			// fetchDataWith chooses which data classes are loaded with each resource. Data left
 			// out is not fetched.
-			return (ReceiveItemsPageParameters[])ServiceHelper.GetResourcesById( ids, fetchDataWith, System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), nsName, token );; 
+			return (ReceiveItemsPageParameters[])ServiceHelper.GetResourcesById( ids, fetchDataWith, global::System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), nsName, token );; 
 		}
 		
 		
@@ -473,18 +473,18 @@ namespace ElroLia
 		{
 			// Returns every resource of this type visible through nsName and token, loaded with
 			// the chosen data classes.
-			return (ReceiveItemsPageParameters[])ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), fetchDataWith, nsName, token);; 
+			return (ReceiveItemsPageParameters[])ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), fetchDataWith, nsName, token);; 
 		}
 		
 		
-		public  System.Guid SaveReceiveItemsPageParameters(ReceiveItemsPageParameters receiveItemsPageParameters, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+		public  global::System.Guid SaveReceiveItemsPageParameters(ReceiveItemsPageParameters receiveItemsPageParameters, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 			
 			bool isNew = false;
 			
 			// If Id is empty then create a new resource
-			if( receiveItemsPageParameters.Id == System.Guid.Empty )
+			if( receiveItemsPageParameters.Id == global::System.Guid.Empty )
 			{
 				// isNew forces every non-null data class below to be sent, dirty or not, so a new
 				// resource gets all its data on its first save.
@@ -495,7 +495,7 @@ namespace ElroLia
 					receiveItemsPageParameters.Name,
 					receiveItemsPageParameters.Description,
 					receiveItemsPageParameters.ParentFolderGUID,
-					System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"),
+					global::System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"),
 					nsName, token );
 					
 					// Set the newly created Ids back onto the current object
@@ -514,9 +514,9 @@ namespace ElroLia
 					ServiceHelper.CreateResourceDataFromResource( receiveItemsPageParameters );
 					
 					// If this is a new item or fields in these DataClasses are dirty, add them
-					System.Collections.ArrayList ddcsList = new System.Collections.ArrayList();
+					global::System.Collections.ArrayList ddcsList = new global::System.Collections.ArrayList();
 					// Collects row data for the current data class, one entry per non-null item.
-					System.Collections.ArrayList ddcsRows = new System.Collections.ArrayList();
+					global::System.Collections.ArrayList ddcsRows = new global::System.Collections.ArrayList();
 					// Audit is sent only when present and either new or marked dirty. An
 					// unchanged, existing Audit is left out of ClassData, so the save leaves its
 					// stored rows untouched.
@@ -582,7 +582,7 @@ namespace ElroLia
 				}
 				
 				
-				public  void DeleteReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  void DeleteReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 					
@@ -598,10 +598,10 @@ namespace ElroLia
 				}
 				
 				
-				public  InventoryRule GetIsInstalledForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  InventoryRule GetIsInstalledForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					// Single-valued link: the first associated rule, or null when there is none.
-					InventoryRule[] returnVal = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( receiveItemsPageParametersId, "IsInstalledForReceiveItemsPageParameters", System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
+					InventoryRule[] returnVal = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( receiveItemsPageParametersId, "IsInstalledForReceiveItemsPageParameters", global::System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), global::System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
 					
 					if( returnVal.Length > 0 ) 
 					{
@@ -620,7 +620,7 @@ namespace ElroLia
 				}
 				
 				
-				public  void ClearIsInstalledForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  void ClearIsInstalledForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 					
@@ -629,7 +629,7 @@ namespace ElroLia
 					if( association != null )
 					{
 						// Breaks only the IsInstalled link of these parameters.
-						resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("IsInstalledForReceiveItemsPageParameters"), receiveItemsPageParametersId, new System.Guid[] {association.Id} );
+						resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("IsInstalledForReceiveItemsPageParameters"), receiveItemsPageParametersId, new global::System.Guid[] {association.Id} );
 					}
 				}
 				
@@ -640,7 +640,7 @@ namespace ElroLia
 				}
 				
 				
-				public  void SetIsInstalledForReceiveItemsPageParametersById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  void SetIsInstalledForReceiveItemsPageParametersById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 					
@@ -649,7 +649,7 @@ namespace ElroLia
 					
 					
 					// Clear, then form, so exactly one IsInstalled rule stays linked.
-					resourceService.FormAssociation( EnumHelper.GetGuidForEnum("IsInstalledForReceiveItemsPageParameters"), parentId, new System.Guid[] {childId} );
+					resourceService.FormAssociation( EnumHelper.GetGuidForEnum("IsInstalledForReceiveItemsPageParameters"), parentId, new global::System.Guid[] {childId} );
 					
 				}
 				
@@ -660,11 +660,11 @@ namespace ElroLia
 				}
 				
 				
-				public  InventoryRule GetIsApplicableForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  InventoryRule GetIsApplicableForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					// Same lookup, under the IsApplicableForReceiveItemsPageParameters
 					// association.
-					InventoryRule[] returnVal = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( receiveItemsPageParametersId, "IsApplicableForReceiveItemsPageParameters", System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
+					InventoryRule[] returnVal = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( receiveItemsPageParametersId, "IsApplicableForReceiveItemsPageParameters", global::System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), global::System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
 					
 					if( returnVal.Length > 0 ) 
 					{
@@ -683,7 +683,7 @@ namespace ElroLia
 				}
 				
 				
-				public  void ClearIsApplicableForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  void ClearIsApplicableForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 					
@@ -692,7 +692,7 @@ namespace ElroLia
 					if( association != null )
 					{
 						// Breaks only the IsApplicable link of these parameters.
-						resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("IsApplicableForReceiveItemsPageParameters"), receiveItemsPageParametersId, new System.Guid[] {association.Id} );
+						resourceService.BreakAssociation( EnumHelper.GetGuidForEnum("IsApplicableForReceiveItemsPageParameters"), receiveItemsPageParametersId, new global::System.Guid[] {association.Id} );
 					}
 				}
 				
@@ -703,7 +703,7 @@ namespace ElroLia
 				}
 				
 				
-				public  void SetIsApplicableForReceiveItemsPageParametersById(System.Guid parentId, System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  void SetIsApplicableForReceiveItemsPageParametersById(global::System.Guid parentId, global::System.Guid childId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 					
@@ -712,7 +712,7 @@ namespace ElroLia
 					
 					
 					// Clear, then form, so exactly one IsApplicable rule stays linked.
-					resourceService.FormAssociation( EnumHelper.GetGuidForEnum("IsApplicableForReceiveItemsPageParameters"), parentId, new System.Guid[] {childId} );
+					resourceService.FormAssociation( EnumHelper.GetGuidForEnum("IsApplicableForReceiveItemsPageParameters"), parentId, new global::System.Guid[] {childId} );
 					
 				}
 				
@@ -723,10 +723,10 @@ namespace ElroLia
 				}
 				
 				
-				public  InventoryRule[] GetDefaultPackageRuleForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  InventoryRule[] GetDefaultPackageRuleForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					// Multi-valued: every default package rule linked to these parameters.
-					return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( receiveItemsPageParametersId, "DefaultPackageRuleForReceiveItemsPageParameters", System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
+					return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent( receiveItemsPageParametersId, "DefaultPackageRuleForReceiveItemsPageParameters", global::System.Type.GetType("ElroLia."+"ReceiveItemsPageParameters"), global::System.Type.GetType("ElroLia."+"InventoryRule"), nsName, token );
 				}
 				
 				
@@ -736,7 +736,7 @@ namespace ElroLia
 				}
 				
 				
-				public  void ClearDefaultPackageRuleForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
+				public  void ClearDefaultPackageRuleForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName,LogicBase.Components.Default.Security.ProxySecurityToken token) 
 				{
 					Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceService = ServiceHelper.GetService( nsName, token );
 					

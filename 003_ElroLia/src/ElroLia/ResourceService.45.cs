@@ -1,9 +1,10 @@
+using System;
+using System.Web.Services;
+using System.ComponentModel;
+using System.Collections;
+using System.Security.Principal;
+
 namespace ElroLia {
-    using System;
-    using System.Web.Services;
-    using System.ComponentModel;
-    using System.Collections;
-    using System.Security.Principal;
     using Alvovio.Workflow.Core.ResourceModelService;
     using LogicBase.Components.Default.Security;
 
@@ -12,7 +13,7 @@ namespace ElroLia {
         /// Ids not found on the server may be missing from the result. The result's order and
         /// length are whatever the server returns for ids.
         /// </summary>
-        public ReceivingItem[] GetReceivingItemByIds(System.Guid[] ids, ReceivingItemDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
+        public ReceivingItem[] GetReceivingItemByIds(global::System.Guid[] ids, ReceivingItemDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
             return ((ReceivingItem[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, Type.GetType("ElroLia.ReceivingItem"), nsName, token)));
         }
         /// <summary>
@@ -22,7 +23,7 @@ namespace ElroLia {
         public ReceivingItem[] GetAllReceivingItems(ReceivingItemDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
             return ((ReceivingItem[])(ServiceHelper.GetAllResourcesOfType(Type.GetType("ElroLia.ReceivingItem"), fetchDataWith, nsName, token)));
         }
-        public ReceivingSlip[] GetReceivingSlipByIds(System.Guid[] ids, ReceivingSlipDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
+        public ReceivingSlip[] GetReceivingSlipByIds(global::System.Guid[] ids, ReceivingSlipDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
             return ((ReceivingSlip[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, Type.GetType("ElroLia.ReceivingSlip"), nsName, token)));
         }
         public ReceivingSlip[] GetAllReceivingSlips(ReceivingSlipDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
@@ -36,7 +37,7 @@ namespace ElroLia {
         /// Null or empty id arrays are ignored, so no call reaches the server. Only the listed rule
         /// ids are unlinked; other links stay.
         /// </summary>
-        public void RemoveDefaultPackageRuleForReceiveItemsPageParametersById(System.Guid[] defaultPackageRuleIds, System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForReceiveItemsPageParametersById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             if (!((defaultPackageRuleIds == null) 
                         || (defaultPackageRuleIds.Length <= 0))) {
@@ -51,10 +52,10 @@ namespace ElroLia {
         /// before the new one is formed. If FormAssociation then fails, the parameters are left
         /// with no default rule.
         /// </summary>
-        public void SetDefaultPackageRuleForReceiveItemsPageParametersById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForReceiveItemsPageParametersById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             this.ClearDefaultPackageRuleForReceiveItemsPageParametersById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForReceiveItemsPageParameters"), parentId, new System.Guid[] {
+            service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForReceiveItemsPageParameters"), parentId, new global::System.Guid[] {
                         childId});
         }
         public FixedAssetStatusResourceType GetReceivedAssetsStatusForReceiveItemsPageParameters(ReceiveItemsPageParameters receiveItemsPageParameters, string nsName, ProxySecurityToken token) {
@@ -64,7 +65,7 @@ namespace ElroLia {
         /// Returns the first associated status, or null when there is none. If the server returns
         /// several, the rest are ignored.
         /// </summary>
-        public FixedAssetStatusResourceType GetReceivedAssetsStatusForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
+        public FixedAssetStatusResourceType GetReceivedAssetsStatusForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
             FixedAssetStatusResourceType[] resources = ((FixedAssetStatusResourceType[])(ServiceHelper.GetAssociatedResourcesForParent(receiveItemsPageParametersId, "ReceivedAssetsStatusForReceiveItemsPageParameters", Type.GetType("ElroLia.ReceiveItemsPageParameters"), Type.GetType("ElroLia.FixedAssetStatusResourceType"), nsName, token)));
             if (resources.Length > 0) {
                 return resources[0];
@@ -80,11 +81,11 @@ namespace ElroLia {
         /// Reads the current status first and breaks only that one link. With no status linked,
         /// nothing is sent.
         /// </summary>
-        public void ClearReceivedAssetsStatusForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
+        public void ClearReceivedAssetsStatusForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             FixedAssetStatusResourceType association = GetReceivedAssetsStatusForReceiveItemsPageParametersById(receiveItemsPageParametersId, nsName, token);
             if ((association != null)) {
-                service.BreakAssociation(EnumHelper.GetGuidForEnum("ReceivedAssetsStatusForReceiveItemsPageParameters"), receiveItemsPageParametersId, new System.Guid[] {
+                service.BreakAssociation(EnumHelper.GetGuidForEnum("ReceivedAssetsStatusForReceiveItemsPageParameters"), receiveItemsPageParametersId, new global::System.Guid[] {
                             association.Id});
             }
         }
@@ -95,10 +96,10 @@ namespace ElroLia {
         /// Clear then form keeps at most one status linked. This is two separate server calls, so a
         /// failure between them leaves the parameters with no status.
         /// </summary>
-        public void SetReceivedAssetsStatusForReceiveItemsPageParametersById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetReceivedAssetsStatusForReceiveItemsPageParametersById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             this.ClearReceivedAssetsStatusForReceiveItemsPageParametersById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("ReceivedAssetsStatusForReceiveItemsPageParameters"), parentId, new System.Guid[] {
+            service.FormAssociation(EnumHelper.GetGuidForEnum("ReceivedAssetsStatusForReceiveItemsPageParameters"), parentId, new global::System.Guid[] {
                         childId});
         }
         public Location GetReceivedAssetsLocationForReceiveItemsPageParameters(ReceiveItemsPageParameters receiveItemsPageParameters, string nsName, ProxySecurityToken token) {
@@ -107,7 +108,7 @@ namespace ElroLia {
         /// <summary>
         /// Returns the first associated location, or null when there is none.
         /// </summary>
-        public Location GetReceivedAssetsLocationForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
+        public Location GetReceivedAssetsLocationForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
             Location[] resources = ((Location[])(ServiceHelper.GetAssociatedResourcesForParent(receiveItemsPageParametersId, "ReceivedAssetsLocationForReceiveItemsPageParameters", Type.GetType("ElroLia.ReceiveItemsPageParameters"), Type.GetType("ElroLia.Location"), nsName, token)));
             if (resources.Length > 0) {
                 return resources[0];
@@ -122,11 +123,11 @@ namespace ElroLia {
         /// <summary>
         /// Breaks only the link returned by the getter. A missing link is a no-op.
         /// </summary>
-        public void ClearReceivedAssetsLocationForReceiveItemsPageParametersById(System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
+        public void ClearReceivedAssetsLocationForReceiveItemsPageParametersById(global::System.Guid receiveItemsPageParametersId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             Location association = GetReceivedAssetsLocationForReceiveItemsPageParametersById(receiveItemsPageParametersId, nsName, token);
             if ((association != null)) {
-                service.BreakAssociation(EnumHelper.GetGuidForEnum("ReceivedAssetsLocationForReceiveItemsPageParameters"), receiveItemsPageParametersId, new System.Guid[] {
+                service.BreakAssociation(EnumHelper.GetGuidForEnum("ReceivedAssetsLocationForReceiveItemsPageParameters"), receiveItemsPageParametersId, new global::System.Guid[] {
                             association.Id});
             }
         }
@@ -136,10 +137,10 @@ namespace ElroLia {
         /// <summary>
         /// Replaces any existing location. The clear runs first so the link stays single-valued.
         /// </summary>
-        public void SetReceivedAssetsLocationForReceiveItemsPageParametersById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetReceivedAssetsLocationForReceiveItemsPageParametersById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             this.ClearReceivedAssetsLocationForReceiveItemsPageParametersById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("ReceivedAssetsLocationForReceiveItemsPageParameters"), parentId, new System.Guid[] {
+            service.FormAssociation(EnumHelper.GetGuidForEnum("ReceivedAssetsLocationForReceiveItemsPageParameters"), parentId, new global::System.Guid[] {
                         childId});
         }
         /// <summary>
@@ -147,12 +148,12 @@ namespace ElroLia {
         /// resource is then created first, so the data classes below have a resource id to attach
         /// to.
         /// </summary>
-        public System.Guid SaveReceivingItem(ReceivingItem receivingItem, string nsName, ProxySecurityToken token) {
+        public global::System.Guid SaveReceivingItem(ReceivingItem receivingItem, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             bool isNew = false;
             // Only Guid.Empty counts as new. Any other id, even one the server has never seen,
             // goes straight to the update path.
-            if ((receivingItem.Id == System.Guid.Empty)) {
+            if ((receivingItem.Id == global::System.Guid.Empty)) {
                 isNew = true;
                 ReceivingItem o = ((ReceivingItem)(ServiceHelper.CreateResource(receivingItem.Name, receivingItem.Description, receivingItem.ParentFolderGUID, Type.GetType("ElroLia.ReceivingItem"), nsName, token)));
                 // Id is set through SetProtectedInfo because the item's own Id cannot be written
@@ -251,7 +252,7 @@ namespace ElroLia {
         /// <summary>
         /// Deletes by id only. Links and data classes are left for the server to handle.
         /// </summary>
-        public void DeleteReceivingItemById(System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
+        public void DeleteReceivingItemById(global::System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             service.DeleteResource(receivingItemId);
         }
@@ -262,7 +263,7 @@ namespace ElroLia {
         /// The IsInstalled rule is single-valued here. Only the first associated InventoryRule is
         /// returned, and null when there is none.
         /// </summary>
-        public InventoryRule GetIsInstalledForReceivingItemById(System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsInstalledForReceivingItemById(global::System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
             InventoryRule[] resources = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(receivingItemId, "IsInstalledForReceivingItem", Type.GetType("ElroLia.ReceivingItem"), Type.GetType("ElroLia.InventoryRule"), nsName, token)));
             if (resources.Length > 0) {
                 return resources[0];
@@ -274,11 +275,11 @@ namespace ElroLia {
         public void ClearIsInstalledForReceivingItem(ReceivingItem receivingItem, string nsName, ProxySecurityToken token) {
             ClearIsInstalledForReceivingItemById(receivingItem.Id, nsName, token);
         }
-        public void ClearIsInstalledForReceivingItemById(System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
+        public void ClearIsInstalledForReceivingItemById(global::System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             InventoryRule association = GetIsInstalledForReceivingItemById(receivingItemId, nsName, token);
             if ((association != null)) {
-                service.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForReceivingItem"), receivingItemId, new System.Guid[] {
+                service.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForReceivingItem"), receivingItemId, new global::System.Guid[] {
                             association.Id});
             }
         }
@@ -289,10 +290,10 @@ namespace ElroLia {
         /// Replaces the IsInstalled rule: the clear happens before the form, so a failed form
         /// leaves no rule set.
         /// </summary>
-        public void SetIsInstalledForReceivingItemById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsInstalledForReceivingItemById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             this.ClearIsInstalledForReceivingItemById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForReceivingItem"), parentId, new System.Guid[] {
+            service.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForReceivingItem"), parentId, new global::System.Guid[] {
                         childId});
         }
         public InventoryRule GetIsApplicableForReceivingItem(ReceivingItem receivingItem, string nsName, ProxySecurityToken token) {
@@ -302,7 +303,7 @@ namespace ElroLia {
         /// Same single-valued pattern as IsInstalled, under its own association name, so the two
         /// rules are independent.
         /// </summary>
-        public InventoryRule GetIsApplicableForReceivingItemById(System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsApplicableForReceivingItemById(global::System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
             InventoryRule[] resources = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(receivingItemId, "IsApplicableForReceivingItem", Type.GetType("ElroLia.ReceivingItem"), Type.GetType("ElroLia.InventoryRule"), nsName, token)));
             if (resources.Length > 0) {
                 return resources[0];
@@ -314,11 +315,11 @@ namespace ElroLia {
         public void ClearIsApplicableForReceivingItem(ReceivingItem receivingItem, string nsName, ProxySecurityToken token) {
             ClearIsApplicableForReceivingItemById(receivingItem.Id, nsName, token);
         }
-        public void ClearIsApplicableForReceivingItemById(System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
+        public void ClearIsApplicableForReceivingItemById(global::System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             InventoryRule association = GetIsApplicableForReceivingItemById(receivingItemId, nsName, token);
             if ((association != null)) {
-                service.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForReceivingItem"), receivingItemId, new System.Guid[] {
+                service.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForReceivingItem"), receivingItemId, new global::System.Guid[] {
                             association.Id});
             }
         }
@@ -328,10 +329,10 @@ namespace ElroLia {
         /// <summary>
         /// Replaces the IsApplicable rule using clear-then-form.
         /// </summary>
-        public void SetIsApplicableForReceivingItemById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsApplicableForReceivingItemById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             this.ClearIsApplicableForReceivingItemById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForReceivingItem"), parentId, new System.Guid[] {
+            service.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForReceivingItem"), parentId, new global::System.Guid[] {
                         childId});
         }
         public InventoryRule[] GetDefaultPackageRuleForReceivingItem(ReceivingItem receivingItem, string nsName, ProxySecurityToken token) {
@@ -341,7 +342,7 @@ namespace ElroLia {
         /// Unlike the single-valued getters, this returns every associated default package rule,
         /// possibly an empty array.
         /// </summary>
-        public InventoryRule[] GetDefaultPackageRuleForReceivingItemById(System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
+        public InventoryRule[] GetDefaultPackageRuleForReceivingItemById(global::System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
             return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(receivingItemId, "DefaultPackageRuleForReceivingItem", Type.GetType("ElroLia.ReceivingItem"), Type.GetType("ElroLia.InventoryRule"), nsName, token)));
         }
         public void ClearDefaultPackageRuleForReceivingItem(ReceivingItem receivingItem, string nsName, ProxySecurityToken token) {
@@ -351,7 +352,7 @@ namespace ElroLia {
         /// Breaks all default package rule links in one call. With a null or empty result, nothing
         /// is sent.
         /// </summary>
-        public void ClearDefaultPackageRuleForReceivingItemById(System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForReceivingItemById(global::System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             InventoryRule[] associations = GetDefaultPackageRuleForReceivingItemById(receivingItemId, nsName, token);
             if (!((associations == null) 
@@ -365,7 +366,7 @@ namespace ElroLia {
         /// <summary>
         /// Removes only the given rule ids. Null or empty input does nothing.
         /// </summary>
-        public void RemoveDefaultPackageRuleForReceivingItemById(System.Guid[] defaultPackageRuleIds, System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForReceivingItemById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid receivingItemId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             if (!((defaultPackageRuleIds == null) 
                         || (defaultPackageRuleIds.Length <= 0))) {
@@ -379,10 +380,10 @@ namespace ElroLia {
         /// Set replaces the whole list with exactly one rule. Use the ids passed to Remove to drop
         /// single rules without clearing the others.
         /// </summary>
-        public void SetDefaultPackageRuleForReceivingItemById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForReceivingItemById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService service = ServiceHelper.GetService(nsName, token);
             this.ClearDefaultPackageRuleForReceivingItemById(parentId, nsName, token);
-            service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForReceivingItem"), parentId, new System.Guid[] {
+            service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForReceivingItem"), parentId, new global::System.Guid[] {
                         childId});
         }
     }

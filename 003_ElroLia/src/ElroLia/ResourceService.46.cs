@@ -5,11 +5,8 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Alvovio.Workflow.Common.Exceptions;
-using Alvovio.Workflow.Common;
 using Alvovio.Workflow.Core.ResourceModelService;
 using Alvovio.Workflow.Core;
-using Alvovio.Workflow.DataModel;
 using LogicBase.Components.Default.Security;
 
 namespace ElroLia

@@ -414,7 +414,7 @@ namespace ElroLia
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 		
 			bool isNew = false;			
-			if (serviceLevelAgreement.Id.Equals(System.Guid.Empty))            				
+			if (serviceLevelAgreement.Id.Equals(global::System.Guid.Empty))            				
 			{                				
 				isNew = true;                				
 				ServiceLevelAgreement newResource = (ServiceLevelAgreement) ServiceHelper.CreateResource(serviceLevelAgreement.Name, serviceLevelAgreement.Description, serviceLevelAgreement.ParentFolderGUID, Type.GetType("ElroLia.ServiceLevelAgreement"), nsName, token);                				
@@ -433,10 +433,10 @@ namespace ElroLia
 			
 			// This list collects only the data classes that need writing. Classes that are left
 			// out are not sent in this save.
-			System.Collections.ArrayList dataClasses = new System.Collections.ArrayList();			
+			global::System.Collections.ArrayList dataClasses = new global::System.Collections.ArrayList();			
 			// One buffer is shared by all array-valued data classes. It is cleared before each use
 			// so rows from one class never leak into the next.
-			System.Collections.ArrayList tempDataRows = new System.Collections.ArrayList();			
+			global::System.Collections.ArrayList tempDataRows = new global::System.Collections.ArrayList();			
 			
 
 			// A data class is written only when it is present and either the agreement is new or

@@ -3,7 +3,6 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using System.Collections;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ResourceModelUtils;
 using LogicBase.Components.Default.Security;
 
 namespace ElroLia

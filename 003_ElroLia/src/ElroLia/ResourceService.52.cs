@@ -10,7 +10,7 @@ namespace ElroLia
 	public  partial class ResourceService
 	{
 		// SoftwareCatalogItem-IsInstalledForSoftwareCatalogItem
-		public  void ClearIsInstalledForSoftwareCatalogItemById ( System.Guid softwareCatalogItemId, System.String nsName, ProxySecurityToken token )
+		public  void ClearIsInstalledForSoftwareCatalogItemById ( global::System.Guid softwareCatalogItemId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
@@ -18,18 +18,18 @@ namespace ElroLia
 			// does nothing when none is linked.
 			InventoryRule isInstalledForSoftwareCatalogItem = GetIsInstalledForSoftwareCatalogItemById( softwareCatalogItemId, nsName, token );
 			if( isInstalledForSoftwareCatalogItem != null ) {
-				svc.BreakAssociation( EnumHelper.GetGuidForEnum("IsInstalledForSoftwareCatalogItem"), softwareCatalogItemId,  new System.Guid[] {isInstalledForSoftwareCatalogItem.Id} );
+				svc.BreakAssociation( EnumHelper.GetGuidForEnum("IsInstalledForSoftwareCatalogItem"), softwareCatalogItemId,  new global::System.Guid[] {isInstalledForSoftwareCatalogItem.Id} );
 			}
 		}
 
-		public  void SetIsInstalledForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, InventoryRule isInstalled, System.String nsName, ProxySecurityToken token )
+		public  void SetIsInstalledForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, InventoryRule isInstalled, global::System.String nsName, ProxySecurityToken token )
 		{
 			// Only the two Ids are used. A null argument throws a NullReferenceException before
 			// any service call.
 			SetIsInstalledForSoftwareCatalogItemById( softwareCatalogItem.Id, isInstalled.Id, nsName, token );
 		}
 		
-		public  void SetIsInstalledForSoftwareCatalogItemById( System.Guid parentId, System.Guid childId, System.String nsName, ProxySecurityToken token )
+		public  void SetIsInstalledForSoftwareCatalogItemById( global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
@@ -37,16 +37,16 @@ namespace ElroLia
 			// association. The two calls are separate service requests. If FormAssociation fails,
 			// the parent is left with no link at all.
 			ClearIsInstalledForSoftwareCatalogItemById( parentId, nsName, token );
-			svc.FormAssociation ( EnumHelper.GetGuidForEnum("IsInstalledForSoftwareCatalogItem"), parentId, new System.Guid[] {childId} );
+			svc.FormAssociation ( EnumHelper.GetGuidForEnum("IsInstalledForSoftwareCatalogItem"), parentId, new global::System.Guid[] {childId} );
 		}
 		
 		// SoftwareCatalogItem-IsApplicableForSoftwareCatalogItem
-		public  InventoryRule GetIsApplicableForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule GetIsApplicableForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, global::System.String nsName, ProxySecurityToken token )
 		{
 			return GetIsApplicableForSoftwareCatalogItemById( softwareCatalogItem.Id, nsName, token );
 		}
 
-		public  InventoryRule GetIsApplicableForSoftwareCatalogItemById ( System.Guid softwareCatalogItemId, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule GetIsApplicableForSoftwareCatalogItemById ( global::System.Guid softwareCatalogItemId, global::System.String nsName, ProxySecurityToken token )
 		{
 			// Type.GetType resolves these names by string, so they must match the ElroLia
 			// namespace and class names exactly. A rename yields a null type at run time, not a
@@ -61,7 +61,7 @@ namespace ElroLia
 				return null;
 		}
 
-		public  void ClearIsApplicableForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, System.String nsName, ProxySecurityToken token )
+		public  void ClearIsApplicableForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, global::System.String nsName, ProxySecurityToken token )
 		{
 			ClearIsApplicableForSoftwareCatalogItemById( softwareCatalogItem.Id, nsName, token );
 		}
@@ -70,41 +70,41 @@ namespace ElroLia
 		/// Breaks only the link returned by the Get call, and does nothing when there is none.
 		/// Clearing an unlinked item is therefore a no-op, not an error.
 		/// </summary>
-		public  void ClearIsApplicableForSoftwareCatalogItemById( System.Guid softwareCatalogItemId, System.String nsName, ProxySecurityToken token )
+		public  void ClearIsApplicableForSoftwareCatalogItemById( global::System.Guid softwareCatalogItemId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			InventoryRule isApplicableForSoftwareCatalogItem = GetIsApplicableForSoftwareCatalogItemById( softwareCatalogItemId, nsName, token );
 			if( isApplicableForSoftwareCatalogItem != null ) {
-				svc.BreakAssociation( EnumHelper.GetGuidForEnum("IsApplicableForSoftwareCatalogItem"), softwareCatalogItemId,  new System.Guid[] {isApplicableForSoftwareCatalogItem.Id} );
+				svc.BreakAssociation( EnumHelper.GetGuidForEnum("IsApplicableForSoftwareCatalogItem"), softwareCatalogItemId,  new global::System.Guid[] {isApplicableForSoftwareCatalogItem.Id} );
 			}
 		}
 
-		public  void SetIsApplicableForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, InventoryRule isApplicable, System.String nsName, ProxySecurityToken token )
+		public  void SetIsApplicableForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, InventoryRule isApplicable, global::System.String nsName, ProxySecurityToken token )
 		{
 			SetIsApplicableForSoftwareCatalogItemById( softwareCatalogItem.Id, isApplicable.Id, nsName, token );
 		}
 		
-		public  void SetIsApplicableForSoftwareCatalogItemById( System.Guid parentId, System.Guid childId, System.String nsName, ProxySecurityToken token )
+		public  void SetIsApplicableForSoftwareCatalogItemById( global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			ClearIsApplicableForSoftwareCatalogItemById( parentId, nsName, token );
-			svc.FormAssociation ( EnumHelper.GetGuidForEnum("IsApplicableForSoftwareCatalogItem"), parentId, new System.Guid[] {childId} );
+			svc.FormAssociation ( EnumHelper.GetGuidForEnum("IsApplicableForSoftwareCatalogItem"), parentId, new global::System.Guid[] {childId} );
 		}
 		
 		// SoftwareCatalogItem-DefaultPackageRuleForSoftwareCatalogItem
-		public  InventoryRule[] GetDefaultPackageRuleForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule[] GetDefaultPackageRuleForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, global::System.String nsName, ProxySecurityToken token )
 		{
 			return GetDefaultPackageRuleForSoftwareCatalogItemById( softwareCatalogItem.Id, nsName, token );
 		}
 
-		public  InventoryRule[] GetDefaultPackageRuleForSoftwareCatalogItemById ( System.Guid softwareCatalogItemId, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule[] GetDefaultPackageRuleForSoftwareCatalogItemById ( global::System.Guid softwareCatalogItemId, global::System.String nsName, ProxySecurityToken token )
 		{
 			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(softwareCatalogItemId, "DefaultPackageRuleForSoftwareCatalogItem", Type.GetType("ElroLia.SoftwareCatalogItem"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
 		}
 
-		public  void ClearDefaultPackageRuleForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, System.String nsName, ProxySecurityToken token )
+		public  void ClearDefaultPackageRuleForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, global::System.String nsName, ProxySecurityToken token )
 		{
 			ClearDefaultPackageRuleForSoftwareCatalogItemById( softwareCatalogItem.Id, nsName, token );
 		}
@@ -113,7 +113,7 @@ namespace ElroLia
 		/// Breaks every linked rule in one BreakAssociation call. An empty or null result skips the
 		/// call, so clearing an item with no rules does not reach the service.
 		/// </summary>
-		public  void ClearDefaultPackageRuleForSoftwareCatalogItemById( System.Guid softwareCatalogItemId, System.String nsName, ProxySecurityToken token )
+		public  void ClearDefaultPackageRuleForSoftwareCatalogItemById( global::System.Guid softwareCatalogItemId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
@@ -129,7 +129,7 @@ namespace ElroLia
 		/// RemoveDefaultPackageRuleForSoftwareCatalogItemById then skips the call when there are
 		/// none.
 		/// </summary>
-		public  void RemoveDefaultPackageRuleForSoftwareCatalogItem( InventoryRule[] defaultPackageRule, SoftwareCatalogItem softwareCatalogItem, System.String nsName, ProxySecurityToken token )
+		public  void RemoveDefaultPackageRuleForSoftwareCatalogItem( InventoryRule[] defaultPackageRule, SoftwareCatalogItem softwareCatalogItem, global::System.String nsName, ProxySecurityToken token )
 		{
 			RemoveDefaultPackageRuleForSoftwareCatalogItemById( ServiceHelper.BuildGuidsFromResources( defaultPackageRule ), softwareCatalogItem.Id, nsName, token );
 		}
@@ -139,7 +139,7 @@ namespace ElroLia
 		/// Breaks only the ids given and leaves other links in place. A null or empty array sends
 		/// nothing.
 		/// </summary>
-		public  void RemoveDefaultPackageRuleForSoftwareCatalogItemById( System.Guid[] defaultPackageRuleIds,System.Guid softwareCatalogItemId, System.String nsName, ProxySecurityToken token )
+		public  void RemoveDefaultPackageRuleForSoftwareCatalogItemById( global::System.Guid[] defaultPackageRuleIds,global::System.Guid softwareCatalogItemId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			if(defaultPackageRuleIds != null && defaultPackageRuleIds.Length > 0)
@@ -152,12 +152,12 @@ namespace ElroLia
 		/// <summary>
 		/// Replaces every default package rule with this single one; see the ById overload.
 		/// </summary>
-		public  void SetDefaultPackageRuleForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, InventoryRule defaultPackageRule, System.String nsName, ProxySecurityToken token )
+		public  void SetDefaultPackageRuleForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, InventoryRule defaultPackageRule, global::System.String nsName, ProxySecurityToken token )
 		{
 			SetDefaultPackageRuleForSoftwareCatalogItemById( softwareCatalogItem.Id, defaultPackageRule.Id, nsName, token );
 		}
 		
-		public  void SetDefaultPackageRuleForSoftwareCatalogItemById( System.Guid parentId, System.Guid childId, System.String nsName, ProxySecurityToken token )
+		public  void SetDefaultPackageRuleForSoftwareCatalogItemById( global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
@@ -165,16 +165,16 @@ namespace ElroLia
 			// childId. Calling it with rule B when rules A and C are linked leaves only B. To add
 			// one rule and keep the others, call FormAssociation directly.
 			ClearDefaultPackageRuleForSoftwareCatalogItemById( parentId, nsName, token );
-			svc.FormAssociation ( EnumHelper.GetGuidForEnum("DefaultPackageRuleForSoftwareCatalogItem"), parentId, new System.Guid[] {childId} );
+			svc.FormAssociation ( EnumHelper.GetGuidForEnum("DefaultPackageRuleForSoftwareCatalogItem"), parentId, new global::System.Guid[] {childId} );
 		}
 		
 		// SoftwareCatalogItem-CatalogforCatalogItemForSoftwareCatalogItem
-		public  Catalog GetCatalogforCatalogItemForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, System.String nsName, ProxySecurityToken token )
+		public  Catalog GetCatalogforCatalogItemForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, global::System.String nsName, ProxySecurityToken token )
 		{
 			return GetCatalogforCatalogItemForSoftwareCatalogItemById( softwareCatalogItem.Id, nsName, token );
 		}
 
-		public  Catalog GetCatalogforCatalogItemForSoftwareCatalogItemById ( System.Guid softwareCatalogItemId, System.String nsName, ProxySecurityToken token )
+		public  Catalog GetCatalogforCatalogItemForSoftwareCatalogItemById ( global::System.Guid softwareCatalogItemId, global::System.String nsName, ProxySecurityToken token )
 		{
 			// The first linked catalog is returned, or null when the item has none.
 			Catalog[] resources = (Catalog[])ServiceHelper.GetAssociatedResourcesForParent(softwareCatalogItemId, "CatalogforCatalogItemForSoftwareCatalogItem", Type.GetType("ElroLia.SoftwareCatalogItem"), Type.GetType("ElroLia.Catalog"), nsName, token);
@@ -184,57 +184,57 @@ namespace ElroLia
 				return null;
 		}
 
-		public  void ClearCatalogforCatalogItemForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, System.String nsName, ProxySecurityToken token )
+		public  void ClearCatalogforCatalogItemForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, global::System.String nsName, ProxySecurityToken token )
 		{
 			ClearCatalogforCatalogItemForSoftwareCatalogItemById( softwareCatalogItem.Id, nsName, token );
 		}
 
-		public  void ClearCatalogforCatalogItemForSoftwareCatalogItemById( System.Guid softwareCatalogItemId, System.String nsName, ProxySecurityToken token )
+		public  void ClearCatalogforCatalogItemForSoftwareCatalogItemById( global::System.Guid softwareCatalogItemId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			Catalog catalogforCatalogItemForSoftwareCatalogItem = GetCatalogforCatalogItemForSoftwareCatalogItemById( softwareCatalogItemId, nsName, token );
 			if( catalogforCatalogItemForSoftwareCatalogItem != null ) {
-				svc.BreakAssociation( EnumHelper.GetGuidForEnum("CatalogforCatalogItemForSoftwareCatalogItem"), softwareCatalogItemId,  new System.Guid[] {catalogforCatalogItemForSoftwareCatalogItem.Id} );
+				svc.BreakAssociation( EnumHelper.GetGuidForEnum("CatalogforCatalogItemForSoftwareCatalogItem"), softwareCatalogItemId,  new global::System.Guid[] {catalogforCatalogItemForSoftwareCatalogItem.Id} );
 			}
 		}
 
-		public  void SetCatalogforCatalogItemForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, Catalog catalogforCatalogItem, System.String nsName, ProxySecurityToken token )
+		public  void SetCatalogforCatalogItemForSoftwareCatalogItem( SoftwareCatalogItem softwareCatalogItem, Catalog catalogforCatalogItem, global::System.String nsName, ProxySecurityToken token )
 		{
 			SetCatalogforCatalogItemForSoftwareCatalogItemById( softwareCatalogItem.Id, catalogforCatalogItem.Id, nsName, token );
 		}
 		
-		public  void SetCatalogforCatalogItemForSoftwareCatalogItemById( System.Guid parentId, System.Guid childId, System.String nsName, ProxySecurityToken token )
+		public  void SetCatalogforCatalogItemForSoftwareCatalogItemById( global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			// Any catalog already linked is unlinked first, so the item ends up in exactly one
 			// catalog through this association.
 			ClearCatalogforCatalogItemForSoftwareCatalogItemById( parentId, nsName, token );
-			svc.FormAssociation ( EnumHelper.GetGuidForEnum("CatalogforCatalogItemForSoftwareCatalogItem"), parentId, new System.Guid[] {childId} );
+			svc.FormAssociation ( EnumHelper.GetGuidForEnum("CatalogforCatalogItemForSoftwareCatalogItem"), parentId, new global::System.Guid[] {childId} );
 		}
 		
 		/// Gets the software components by guids.
-		public  SoftwareComponent[] GetSoftwareComponentByIds ( System.Guid[] ids, SoftwareComponentDataClasses[] fetchDataWith, System.String nsName, ProxySecurityToken token )
+		public  SoftwareComponent[] GetSoftwareComponentByIds ( global::System.Guid[] ids, SoftwareComponentDataClasses[] fetchDataWith, global::System.String nsName, ProxySecurityToken token )
 		{
 			return (SoftwareComponent[])ServiceHelper.GetResourcesById(ids, fetchDataWith, Type.GetType("ElroLia.SoftwareComponent"), nsName, token);
 			            
 		}			
 		
 		/// Gets the software components for the namespace passed in.
-		public  SoftwareComponent[] GetAllSoftwareComponents ( SoftwareComponentDataClasses[] fetchDataWith, System.String nsName, ProxySecurityToken token )
+		public  SoftwareComponent[] GetAllSoftwareComponents ( SoftwareComponentDataClasses[] fetchDataWith, global::System.String nsName, ProxySecurityToken token )
 		{
 			return (SoftwareComponent[])ServiceHelper.GetAllResourcesOfType(Type.GetType("ElroLia.SoftwareComponent"), fetchDataWith, nsName, token);
 			            
 		}			
 		
 		/// Saves the software component.
-		public  System.Guid SaveSoftwareComponent ( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  global::System.Guid SaveSoftwareComponent ( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName,token);
 			bool isNewResource = false;
 			
-			if ( softwareComponent.Id.Equals(System.Guid.Empty) ) 
+			if ( softwareComponent.Id.Equals(global::System.Guid.Empty) ) 
 			{
 				isNewResource = true;
 				SoftwareComponent newSoftwareComponent = (SoftwareComponent)ServiceHelper.CreateResource(softwareComponent.Name, softwareComponent.Description, softwareComponent.ParentFolderGUID, Type.GetType("ElroLia.SoftwareComponent"), nsName, token);
@@ -290,30 +290,30 @@ namespace ElroLia
 		}
 
 		/// Deletes the software component.
-		public  void DeleteSoftwareComponent ( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  void DeleteSoftwareComponent ( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			DeleteSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
 		/// Deletes the software component by id.
-		public  void DeleteSoftwareComponentById ( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  void DeleteSoftwareComponentById ( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);				
 			svc.DeleteResource(softwareComponentId);			
 		}
 			
 		// SoftwareComponent - ApplicableLocale
-		public  Culture[] GetApplicableLocaleForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  Culture[] GetApplicableLocaleForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			return GetApplicableLocaleForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
-		public  Culture[] GetApplicableLocaleForSoftwareComponentById ( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  Culture[] GetApplicableLocaleForSoftwareComponentById ( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			return (Culture[])ServiceHelper.GetAssociatedResourcesForParent(softwareComponentId, "ApplicableLocaleForSoftwareComponent", Type.GetType("ElroLia.SoftwareComponent"), Type.GetType("ElroLia.Culture"), nsName, token);
 		}
 
-		public  void ClearApplicableLocaleForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  void ClearApplicableLocaleForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			ClearApplicableLocaleForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
@@ -322,7 +322,7 @@ namespace ElroLia
 		/// Every linked locale is unlinked in one request. A component with no locales sends
 		/// nothing.
 		/// </summary>
-		public  void ClearApplicableLocaleForSoftwareComponentById( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  void ClearApplicableLocaleForSoftwareComponentById( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
@@ -333,7 +333,7 @@ namespace ElroLia
 			}
 		}
 
-		public  void RemoveApplicableLocaleForSoftwareComponent( Culture[] applicableLocale, SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  void RemoveApplicableLocaleForSoftwareComponent( Culture[] applicableLocale, SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			RemoveApplicableLocaleForSoftwareComponentById( ServiceHelper.BuildGuidsFromResources( applicableLocale ), softwareComponent.Id, nsName, token );
 		}
@@ -342,7 +342,7 @@ namespace ElroLia
 		/// <summary>
 		/// Only the listed locales are unlinked. A null or empty array sends no request.
 		/// </summary>
-		public  void RemoveApplicableLocaleForSoftwareComponentById( System.Guid[] applicableLocaleIds,System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  void RemoveApplicableLocaleForSoftwareComponentById( global::System.Guid[] applicableLocaleIds,global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			if(applicableLocaleIds != null && applicableLocaleIds.Length > 0)
@@ -352,7 +352,7 @@ namespace ElroLia
 		}
 
 
-		public  void SetApplicableLocaleForSoftwareComponent( SoftwareComponent softwareComponent, Culture applicableLocale, System.String nsName, ProxySecurityToken token )
+		public  void SetApplicableLocaleForSoftwareComponent( SoftwareComponent softwareComponent, Culture applicableLocale, global::System.String nsName, ProxySecurityToken token )
 		{
 			SetApplicableLocaleForSoftwareComponentById( softwareComponent.Id, applicableLocale.Id, nsName, token );
 		}
@@ -361,23 +361,23 @@ namespace ElroLia
 		/// All locales are cleared before linking one, so this leaves exactly one locale. Use the
 		/// Remove methods, or FormAssociation directly, to keep several.
 		/// </summary>
-		public  void SetApplicableLocaleForSoftwareComponentById( System.Guid parentId, System.Guid childId, System.String nsName, ProxySecurityToken token )
+		public  void SetApplicableLocaleForSoftwareComponentById( global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			ClearApplicableLocaleForSoftwareComponentById( parentId, nsName, token );
-			svc.FormAssociation ( EnumHelper.GetGuidForEnum("ApplicableLocaleForSoftwareComponent"), parentId, new System.Guid[] {childId} );
+			svc.FormAssociation ( EnumHelper.GetGuidForEnum("ApplicableLocaleForSoftwareComponent"), parentId, new global::System.Guid[] {childId} );
 		}
 
 		// Finish SoftwareComponent - ApplicableLocale
 		
 		// SoftwareComponent - VendorForSoftwareComponent
-		public  Company GetVendorForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  Company GetVendorForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			return GetVendorForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
-		public  Company GetVendorForSoftwareComponentById ( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  Company GetVendorForSoftwareComponentById ( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			// Returns the first linked vendor, or null when none is linked.
 			Company[] resources = (Company[])ServiceHelper.GetAssociatedResourcesForParent(softwareComponentId, "VendorForSoftwareComponent", Type.GetType("ElroLia.SoftwareComponent"), Type.GetType("ElroLia.Company"), nsName, token);
@@ -387,45 +387,45 @@ namespace ElroLia
 				return null;
 		}
 
-		public  void ClearVendorForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  void ClearVendorForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			ClearVendorForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
-		public  void ClearVendorForSoftwareComponentById( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  void ClearVendorForSoftwareComponentById( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			Company vendorForSoftwareComponent = GetVendorForSoftwareComponentById( softwareComponentId, nsName, token );
 			if( vendorForSoftwareComponent != null ) {
-				svc.BreakAssociation( EnumHelper.GetGuidForEnum("VendorForSoftwareComponent"), softwareComponentId,  new System.Guid[] {vendorForSoftwareComponent.Id} );
+				svc.BreakAssociation( EnumHelper.GetGuidForEnum("VendorForSoftwareComponent"), softwareComponentId,  new global::System.Guid[] {vendorForSoftwareComponent.Id} );
 			}
 		}
 
-		public  void SetVendorForSoftwareComponent( SoftwareComponent softwareComponent, Company vendor, System.String nsName, ProxySecurityToken token )
+		public  void SetVendorForSoftwareComponent( SoftwareComponent softwareComponent, Company vendor, global::System.String nsName, ProxySecurityToken token )
 		{
 			SetVendorForSoftwareComponentById( softwareComponent.Id, vendor.Id, nsName, token );
 		}
 		
-		public  void SetVendorForSoftwareComponentById( System.Guid parentId, System.Guid childId, System.String nsName, ProxySecurityToken token )
+		public  void SetVendorForSoftwareComponentById( global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			// The old vendor is unlinked before the new one is linked, so a component never ends
 			// up with two vendors through this call.
 			ClearVendorForSoftwareComponentById( parentId, nsName, token );
-			svc.FormAssociation ( EnumHelper.GetGuidForEnum("VendorForSoftwareComponent"), parentId, new System.Guid[] {childId} );
+			svc.FormAssociation ( EnumHelper.GetGuidForEnum("VendorForSoftwareComponent"), parentId, new global::System.Guid[] {childId} );
 		}
 
 		// Finish SoftwareComponent - VendorForSoftwareComponent
 		
 		// SoftwareComponent - IsInstalledForSoftwareComponent
-		public  InventoryRule GetIsInstalledForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule GetIsInstalledForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			return GetIsInstalledForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
-		public  InventoryRule GetIsInstalledForSoftwareComponentById ( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule GetIsInstalledForSoftwareComponentById ( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			// Returns only the first install rule, or null. Clear below removes only that one.
 			InventoryRule[] resources = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(softwareComponentId, "IsInstalledForSoftwareComponent", Type.GetType("ElroLia.SoftwareComponent"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
@@ -435,43 +435,43 @@ namespace ElroLia
 				return null;
 		}
 
-		public  void ClearIsInstalledForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  void ClearIsInstalledForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			ClearIsInstalledForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
-		public  void ClearIsInstalledForSoftwareComponentById( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  void ClearIsInstalledForSoftwareComponentById( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			InventoryRule isInstalledForSoftwareComponent = GetIsInstalledForSoftwareComponentById( softwareComponentId, nsName, token );
 			if( isInstalledForSoftwareComponent != null ) {
-				svc.BreakAssociation( EnumHelper.GetGuidForEnum("IsInstalledForSoftwareComponent"), softwareComponentId,  new System.Guid[] {isInstalledForSoftwareComponent.Id} );
+				svc.BreakAssociation( EnumHelper.GetGuidForEnum("IsInstalledForSoftwareComponent"), softwareComponentId,  new global::System.Guid[] {isInstalledForSoftwareComponent.Id} );
 			}
 		}
 
-		public  void SetIsInstalledForSoftwareComponent( SoftwareComponent softwareComponent, InventoryRule isInstalled, System.String nsName, ProxySecurityToken token )
+		public  void SetIsInstalledForSoftwareComponent( SoftwareComponent softwareComponent, InventoryRule isInstalled, global::System.String nsName, ProxySecurityToken token )
 		{
 			SetIsInstalledForSoftwareComponentById( softwareComponent.Id, isInstalled.Id, nsName, token );
 		}
 		
-		public  void SetIsInstalledForSoftwareComponentById( System.Guid parentId, System.Guid childId, System.String nsName, ProxySecurityToken token )
+		public  void SetIsInstalledForSoftwareComponentById( global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			// Clear then form, so the component keeps a single install rule. These are two
 			// separate requests, and a failure between them leaves no rule linked.
 			ClearIsInstalledForSoftwareComponentById( parentId, nsName, token );
-			svc.FormAssociation ( EnumHelper.GetGuidForEnum("IsInstalledForSoftwareComponent"), parentId, new System.Guid[] {childId} );
+			svc.FormAssociation ( EnumHelper.GetGuidForEnum("IsInstalledForSoftwareComponent"), parentId, new global::System.Guid[] {childId} );
 		}
 		
 		// SoftwareComponent - IsApplicableForSoftwareComponent
-		public  InventoryRule GetIsApplicableForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule GetIsApplicableForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			return GetIsApplicableForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
-		public  InventoryRule GetIsApplicableForSoftwareComponentById ( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule GetIsApplicableForSoftwareComponentById ( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			// Returns only the first applicability rule, or null when none exists.
 			InventoryRule[] resources = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(softwareComponentId, "IsApplicableForSoftwareComponent", Type.GetType("ElroLia.SoftwareComponent"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
@@ -481,48 +481,48 @@ namespace ElroLia
 				return null;
 		}
 
-		public  void ClearIsApplicableForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  void ClearIsApplicableForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			ClearIsApplicableForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
-		public  void ClearIsApplicableForSoftwareComponentById( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  void ClearIsApplicableForSoftwareComponentById( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			InventoryRule isApplicableForSoftwareComponent = GetIsApplicableForSoftwareComponentById( softwareComponentId, nsName, token );
 			if( isApplicableForSoftwareComponent != null ) {
-				svc.BreakAssociation( EnumHelper.GetGuidForEnum("IsApplicableForSoftwareComponent"), softwareComponentId,  new System.Guid[] {isApplicableForSoftwareComponent.Id} );
+				svc.BreakAssociation( EnumHelper.GetGuidForEnum("IsApplicableForSoftwareComponent"), softwareComponentId,  new global::System.Guid[] {isApplicableForSoftwareComponent.Id} );
 			}
 		}
 
-		public  void SetIsApplicableForSoftwareComponent( SoftwareComponent softwareComponent, InventoryRule isApplicable, System.String nsName, ProxySecurityToken token )
+		public  void SetIsApplicableForSoftwareComponent( SoftwareComponent softwareComponent, InventoryRule isApplicable, global::System.String nsName, ProxySecurityToken token )
 		{
 			SetIsApplicableForSoftwareComponentById( softwareComponent.Id, isApplicable.Id, nsName, token );
 		}
 		
-		public  void SetIsApplicableForSoftwareComponentById( System.Guid parentId, System.Guid childId, System.String nsName, ProxySecurityToken token )
+		public  void SetIsApplicableForSoftwareComponentById( global::System.Guid parentId, global::System.Guid childId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
 			// Replaces any existing applicability rule with childId. The clear and form steps are
 			// separate requests.
 			ClearIsApplicableForSoftwareComponentById( parentId, nsName, token );
-			svc.FormAssociation ( EnumHelper.GetGuidForEnum("IsApplicableForSoftwareComponent"), parentId, new System.Guid[] {childId} );
+			svc.FormAssociation ( EnumHelper.GetGuidForEnum("IsApplicableForSoftwareComponent"), parentId, new global::System.Guid[] {childId} );
 		}
 
 		// SoftwareComponent - DefaultPackageRuleForSoftwareComponent
-		public  InventoryRule[] GetDefaultPackageRuleForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule[] GetDefaultPackageRuleForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			return GetDefaultPackageRuleForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
 
-		public  InventoryRule[] GetDefaultPackageRuleForSoftwareComponentById ( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  InventoryRule[] GetDefaultPackageRuleForSoftwareComponentById ( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(softwareComponentId, "DefaultPackageRuleForSoftwareComponent", Type.GetType("ElroLia.SoftwareComponent"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
 		}
 
-		public  void ClearDefaultPackageRuleForSoftwareComponent( SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  void ClearDefaultPackageRuleForSoftwareComponent( SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			ClearDefaultPackageRuleForSoftwareComponentById( softwareComponent.Id, nsName, token );
 		}
@@ -530,7 +530,7 @@ namespace ElroLia
 		/// <summary>
 		/// Unlinks all default package rules at once. An empty result skips the service call.
 		/// </summary>
-		public  void ClearDefaultPackageRuleForSoftwareComponentById( System.Guid softwareComponentId, System.String nsName, ProxySecurityToken token )
+		public  void ClearDefaultPackageRuleForSoftwareComponentById( global::System.Guid softwareComponentId, global::System.String nsName, ProxySecurityToken token )
 		{
 			ResourceModelService svc = ServiceHelper.GetService ( nsName, token);
 			
@@ -544,7 +544,7 @@ namespace ElroLia
 		/// <summary>
 		/// Unlinks only the given rules. Other default package rules on the component stay linked.
 		/// </summary>
-		public  void RemoveDefaultPackageRuleForSoftwareComponent( InventoryRule[] defaultPackageRule, SoftwareComponent softwareComponent, System.String nsName, ProxySecurityToken token )
+		public  void RemoveDefaultPackageRuleForSoftwareComponent( InventoryRule[] defaultPackageRule, SoftwareComponent softwareComponent, global::System.String nsName, ProxySecurityToken token )
 		{
 			RemoveDefaultPackageRuleForSoftwareComponentById( ServiceHelper.BuildGuidsFromResources( defaultPackageRule ), softwareComponent.Id, nsName, token );
 		}

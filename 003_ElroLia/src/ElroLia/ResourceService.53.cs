@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 
 using Alvovio.Workflow.Core;
-using Alvovio.Workflow.Core.Base;
-using Alvovio.Workflow.Core.ActivityService;
 using Alvovio.Workflow.Core.ResourceModelService;
 
 using LogicBase.Core;
@@ -51,7 +49,7 @@ namespace ElroLia
 		
 		
 		/// <summary> Get Resource by IDs </summary>
-		public SoftwareDeliveryPackage[] GetSoftwareDeliveryPackageByIds(System.Guid[] ids, SoftwareDeliveryPackageDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
+		public SoftwareDeliveryPackage[] GetSoftwareDeliveryPackageByIds(global::System.Guid[] ids, SoftwareDeliveryPackageDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
 		{
 			return (SoftwareDeliveryPackage[])ServiceHelper.GetResourcesById(ids, fetchDataWith, typeof(SoftwareDeliveryPackage), nsName, token);
 		}
@@ -63,7 +61,7 @@ namespace ElroLia
 		}
 		
 		/// <summary> Save the Resource</summary>
-		public System.Guid SaveSoftwareDeliveryPackage(SoftwareDeliveryPackage softwareDeliveryPackage, string nsName, ProxySecurityToken token)
+		public global::System.Guid SaveSoftwareDeliveryPackage(SoftwareDeliveryPackage softwareDeliveryPackage, string nsName, ProxySecurityToken token)
 		{
 			ResourceModelService svc = ServiceHelper.GetService(nsName, token);
 			bool isNew = false;
@@ -145,7 +143,7 @@ namespace ElroLia
 			return this.GetIsInstalledForSoftwareDeliveryPackageById(softwareDeliveryPackage.Id, nsName, token);  
 		}
 		
-        public InventoryRule GetIsInstalledForSoftwareDeliveryPackageById(System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
+        public InventoryRule GetIsInstalledForSoftwareDeliveryPackageById(global::System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
         {
             InventoryRule[] result = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(softwareDeliveryPackageId, "IsInstalledForSoftwareDeliveryPackage", typeof(SoftwareDeliveryPackage), typeof(InventoryRule), nsName, token);
 			// The relation is read as single-valued: only the first associated rule is returned,
@@ -163,7 +161,7 @@ namespace ElroLia
 			this.ClearIsInstalledForSoftwareDeliveryPackageById(softwareDeliveryPackage.Id, nsName, token);
 		}
 		
-		public void ClearIsInstalledForSoftwareDeliveryPackageById(System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
+		public void ClearIsInstalledForSoftwareDeliveryPackageById(global::System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
 		{
 			ResourceModelService svc = ServiceHelper.GetService(nsName, token);
 			// Only the first associated rule is unlinked. If more than one is linked, the others
@@ -197,7 +195,7 @@ namespace ElroLia
 			return this.GetIsApplicableForSoftwareDeliveryPackageById(softwareDeliveryPackage.Id, nsName, token);  
 		}
 		
-        public InventoryRule GetIsApplicableForSoftwareDeliveryPackageById(System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
+        public InventoryRule GetIsApplicableForSoftwareDeliveryPackageById(global::System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
         {
             InventoryRule[] result = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(softwareDeliveryPackageId, "IsApplicableForSoftwareDeliveryPackage", typeof(SoftwareDeliveryPackage), typeof(InventoryRule), nsName, token);
 			// Only the first associated rule is returned; null means none is linked.
@@ -214,7 +212,7 @@ namespace ElroLia
 			this.ClearIsApplicableForSoftwareDeliveryPackageById(softwareDeliveryPackage.Id, nsName, token);
 		}
 		
-		public void ClearIsApplicableForSoftwareDeliveryPackageById(System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
+		public void ClearIsApplicableForSoftwareDeliveryPackageById(global::System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
 		{
 			ResourceModelService svc = ServiceHelper.GetService(nsName, token);
 			// Breaks the link to the first associated rule only.
@@ -246,7 +244,7 @@ namespace ElroLia
 		{
             return this.GetDefaultPackageRuleForSoftwareDeliveryPackageById(softwareDeliveryPackage.Id, nsName, token);
         }
-		public InventoryRule[] GetDefaultPackageRuleForSoftwareDeliveryPackageById(System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
+		public InventoryRule[] GetDefaultPackageRuleForSoftwareDeliveryPackageById(global::System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token) 
 		{
 			return (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(softwareDeliveryPackageId, "DefaultPackageRuleForSoftwareDeliveryPackage", typeof(SoftwareDeliveryPackage), typeof(InventoryRule), nsName, token);
 		}
@@ -257,7 +255,7 @@ namespace ElroLia
             this.ClearDefaultPackageRuleForSoftwareDeliveryPackageById(softwareDeliveryPackage.Id, nsName, token);
         }
        
-		public void ClearDefaultPackageRuleForSoftwareDeliveryPackageById(System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token)
+		public void ClearDefaultPackageRuleForSoftwareDeliveryPackageById(global::System.Guid softwareDeliveryPackageId, string nsName, ProxySecurityToken token)
 		{
 			ResourceModelService svc = ServiceHelper.GetService(nsName, token);
 			InventoryRule[] sualt = GetDefaultPackageRuleForSoftwareDeliveryPackageById(softwareDeliveryPackageId, nsName, token);
@@ -310,7 +308,7 @@ namespace ElroLia
 		#region SoftwareInstallationFile ParentType: SoftwareInstallationType Label: SoftwareInstallationFile
 
 		/// <summary> Get Resource by IDs </summary>
-		public SoftwareInstallationFile[] GetSoftwareInstallationFileByIds(System.Guid[] ids, SoftwareInstallationFileDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
+		public SoftwareInstallationFile[] GetSoftwareInstallationFileByIds(global::System.Guid[] ids, SoftwareInstallationFileDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
 		{
 			return (SoftwareInstallationFile[])ServiceHelper.GetResourcesById(ids, fetchDataWith, typeof(SoftwareInstallationFile), nsName, token);
 		}
@@ -322,7 +320,7 @@ namespace ElroLia
 		}
 		
 		/// <summary> Save the Resource</summary>
-		public System.Guid SaveSoftwareInstallationFile(SoftwareInstallationFile softwareInstallationFile, string nsName, ProxySecurityToken token)
+		public global::System.Guid SaveSoftwareInstallationFile(SoftwareInstallationFile softwareInstallationFile, string nsName, ProxySecurityToken token)
 		{
 			ResourceModelService svc = ServiceHelper.GetService(nsName, token);
 			bool isNew = false;
@@ -401,7 +399,7 @@ namespace ElroLia
 			return this.GetSoftwareInstallationTypeForSoftwareInstallationFileById(softwareInstallationFile.Id, nsName, token);  
 		}
 		
-        public SoftwareInstallationType GetSoftwareInstallationTypeForSoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
+        public SoftwareInstallationType GetSoftwareInstallationTypeForSoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
         {
             SoftwareInstallationType[] result = (SoftwareInstallationType[])ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationFileId, "SoftwareInstallationTypeForSoftwareInstallationFile", typeof(SoftwareInstallationFile), typeof(SoftwareInstallationType), nsName, token);
 			// Only the first installation type is returned; null means none is linked.
@@ -418,7 +416,7 @@ namespace ElroLia
 			this.ClearSoftwareInstallationTypeForSoftwareInstallationFileById(softwareInstallationFile.Id, nsName, token);
 		}
 		
-		public void ClearSoftwareInstallationTypeForSoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
+		public void ClearSoftwareInstallationTypeForSoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
 		{
 			ResourceModelService svc = ServiceHelper.GetService(nsName, token);
 			// Only the first linked installation type is unlinked.
@@ -450,7 +448,7 @@ namespace ElroLia
 		{
             return this.GetSoftwareComponentInstalledBySoftwareInstallationFileById(softwareInstallationFile.Id, nsName, token);
         }
-		public SoftwareComponent[] GetSoftwareComponentInstalledBySoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
+		public SoftwareComponent[] GetSoftwareComponentInstalledBySoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
 		{
 			return (SoftwareComponent[])ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationFileId, "SoftwareComponentInstalledBySoftwareInstallationFile", typeof(SoftwareInstallationFile), typeof(SoftwareComponent), nsName, token);
 		}
@@ -461,7 +459,7 @@ namespace ElroLia
             this.ClearSoftwareComponentInstalledBySoftwareInstallationFileById(softwareInstallationFile.Id, nsName, token);
         }
        
-		public void ClearSoftwareComponentInstalledBySoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token)
+		public void ClearSoftwareComponentInstalledBySoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token)
 		{
 			ResourceModelService svc = ServiceHelper.GetService(nsName, token);
 			SoftwareComponent[] sualt = GetSoftwareComponentInstalledBySoftwareInstallationFileById(softwareInstallationFileId, nsName, token);
@@ -516,7 +514,7 @@ namespace ElroLia
 			return this.GetIsInstalledForSoftwareInstallationFileById(softwareInstallationFile.Id, nsName, token);  
 		}
 		
-        public InventoryRule GetIsInstalledForSoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
+        public InventoryRule GetIsInstalledForSoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
         {
             InventoryRule[] result = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationFileId, "IsInstalledForSoftwareInstallationFile", typeof(SoftwareInstallationFile), typeof(InventoryRule), nsName, token);
 			// Only the first associated rule is returned; null means none is linked.
@@ -533,7 +531,7 @@ namespace ElroLia
 			this.ClearIsInstalledForSoftwareInstallationFileById(softwareInstallationFile.Id, nsName, token);
 		}
 		
-		public void ClearIsInstalledForSoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
+		public void ClearIsInstalledForSoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) 
 		{
 			ResourceModelService svc = ServiceHelper.GetService(nsName, token);
 			// Only the first linked rule is unlinked.

@@ -1,10 +1,11 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+
 namespace ElroLia {
     using Alvovio.Workflow.Core.ResourceModelService;
-    using System;
-    using System.Collections;
-    using System.ComponentModel;
-    using System.Web.Services;
-    using System.Web.Services.Protocols;
     using LogicBase.Components.Default.Security;
     
     
@@ -21,7 +22,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void SetIsInstalledForSoftwareInstallationFileById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsInstalledForSoftwareInstallationFileById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The association is cleared before the new link is formed, so the file keeps at most
             // one IsInstalled rule. Without this, a second rule would be added alongside the old
@@ -30,7 +31,7 @@ namespace ElroLia {
             this.ClearIsInstalledForSoftwareInstallationFileById(parentId, nsName, token);
             // The enum name must match the association name used by the matching getter and clear,
             // or Set and Get would work on different associations.
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationFile"), parentId, new System.Guid[] {
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationFile"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -62,7 +63,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public InventoryRule GetIsApplicableForSoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsApplicableForSoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
             // Only the first associated rule is returned. The Length check assumes the helper
             // returns an array, which may be empty, rather than null.
             InventoryRule[] arrayResult = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationFileId, "IsApplicableForSoftwareInstallationFile", typeof(SoftwareInstallationFile), typeof(InventoryRule), nsName, token)));
@@ -103,7 +104,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void ClearIsApplicableForSoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
+        public void ClearIsApplicableForSoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The current rule is looked up first because BreakAssociation needs the child id.
             // When nothing is linked, the break is skipped and the call does nothing.
@@ -111,7 +112,7 @@ namespace ElroLia {
             if ((theResourceAssociatedResource != null)) {
                 // Only the first linked rule is unlinked. Set always clears before forming, which
                 // keeps this to a single link.
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForSoftwareInstallationFile"), softwareInstallationFileId, new System.Guid[] {
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForSoftwareInstallationFile"), softwareInstallationFileId, new global::System.Guid[] {
                             theResourceAssociatedResource.Id});
             }
         }
@@ -148,12 +149,12 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void SetIsApplicableForSoftwareInstallationFileById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsApplicableForSoftwareInstallationFileById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The existing link is cleared first so the association stays single-valued. If
             // FormAssociation fails afterwards, the file is left with no IsApplicable rule.
             this.ClearIsApplicableForSoftwareInstallationFileById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForSoftwareInstallationFile"), parentId, new System.Guid[] {
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForSoftwareInstallationFile"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -185,7 +186,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public InventoryRule[] GetDefaultPackageRuleForSoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
+        public InventoryRule[] GetDefaultPackageRuleForSoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
             // This association can hold several rules, so the whole array is returned. It is not
             // reduced to its first element.
             return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationFileId, "DefaultPackageRuleForSoftwareInstallationFile", typeof(SoftwareInstallationFile), typeof(InventoryRule), nsName, token)));
@@ -219,7 +220,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void ClearDefaultPackageRuleForSoftwareInstallationFileById(System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForSoftwareInstallationFileById(global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Every currently linked default package rule is fetched, so the clear removes all of
             // them in one BreakAssociation call.
@@ -261,7 +262,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void RemoveDefaultPackageRuleForSoftwareInstallationFileById(System.Guid[] defaultPackageRuleIds, System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForSoftwareInstallationFileById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid softwareInstallationFileId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Removal touches only the listed ids, unlike Clear, which removes every link. A null
             // or empty list makes no server call.
@@ -300,13 +301,13 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void SetDefaultPackageRuleForSoftwareInstallationFileById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForSoftwareInstallationFileById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Every existing default package rule is removed before the new one is formed. After
             // Set, the file has exactly one default package rule, even if it had several before.
             // If FormAssociation fails, the file is left with none.
             this.ClearDefaultPackageRuleForSoftwareInstallationFileById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForSoftwareInstallationFile"), parentId, new System.Guid[] {
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForSoftwareInstallationFile"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -328,7 +329,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public SoftwareInstallationOption[] GetSoftwareInstallationOptionByIds(System.Guid[] ids, SoftwareInstallationOptionDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
+        public SoftwareInstallationOption[] GetSoftwareInstallationOptionByIds(global::System.Guid[] ids, SoftwareInstallationOptionDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
             // The fetchDataWith values choose which data classes are loaded with each option.
             // Classes not listed are not filled in on the returned objects.
             return ((SoftwareInstallationOption[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, typeof(SoftwareInstallationOption), nsName, token)));
@@ -369,10 +370,10 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public System.Guid SaveSoftwareInstallationOption(SoftwareInstallationOption softwareInstallationOption, string nsName, ProxySecurityToken token) {
+        public global::System.Guid SaveSoftwareInstallationOption(SoftwareInstallationOption softwareInstallationOption, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             bool newResourceFlag = false;
-            if ((softwareInstallationOption.Id == System.Guid.Empty)) {
+            if ((softwareInstallationOption.Id == global::System.Guid.Empty)) {
                 // An empty Id is the only signal that the option is new. The resource is created
                 // first so the server can assign its GUID, and everything after this block treats
                 // the object as already existing.
@@ -467,7 +468,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void DeleteSoftwareInstallationOptionById(System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
+        public void DeleteSoftwareInstallationOptionById(global::System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The delete goes straight to the service by id. No associations are cleared here
             // first.
@@ -502,7 +503,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public InventoryRule GetIsInstalledForSoftwareInstallationOptionById(System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsInstalledForSoftwareInstallationOptionById(global::System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
             // Only the first associated rule is used. The Length check assumes the helper returns
             // an array, possibly empty, rather than null.
             InventoryRule[] arrayResult = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationOptionId, "IsInstalledForSoftwareInstallationOption", typeof(SoftwareInstallationOption), typeof(InventoryRule), nsName, token)));
@@ -543,13 +544,13 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void ClearIsInstalledForSoftwareInstallationOptionById(System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
+        public void ClearIsInstalledForSoftwareInstallationOptionById(global::System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The current rule is looked up because BreakAssociation needs its id. When nothing is
             // linked, the call does nothing.
             InventoryRule theResourceAssociatedResource = this.GetIsInstalledForSoftwareInstallationOptionById(softwareInstallationOptionId, nsName, token);
             if ((theResourceAssociatedResource != null)) {
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationOption"), softwareInstallationOptionId, new System.Guid[] {
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationOption"), softwareInstallationOptionId, new global::System.Guid[] {
                             theResourceAssociatedResource.Id});
             }
         }
@@ -584,12 +585,12 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void SetIsInstalledForSoftwareInstallationOptionById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsInstalledForSoftwareInstallationOptionById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The existing link is cleared first so the option keeps at most one IsInstalled rule.
             // If FormAssociation fails, the option is left with none.
             this.ClearIsInstalledForSoftwareInstallationOptionById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationOption"), parentId, new System.Guid[] {
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationOption"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -621,7 +622,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public InventoryRule GetIsApplicableForSoftwareInstallationOptionById(System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsApplicableForSoftwareInstallationOptionById(global::System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
             // Only the first associated rule is returned, and an empty result gives null.
             InventoryRule[] arrayResult = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationOptionId, "IsApplicableForSoftwareInstallationOption", typeof(SoftwareInstallationOption), typeof(InventoryRule), nsName, token)));
             if ((arrayResult.Length > 0)) {
@@ -660,13 +661,13 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void ClearIsApplicableForSoftwareInstallationOptionById(System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
+        public void ClearIsApplicableForSoftwareInstallationOptionById(global::System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The current rule is looked up for its id. The break is skipped when nothing is
             // linked.
             InventoryRule theResourceAssociatedResource = this.GetIsApplicableForSoftwareInstallationOptionById(softwareInstallationOptionId, nsName, token);
             if ((theResourceAssociatedResource != null)) {
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForSoftwareInstallationOption"), softwareInstallationOptionId, new System.Guid[] {
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForSoftwareInstallationOption"), softwareInstallationOptionId, new global::System.Guid[] {
                             theResourceAssociatedResource.Id});
             }
         }
@@ -701,12 +702,12 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void SetIsApplicableForSoftwareInstallationOptionById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsApplicableForSoftwareInstallationOptionById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Clearing before forming keeps IsApplicable single-valued. If FormAssociation fails,
             // the old link is already gone.
             this.ClearIsApplicableForSoftwareInstallationOptionById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForSoftwareInstallationOption"), parentId, new System.Guid[] {
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForSoftwareInstallationOption"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -738,7 +739,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public InventoryRule[] GetDefaultPackageRuleForSoftwareInstallationOptionById(System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
+        public InventoryRule[] GetDefaultPackageRuleForSoftwareInstallationOptionById(global::System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
             // This association can hold several rules, so the full array is returned.
             return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationOptionId, "DefaultPackageRuleForSoftwareInstallationOption", typeof(SoftwareInstallationOption), typeof(InventoryRule), nsName, token)));
         }
@@ -771,7 +772,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void ClearDefaultPackageRuleForSoftwareInstallationOptionById(System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForSoftwareInstallationOptionById(global::System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             InventoryRule[] theResourceAssociatedResource = this.GetDefaultPackageRuleForSoftwareInstallationOptionById(softwareInstallationOptionId, nsName, token);
             // Both null and empty results skip the server call. Otherwise every linked rule is
@@ -809,7 +810,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void RemoveDefaultPackageRuleForSoftwareInstallationOptionById(System.Guid[] defaultPackageRuleIds, System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForSoftwareInstallationOptionById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid softwareInstallationOptionId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Only the listed ids are unlinked. A null or empty list makes no server call.
             if (defaultPackageRuleIds != null && defaultPackageRuleIds.Length > 0) {
@@ -847,12 +848,12 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void SetDefaultPackageRuleForSoftwareInstallationOptionById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForSoftwareInstallationOptionById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // All existing default package rules are removed first, so afterwards the option has
             // exactly this one rule. If FormAssociation fails, it has none.
             this.ClearDefaultPackageRuleForSoftwareInstallationOptionById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForSoftwareInstallationOption"), parentId, new System.Guid[] {
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForSoftwareInstallationOption"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -874,7 +875,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public SoftwareInstallationType[] GetSoftwareInstallationTypeByIds(System.Guid[] ids, SoftwareInstallationTypeDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
+        public SoftwareInstallationType[] GetSoftwareInstallationTypeByIds(global::System.Guid[] ids, SoftwareInstallationTypeDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token) {
             // The fetchDataWith values choose which data classes are loaded with each type.
             return ((SoftwareInstallationType[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, typeof(SoftwareInstallationType), nsName, token)));
         }
@@ -912,10 +913,10 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public System.Guid SaveSoftwareInstallationType(SoftwareInstallationType softwareInstallationType, string nsName, ProxySecurityToken token) {
+        public global::System.Guid SaveSoftwareInstallationType(SoftwareInstallationType softwareInstallationType, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             bool newResourceFlag = false;
-            if ((softwareInstallationType.Id == System.Guid.Empty)) {
+            if ((softwareInstallationType.Id == global::System.Guid.Empty)) {
                 // An empty Id is the only signal that the type is new. The resource is created
                 // first so the server can assign its GUID, and everything after this block treats
                 // the object as already existing.
@@ -1000,7 +1001,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void DeleteSoftwareInstallationTypeById(System.Guid softwareInstallationTypeId, string nsName, ProxySecurityToken token) {
+        public void DeleteSoftwareInstallationTypeById(global::System.Guid softwareInstallationTypeId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The delete goes straight to the service by id. No associations are cleared here
             // first.
@@ -1035,7 +1036,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public InventoryRule GetIsInstalledForSoftwareInstallationTypeById(System.Guid softwareInstallationTypeId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsInstalledForSoftwareInstallationTypeById(global::System.Guid softwareInstallationTypeId, string nsName, ProxySecurityToken token) {
             // Only the first associated rule is returned. The Length check assumes the helper
             // returns an array, possibly empty, rather than null.
             InventoryRule[] arrayResult = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationTypeId, "IsInstalledForSoftwareInstallationType", typeof(SoftwareInstallationType), typeof(InventoryRule), nsName, token)));
@@ -1075,13 +1076,13 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void ClearIsInstalledForSoftwareInstallationTypeById(System.Guid softwareInstallationTypeId, string nsName, ProxySecurityToken token) {
+        public void ClearIsInstalledForSoftwareInstallationTypeById(global::System.Guid softwareInstallationTypeId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // The current rule is looked up for its id. The break is skipped when nothing is
             // linked.
             InventoryRule theResourceAssociatedResource = this.GetIsInstalledForSoftwareInstallationTypeById(softwareInstallationTypeId, nsName, token);
             if ((theResourceAssociatedResource != null)) {
-                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationType"), softwareInstallationTypeId, new System.Guid[] {
+                resourceModelService.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationType"), softwareInstallationTypeId, new global::System.Guid[] {
                             theResourceAssociatedResource.Id});
             }
         }
@@ -1116,12 +1117,12 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public void SetIsInstalledForSoftwareInstallationTypeById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token) {
+        public void SetIsInstalledForSoftwareInstallationTypeById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token) {
             ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
             // Clearing before forming keeps IsInstalled single-valued for the type. If
             // FormAssociation fails, the type is left with no rule.
             this.ClearIsInstalledForSoftwareInstallationTypeById(parentId, nsName, token);
-            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationType"), parentId, new System.Guid[] {
+            resourceModelService.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForSoftwareInstallationType"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -1153,7 +1154,7 @@ namespace ElroLia {
         /// <param name="token">
         ///       An instance of the WebService Security Token.
         ///    </param>
-        public InventoryRule GetIsApplicableForSoftwareInstallationTypeById(System.Guid softwareInstallationTypeId, string nsName, ProxySecurityToken token) {
+        public InventoryRule GetIsApplicableForSoftwareInstallationTypeById(global::System.Guid softwareInstallationTypeId, string nsName, ProxySecurityToken token) {
             // Only the first associated rule is returned, and an empty result gives null.
             InventoryRule[] arrayResult = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(softwareInstallationTypeId, "IsApplicableForSoftwareInstallationType", typeof(SoftwareInstallationType), typeof(InventoryRule), nsName, token)));
             if ((arrayResult.Length > 0)) {

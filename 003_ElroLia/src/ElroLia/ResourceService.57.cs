@@ -3,19 +3,12 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using Alvovio.Workflow.Components;
-using LogicBase.Security;
 using LogicBase.Framework.Services;
 
 using System.Collections;
-using Brareza.Workflow.Resource;
-using CodeStructure.Framework.Utilities.ErrorHandler;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Components.Common;
 using System.ComponentModel;
-using Alvovio.CMDB;
 using LogicBase.Components.Default.Security;
-using LogicBase.Analytics;
-using LogicBase.CommonServices.Common;
 
 
 

@@ -1,8 +1,9 @@
+using System.Collections;
+using System;
+
 namespace ElroLia {
     using Alvovio.Workflow.Core.ResourceModelService;
     using LogicBase.Components.Default.Security;
-    using System.Collections;
-    using System;
 
     public partial class ResourceService {
         public InventoryRule[] GetDefaultPackageRuleForSoftwarePurchaseById(Guid softwarePurchaseId, string nsName, ProxySecurityToken token) {

@@ -1,10 +1,9 @@
+using System;
+using System.Collections;
+
 namespace ElroLia
     {
-        using System;
-        using System.Collections;
         using Alvovio.Workflow.Core.ResourceModelService;
-        using Alvovio.Workflow.Core.ResourceModelService.Utils;
-        using Alvovio.Workflow.Core.ResourceModelService.Utils.Query;
         using LogicBase.Components.Default.Security;
     
         public partial class ResourceService

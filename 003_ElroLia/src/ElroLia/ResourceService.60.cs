@@ -773,7 +773,7 @@ namespace ElroLia {
         /// If null the service will use the credentials of the DataBusService.</param>
         public ElroLia.SoftwareType[] GetSoftwareTypeByIds(
                     global::System.Guid[] ids, 
-                    ElroLia.ResourceServiceDataClasses.SoftwareTypeDataClasses[] fetchDataWith, 
+                    SoftwareTypeDataClasses[] fetchDataWith, 
                     global::System.String nsName, 
                     global::LogicBase.Components.Default.Security.ProxySecurityToken token) {
             // The fetchDataWith array limits which data classes are loaded with each software
@@ -788,7 +788,7 @@ namespace ElroLia {
         /// The defualt value is "Brareza".</param><param name="token">Identifies a proxy security token that can be used to elevate the Workflow's permissions.
         /// If null the service will use the credentials of the DataBusService.</param>
         public ElroLia.SoftwareType[] GetAllSoftwareTypes(
-                    ElroLia.ResourceServiceDataClasses.SoftwareTypeDataClasses[] fetchDataWith, 
+                    SoftwareTypeDataClasses[] fetchDataWith, 
                     global::System.String nsName, 
                     global::LogicBase.Components.Default.Security.ProxySecurityToken token) {
             // Every software type in the namespace is returned. The fetchDataWith array limits the
@@ -801,7 +801,7 @@ namespace ElroLia {
         ///</summary><param name="softwareType">Software type that needs to be saved.</param><param name="nsName">String that represents the namespace.
         /// The defualt value is "Brareza".</param><param name="token">Identifies a proxy security token that can be used to elevate the Workflow's permissions.
         /// If null the service will use the credentials of the DataBusService.</param>
-        public System.Guid SaveSoftwareType(
+        public global::System.Guid SaveSoftwareType(
                     ElroLia.SoftwareType softwareType, 
                     global::System.String nsName, 
                     global::LogicBase.Components.Default.Security.ProxySecurityToken token) {

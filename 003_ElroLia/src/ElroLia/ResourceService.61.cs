@@ -8,8 +8,8 @@ namespace ElroLia{
 		/// Returns only the first associated rule, or null when none is associated. Callers treat
 		/// this relation as single-valued.
 		/// </summary>
-		public InventoryRule GetIsApplicableForSoftwareTypeById(System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
-			InventoryRule[] retVal = (InventoryRule[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareTypeId, "IsApplicableForSoftwareType", System.Type.GetType("ElroLia.SoftwareType"), System.Type.GetType("ElroLia.InventoryRule") , nsName , token);
+		public InventoryRule GetIsApplicableForSoftwareTypeById(global::System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+			InventoryRule[] retVal = (InventoryRule[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareTypeId, "IsApplicableForSoftwareType", global::System.Type.GetType("ElroLia.SoftwareType"), global::System.Type.GetType("ElroLia.InventoryRule") , nsName , token);
 			// An empty result means no rule is associated, so null is returned instead of indexing
 			// into an empty array.
 			if (retVal.Length > 0)
@@ -31,7 +31,7 @@ namespace ElroLia{
 		/// Breaks the association with the current rule, if there is one. When nothing is
 		/// associated, no call is made to the service.
 		/// </summary>
-		public void ClearIsApplicableForSoftwareTypeById(System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void ClearIsApplicableForSoftwareTypeById(global::System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			// This is looked up through the single-value getter, so at most one associated rule is
@@ -39,7 +39,7 @@ namespace ElroLia{
 			ElroLia.InventoryRule existingRelation = GetIsApplicableForSoftwareTypeById( softwareTypeId , nsName , token );
 			if (existingRelation != null)
 			{
-				service.BreakAssociation(ElroLia.EnumHelper.GetGuidForEnum("IsApplicableForSoftwareType"), softwareTypeId, new System.Guid[]{ existingRelation.Id } );
+				service.BreakAssociation(ElroLia.EnumHelper.GetGuidForEnum("IsApplicableForSoftwareType"), softwareTypeId, new global::System.Guid[]{ existingRelation.Id } );
 			}
 		}
 
@@ -51,14 +51,14 @@ namespace ElroLia{
 		/// Replaces the single rule for the software type. The existing link is broken first, so
 		/// the type never ends up holding two rules through this method.
 		/// </summary>
-		public void SetIsApplicableForSoftwareTypeById(System.Guid parentId, System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void SetIsApplicableForSoftwareTypeById(global::System.Guid parentId, global::System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			// Remove any existing relationship since this is a one to one relationship
 			ClearIsApplicableForSoftwareTypeById( parentId , nsName , token );
 			// The relation key string must match the one used by the getter and the clear method,
 			// or the association is formed under a different relation.
-			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("IsApplicableForSoftwareType"), parentId , new System.Guid[]{ childId } );
+			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("IsApplicableForSoftwareType"), parentId , new global::System.Guid[]{ childId } );
 		}
 		/// <summary>
 		/// This relation is many-valued. The getter returns every associated rule, unlike the
@@ -68,8 +68,8 @@ namespace ElroLia{
 			return GetDefaultPackageRuleForSoftwareTypeById( softwareType.Id , nsName , token );
 		}
 
-		public InventoryRule[] GetDefaultPackageRuleForSoftwareTypeById(System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
-			return (InventoryRule[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareTypeId, "DefaultPackageRuleForSoftwareType", System.Type.GetType("ElroLia.SoftwareType"), System.Type.GetType("ElroLia.InventoryRule") , nsName , token);
+		public InventoryRule[] GetDefaultPackageRuleForSoftwareTypeById(global::System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+			return (InventoryRule[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareTypeId, "DefaultPackageRuleForSoftwareType", global::System.Type.GetType("ElroLia.SoftwareType"), global::System.Type.GetType("ElroLia.InventoryRule") , nsName , token);
 		}
 
 		public void ClearDefaultPackageRuleForSoftwareType( ElroLia.SoftwareType softwareType , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
@@ -80,7 +80,7 @@ namespace ElroLia{
 		/// Breaks every current association of this relation in one call. The null and empty check
 		/// skips the service call when nothing is linked.
 		/// </summary>
-		public void ClearDefaultPackageRuleForSoftwareTypeById(System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void ClearDefaultPackageRuleForSoftwareTypeById(global::System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			ElroLia.InventoryRule[] existingRelations = GetDefaultPackageRuleForSoftwareTypeById( softwareTypeId , nsName , token );
@@ -98,7 +98,7 @@ namespace ElroLia{
 		/// Unlinks only the given rule ids and leaves any other associated rules in place. A null
 		/// or empty id list does nothing.
 		/// </summary>
-		public void RemoveDefaultPackageRuleForSoftwareTypeById(System.Guid[] defaultPackageRuleIds , System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void RemoveDefaultPackageRuleForSoftwareTypeById(global::System.Guid[] defaultPackageRuleIds , global::System.Guid softwareTypeId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			if (defaultPackageRuleIds != null && defaultPackageRuleIds.Length > 0)
@@ -116,20 +116,20 @@ namespace ElroLia{
 		/// exactly one rule associated, even though the relation can hold many. Use the Remove
 		/// methods to unlink some rules without replacing the rest.
 		/// </summary>
-		public void SetDefaultPackageRuleForSoftwareTypeById(System.Guid parentId, System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void SetDefaultPackageRuleForSoftwareTypeById(global::System.Guid parentId, global::System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 			// Remove any existing relationship first
 			ClearDefaultPackageRuleForSoftwareTypeById( parentId , nsName , token );
-			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("DefaultPackageRuleForSoftwareType"), parentId , new System.Guid[]{ childId } );
+			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("DefaultPackageRuleForSoftwareType"), parentId , new global::System.Guid[]{ childId } );
 		}
 
 		/// <summary>
 		/// Loads updates by id. fetchDataWith chooses which data classes are filled in on the
 		/// returned objects.
 		/// </summary>
-		public SoftwareUpdate[] GetSoftwareUpdateByIds(System.Guid[] ids , SoftwareUpdateDataClasses[] fetchDataWith , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public SoftwareUpdate[] GetSoftwareUpdateByIds(global::System.Guid[] ids , SoftwareUpdateDataClasses[] fetchDataWith , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return (ElroLia.SoftwareUpdate[]) ElroLia.ServiceHelper.GetResourcesById( ids , fetchDataWith , System.Type.GetType("ElroLia.SoftwareUpdate") , nsName , token );
+			return (ElroLia.SoftwareUpdate[]) ElroLia.ServiceHelper.GetResourcesById( ids , fetchDataWith , global::System.Type.GetType("ElroLia.SoftwareUpdate") , nsName , token );
 		}
 		
 		/// <summary>
@@ -138,21 +138,21 @@ namespace ElroLia{
 		/// </summary>
 		public SoftwareUpdate[] GetAllSoftwareUpdates(SoftwareUpdateDataClasses[] fetchDataWith , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
-			return (ElroLia.SoftwareUpdate[]) ElroLia.ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.SoftwareUpdate") , fetchDataWith , nsName , token );
+			return (ElroLia.SoftwareUpdate[]) ElroLia.ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.SoftwareUpdate") , fetchDataWith , nsName , token );
 		}
 
 		/// <summary>
 		/// Creates the resource when Id is Guid.Empty, then saves its data. Returns the resource
 		/// GUID, which for a new update is the id assigned when it was created.
 		/// </summary>
-		public System.Guid SaveSoftwareUpdate(SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public global::System.Guid SaveSoftwareUpdate(SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 			// Create a new resource, if necessary
 			bool newSoftwareUpdate = false;
 			// An empty Guid is the only signal that this update has not yet been created on the
 			// server.
-			if( softwareUpdate.Id.Equals( System.Guid.Empty ) )
+			if( softwareUpdate.Id.Equals( global::System.Guid.Empty ) )
 			{
 				newSoftwareUpdate = true;
 				// Name, description and parent folder are fixed at creation. The save below goes
@@ -161,7 +161,7 @@ namespace ElroLia{
 					softwareUpdate.Name,
 					softwareUpdate.Description,
 					softwareUpdate.ParentFolderGUID,
-					System.Type.GetType("ElroLia.SoftwareUpdate") , nsName , token );
+					global::System.Type.GetType("ElroLia.SoftwareUpdate") , nsName , token );
 				// Store data generated when resource created
 				softwareUpdate.SetProtectedInfo( "_id", newlyCreatedResource.Id );
 				// The id and creation fields are copied back before CreateResourceDataFromResource
@@ -175,8 +175,8 @@ namespace ElroLia{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceData data = ElroLia.ServiceHelper.CreateResourceDataFromResource( softwareUpdate );
 			// classData gathers one entry per data class that needs writing. If it stays empty,
 			// the resource is saved with no class data.
-			System.Collections.ArrayList classData = new System.Collections.ArrayList();
-			System.Collections.ArrayList dataRows = new System.Collections.ArrayList();
+			global::System.Collections.ArrayList classData = new global::System.Collections.ArrayList();
+			global::System.Collections.ArrayList dataRows = new global::System.Collections.ArrayList();
 			Alvovio.Workflow.Core.ResourceModelService.DataClassData dataClassData;
 
 			// Save the Audit Data
@@ -221,7 +221,7 @@ namespace ElroLia{
 			DeleteSoftwareUpdateById(softwareUpdate.Id , nsName , token );
 		}
 
-		public void DeleteSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token)
+		public void DeleteSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 			// Deletes by id only. Association handling on delete is left to the resource model
@@ -236,8 +236,8 @@ namespace ElroLia{
 		/// <summary>
 		/// The relation is many-valued and returns every culture linked to the update.
 		/// </summary>
-		public Culture[] GetApplicableLocaleForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
-			return (Culture[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "ApplicableLocaleForSoftwareUpdate", System.Type.GetType("ElroLia.SoftwareUpdate"), System.Type.GetType("ElroLia.Culture") , nsName , token);
+		public Culture[] GetApplicableLocaleForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+			return (Culture[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "ApplicableLocaleForSoftwareUpdate", global::System.Type.GetType("ElroLia.SoftwareUpdate"), global::System.Type.GetType("ElroLia.Culture") , nsName , token);
 		}
 
 		public void ClearApplicableLocaleForSoftwareUpdate( ElroLia.SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
@@ -247,7 +247,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Breaks all locale links at once. Nothing is sent to the service when none exist.
 		/// </summary>
-		public void ClearApplicableLocaleForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void ClearApplicableLocaleForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			ElroLia.Culture[] existingRelations = GetApplicableLocaleForSoftwareUpdateById( softwareUpdateId , nsName , token );
@@ -264,7 +264,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Unlinks only the listed cultures. A null or empty array does nothing.
 		/// </summary>
-		public void RemoveApplicableLocaleForSoftwareUpdateById(System.Guid[] applicableLocaleIds , System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void RemoveApplicableLocaleForSoftwareUpdateById(global::System.Guid[] applicableLocaleIds , global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 			if (applicableLocaleIds != null && applicableLocaleIds.Length > 0)
 			{
@@ -280,12 +280,12 @@ namespace ElroLia{
 		/// Clears all locales before linking childId, so the update is left with exactly this one
 		/// locale. To keep others, use Remove instead.
 		/// </summary>
-		public void SetApplicableLocaleForSoftwareUpdateById(System.Guid parentId, System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void SetApplicableLocaleForSoftwareUpdateById(global::System.Guid parentId, global::System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			// Remove any existing relationship first
 			ClearApplicableLocaleForSoftwareUpdateById( parentId , nsName , token );
-			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("ApplicableLocaleForSoftwareUpdate"), parentId , new System.Guid[]{ childId } );
+			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("ApplicableLocaleForSoftwareUpdate"), parentId , new global::System.Guid[]{ childId } );
 		}
 		public Company GetVendorForSoftwareUpdate(SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			return GetVendorForSoftwareUpdateById( softwareUpdate.Id , nsName , token );
@@ -295,8 +295,8 @@ namespace ElroLia{
 		/// Vendor is treated as single-valued. Only the first associated company is returned, or
 		/// null when there is none.
 		/// </summary>
-		public Company GetVendorForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
-			Company[] retVal = (Company[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "VendorForSoftwareUpdate", System.Type.GetType("ElroLia.SoftwareUpdate"), System.Type.GetType("ElroLia.Company") , nsName , token);
+		public Company GetVendorForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+			Company[] retVal = (Company[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "VendorForSoftwareUpdate", global::System.Type.GetType("ElroLia.SoftwareUpdate"), global::System.Type.GetType("ElroLia.Company") , nsName , token);
 			if (retVal.Length > 0)
 			{
 				return retVal[0];
@@ -312,13 +312,13 @@ namespace ElroLia{
 		/// <summary>
 		/// Breaks the link to the current vendor only. With no vendor, no service call is made.
 		/// </summary>
-		public void ClearVendorForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void ClearVendorForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			ElroLia.Company existingRelation = GetVendorForSoftwareUpdateById( softwareUpdateId , nsName , token );
 			if (existingRelation != null)
 			{
-				service.BreakAssociation(ElroLia.EnumHelper.GetGuidForEnum("VendorForSoftwareUpdate"), softwareUpdateId, new System.Guid[]{ existingRelation.Id } );
+				service.BreakAssociation(ElroLia.EnumHelper.GetGuidForEnum("VendorForSoftwareUpdate"), softwareUpdateId, new global::System.Guid[]{ existingRelation.Id } );
 			}
 		}
 
@@ -330,12 +330,12 @@ namespace ElroLia{
 		/// Replaces the vendor. Clearing first keeps the update at one vendor at most through this
 		/// method.
 		/// </summary>
-		public void SetVendorForSoftwareUpdateById(System.Guid parentId, System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void SetVendorForSoftwareUpdateById(global::System.Guid parentId, global::System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			// Remove any existing relationship since this is a one to one relationship
 			ClearVendorForSoftwareUpdateById( parentId , nsName , token );
-			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("VendorForSoftwareUpdate"), parentId , new System.Guid[]{ childId } );
+			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("VendorForSoftwareUpdate"), parentId , new global::System.Guid[]{ childId } );
 		}
 		public SoftwareUpdate[] GetSupercededSoftwareUpdateForSoftwareUpdate(SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			return GetSupercededSoftwareUpdateForSoftwareUpdateById( softwareUpdate.Id , nsName , token );
@@ -345,8 +345,8 @@ namespace ElroLia{
 		/// Both ends of this relation are SoftwareUpdate. softwareUpdateId is the parent, and the
 		/// results are the updates it lists as superseded.
 		/// </summary>
-		public SoftwareUpdate[] GetSupercededSoftwareUpdateForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
-			return (SoftwareUpdate[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "SupercededSoftwareUpdateForSoftwareUpdate", System.Type.GetType("ElroLia.SoftwareUpdate"), System.Type.GetType("ElroLia.SoftwareUpdate") , nsName , token);
+		public SoftwareUpdate[] GetSupercededSoftwareUpdateForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+			return (SoftwareUpdate[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "SupercededSoftwareUpdateForSoftwareUpdate", global::System.Type.GetType("ElroLia.SoftwareUpdate"), global::System.Type.GetType("ElroLia.SoftwareUpdate") , nsName , token);
 		}
 
 		public void ClearSupercededSoftwareUpdateForSoftwareUpdate( ElroLia.SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
@@ -357,7 +357,7 @@ namespace ElroLia{
 		/// Breaks every superseded link held by this update as parent. Links where it is the child
 		/// are not touched.
 		/// </summary>
-		public void ClearSupercededSoftwareUpdateForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void ClearSupercededSoftwareUpdateForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			ElroLia.SoftwareUpdate[] existingRelations = GetSupercededSoftwareUpdateForSoftwareUpdateById( softwareUpdateId , nsName , token );
@@ -374,7 +374,7 @@ namespace ElroLia{
 		/// <summary>
 		/// A null or empty id list skips the service call.
 		/// </summary>
-		public void RemoveSupercededSoftwareUpdateForSoftwareUpdateById(System.Guid[] supercededSoftwareUpdateIds , System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void RemoveSupercededSoftwareUpdateForSoftwareUpdateById(global::System.Guid[] supercededSoftwareUpdateIds , global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			if (supercededSoftwareUpdateIds != null && supercededSoftwareUpdateIds.Length > 0)
@@ -391,11 +391,11 @@ namespace ElroLia{
 		/// Replaces the whole superseded list with the single childId. Earlier superseded links are
 		/// lost.
 		/// </summary>
-		public void SetSupercededSoftwareUpdateForSoftwareUpdateById(System.Guid parentId, System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void SetSupercededSoftwareUpdateForSoftwareUpdateById(global::System.Guid parentId, global::System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 			// Remove any existing relationship first
 			ClearSupercededSoftwareUpdateForSoftwareUpdateById( parentId , nsName , token );
-			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("SupercededSoftwareUpdateForSoftwareUpdate"), parentId , new System.Guid[]{ childId } );
+			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("SupercededSoftwareUpdateForSoftwareUpdate"), parentId , new global::System.Guid[]{ childId } );
 		}
 		public ComputerModel[] GetApplicableComputerModelForSoftwareUpdate(SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			return GetApplicableComputerModelForSoftwareUpdateById( softwareUpdate.Id , nsName , token );
@@ -404,8 +404,8 @@ namespace ElroLia{
 		/// <summary>
 		/// Returns all computer models linked to the update.
 		/// </summary>
-		public ComputerModel[] GetApplicableComputerModelForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
-			return (ComputerModel[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "ApplicableComputerModelForSoftwareUpdate", System.Type.GetType("ElroLia.SoftwareUpdate"), System.Type.GetType("ElroLia.ComputerModel") , nsName , token);
+		public ComputerModel[] GetApplicableComputerModelForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+			return (ComputerModel[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "ApplicableComputerModelForSoftwareUpdate", global::System.Type.GetType("ElroLia.SoftwareUpdate"), global::System.Type.GetType("ElroLia.ComputerModel") , nsName , token);
 		}
 
 		public void ClearApplicableComputerModelForSoftwareUpdate( ElroLia.SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
@@ -415,7 +415,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Removes every computer model link. The service is not called when none exist.
 		/// </summary>
-		public void ClearApplicableComputerModelForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void ClearApplicableComputerModelForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			ElroLia.ComputerModel[] existingRelations = GetApplicableComputerModelForSoftwareUpdateById( softwareUpdateId , nsName , token );
@@ -432,7 +432,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Unlinks only the listed models. A null or empty list does nothing.
 		/// </summary>
-		public void RemoveApplicableComputerModelForSoftwareUpdateById(System.Guid[] applicableComputerModelIds , System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void RemoveApplicableComputerModelForSoftwareUpdateById(global::System.Guid[] applicableComputerModelIds , global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 			if (applicableComputerModelIds != null && applicableComputerModelIds.Length > 0)
 			{
@@ -447,11 +447,11 @@ namespace ElroLia{
 		/// <summary>
 		/// Clears all models before linking childId, so the update ends with exactly one model.
 		/// </summary>
-		public void SetApplicableComputerModelForSoftwareUpdateById(System.Guid parentId, System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void SetApplicableComputerModelForSoftwareUpdateById(global::System.Guid parentId, global::System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 			// Remove any existing relationship first
 			ClearApplicableComputerModelForSoftwareUpdateById( parentId , nsName , token );
-			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("ApplicableComputerModelForSoftwareUpdate"), parentId , new System.Guid[]{ childId } );
+			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("ApplicableComputerModelForSoftwareUpdate"), parentId , new global::System.Guid[]{ childId } );
 		}
 		public SoftwareUpdate[] GetConflictingSoftwareUpdateForSoftwareUpdate(SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			return GetConflictingSoftwareUpdateForSoftwareUpdateById( softwareUpdate.Id , nsName , token );
@@ -461,8 +461,8 @@ namespace ElroLia{
 		/// Self-relation on SoftwareUpdate. The update passed in is the parent side only, so a
 		/// conflict formed from the other update is not returned here.
 		/// </summary>
-		public SoftwareUpdate[] GetConflictingSoftwareUpdateForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
-			return (SoftwareUpdate[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "ConflictingSoftwareUpdateForSoftwareUpdate", System.Type.GetType("ElroLia.SoftwareUpdate"), System.Type.GetType("ElroLia.SoftwareUpdate") , nsName , token);
+		public SoftwareUpdate[] GetConflictingSoftwareUpdateForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+			return (SoftwareUpdate[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "ConflictingSoftwareUpdateForSoftwareUpdate", global::System.Type.GetType("ElroLia.SoftwareUpdate"), global::System.Type.GetType("ElroLia.SoftwareUpdate") , nsName , token);
 		}
 
 		public void ClearConflictingSoftwareUpdateForSoftwareUpdate( ElroLia.SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
@@ -472,7 +472,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Breaks all conflict links where this update is the parent.
 		/// </summary>
-		public void ClearConflictingSoftwareUpdateForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void ClearConflictingSoftwareUpdateForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			ElroLia.SoftwareUpdate[] existingRelations = GetConflictingSoftwareUpdateForSoftwareUpdateById( softwareUpdateId , nsName , token );
@@ -489,7 +489,7 @@ namespace ElroLia{
 		/// <summary>
 		/// A null or empty id list does nothing.
 		/// </summary>
-		public void RemoveConflictingSoftwareUpdateForSoftwareUpdateById(System.Guid[] conflictingSoftwareUpdateIds , System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void RemoveConflictingSoftwareUpdateForSoftwareUpdateById(global::System.Guid[] conflictingSoftwareUpdateIds , global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			if (conflictingSoftwareUpdateIds != null && conflictingSoftwareUpdateIds.Length > 0)
@@ -505,11 +505,11 @@ namespace ElroLia{
 		/// <summary>
 		/// Replaces the full conflict list with the single childId.
 		/// </summary>
-		public void SetConflictingSoftwareUpdateForSoftwareUpdateById(System.Guid parentId, System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void SetConflictingSoftwareUpdateForSoftwareUpdateById(global::System.Guid parentId, global::System.Guid childId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 			// Remove any existing relationship first
 			ClearConflictingSoftwareUpdateForSoftwareUpdateById( parentId , nsName , token );
-			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("ConflictingSoftwareUpdateForSoftwareUpdate"), parentId , new System.Guid[]{ childId } );
+			service.FormAssociation(ElroLia.EnumHelper.GetGuidForEnum("ConflictingSoftwareUpdateForSoftwareUpdate"), parentId , new global::System.Guid[]{ childId } );
 		}
 		public SoftwareRelease[] GetApplicableSoftwareReleaseForSoftwareUpdate(SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			return GetApplicableSoftwareReleaseForSoftwareUpdateById( softwareUpdate.Id , nsName , token );
@@ -518,8 +518,8 @@ namespace ElroLia{
 		/// <summary>
 		/// Returns all software releases linked to the update.
 		/// </summary>
-		public SoftwareRelease[] GetApplicableSoftwareReleaseForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
-			return (SoftwareRelease[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "ApplicableSoftwareReleaseForSoftwareUpdate", System.Type.GetType("ElroLia.SoftwareUpdate"), System.Type.GetType("ElroLia.SoftwareRelease") , nsName , token);
+		public SoftwareRelease[] GetApplicableSoftwareReleaseForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+			return (SoftwareRelease[]) ElroLia.ServiceHelper.GetAssociatedResourcesForParent( softwareUpdateId, "ApplicableSoftwareReleaseForSoftwareUpdate", global::System.Type.GetType("ElroLia.SoftwareUpdate"), global::System.Type.GetType("ElroLia.SoftwareRelease") , nsName , token);
 		}
 
 		public void ClearApplicableSoftwareReleaseForSoftwareUpdate( ElroLia.SoftwareUpdate softwareUpdate , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
@@ -529,7 +529,7 @@ namespace ElroLia{
 		/// <summary>
 		/// Breaks every release link. No service call is made when none exist.
 		/// </summary>
-		public void ClearApplicableSoftwareReleaseForSoftwareUpdateById(System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
+		public void ClearApplicableSoftwareReleaseForSoftwareUpdateById(global::System.Guid softwareUpdateId , string nsName , LogicBase.Components.Default.Security.ProxySecurityToken token){
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ElroLia.ServiceHelper.GetService( nsName , token );
 
 			ElroLia.SoftwareRelease[] existingRelations = GetApplicableSoftwareReleaseForSoftwareUpdateById( softwareUpdateId , nsName , token );

@@ -101,8 +101,8 @@ namespace ElroLia
 			return (ComputerDevice[]) ServiceHelper.GetAssociatedResourcesForParent(
 				softwareUpdateId, 
 				"ApplicableComputerDeviceForSoftwareUpdate", 
-				System.Type.GetType("ElroLia.SoftwareUpdate"),
-				System.Type.GetType("ElroLia.ComputerDevice"), 
+				global::System.Type.GetType("ElroLia.SoftwareUpdate"),
+				global::System.Type.GetType("ElroLia.ComputerDevice"), 
 				nsName,
 				token);
 		}
@@ -215,8 +215,8 @@ namespace ElroLia
 			return (ServicePack[]) ServiceHelper.GetAssociatedResourcesForParent(
 				softwareUpdateId, 
 				"ApplicableServicePackForSoftwareUpdate", 
-				System.Type.GetType("ElroLia.SoftwareUpdate"),
-				System.Type.GetType("ElroLia.ServicePack"), 
+				global::System.Type.GetType("ElroLia.SoftwareUpdate"),
+				global::System.Type.GetType("ElroLia.ServicePack"), 
 				nsName,
 				token);
 		}
@@ -332,8 +332,8 @@ namespace ElroLia
 			InventoryRule[] resources = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
 				softwareUpdateId, 
 				"IsInstalledForSoftwareUpdate", 
-				System.Type.GetType("ElroLia.SoftwareUpdate"),
-				System.Type.GetType("ElroLia.InventoryRule"), 
+				global::System.Type.GetType("ElroLia.SoftwareUpdate"),
+				global::System.Type.GetType("ElroLia.InventoryRule"), 
 				nsName,
 				token);
 
@@ -431,8 +431,8 @@ namespace ElroLia
 			InventoryRule[] resources = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
 				softwareUpdateId, 
 				"IsApplicableForSoftwareUpdate", 
-				System.Type.GetType("ElroLia.SoftwareUpdate"),
-				System.Type.GetType("ElroLia.InventoryRule"), 
+				global::System.Type.GetType("ElroLia.SoftwareUpdate"),
+				global::System.Type.GetType("ElroLia.InventoryRule"), 
 				nsName,
 				token);
 
@@ -524,8 +524,8 @@ namespace ElroLia
 			return (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
 				softwareUpdateId, 
 				"DefaultPackageRuleForSoftwareUpdate", 
-				System.Type.GetType("ElroLia.SoftwareUpdate"),
-				System.Type.GetType("ElroLia.InventoryRule"), 
+				global::System.Type.GetType("ElroLia.SoftwareUpdate"),
+				global::System.Type.GetType("ElroLia.InventoryRule"), 
 				nsName,
 				token);
 		}
@@ -626,7 +626,7 @@ namespace ElroLia
 			)
 		{
 			// fetchDataWith selects which data classes are loaded with each resource.
-			return (SoftwareUpdateExecutionCode[]) ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"), nsName, token);
+			return (SoftwareUpdateExecutionCode[]) ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"), nsName, token);
 		}
 
 		public SoftwareUpdateExecutionCode[] GetAllSoftwareUpdateExecutionCodes (
@@ -636,7 +636,7 @@ namespace ElroLia
 			)
 		{
 			// Loads every execution code in the store, with the chosen data classes.
-			return (SoftwareUpdateExecutionCode[]) ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"), fetchDataWith, nsName, token);
+			return (SoftwareUpdateExecutionCode[]) ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"), fetchDataWith, nsName, token);
 		}
 
 		public Guid SaveSoftwareUpdateExecutionCode (
@@ -659,7 +659,7 @@ namespace ElroLia
 					softwareUpdateExecutionCode.Name,
 					softwareUpdateExecutionCode.Description,
 					softwareUpdateExecutionCode.ParentFolderGUID,
-					System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"),
+					global::System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"),
 					nsName,
 					token);
 
@@ -673,8 +673,8 @@ namespace ElroLia
 
 			ResourceData resData = ServiceHelper.CreateResourceDataFromResource(softwareUpdateExecutionCode);
 
-			System.Collections.ArrayList classDataList = new System.Collections.ArrayList();
-			System.Collections.ArrayList tempDataClassList = new System.Collections.ArrayList();
+			global::System.Collections.ArrayList classDataList = new global::System.Collections.ArrayList();
+			global::System.Collections.ArrayList tempDataClassList = new global::System.Collections.ArrayList();
 
 			// Create Audit classdata if the object is marked for creation or the property has been marked dirty.
 			if (softwareUpdateExecutionCode.Audit != null && !(!createRequired && !softwareUpdateExecutionCode.IsDirty("Audit")))
@@ -752,8 +752,8 @@ namespace ElroLia
 			return (SoftwareInstallationType[]) ServiceHelper.GetAssociatedResourcesForParent(
 				softwareUpdateExecutionCodeId, 
 				"SoftwareInstallationTypeForSoftwareUpdateExecutionCode", 
-				System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"),
-				System.Type.GetType("ElroLia.SoftwareInstallationType"), 
+				global::System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"),
+				global::System.Type.GetType("ElroLia.SoftwareInstallationType"), 
 				nsName,
 				token);
 		}
@@ -874,8 +874,8 @@ namespace ElroLia
 			InventoryRule[] resources = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(
 				softwareUpdateExecutionCodeId, 
 				"IsInstalledForSoftwareUpdateExecutionCode", 
-				System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"),
-				System.Type.GetType("ElroLia.InventoryRule"), 
+				global::System.Type.GetType("ElroLia.SoftwareUpdateExecutionCode"),
+				global::System.Type.GetType("ElroLia.InventoryRule"), 
 				nsName,
 				token);
 

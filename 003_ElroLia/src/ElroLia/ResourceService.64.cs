@@ -5,10 +5,7 @@ using System.Web.Security;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
-using LogicBase.Framework.WebAppHelper;
 using LogicBase.Components.Default.Security;
-using LogicBase.Utility.Exceptions;
-using LogicBase.Framework.Business;
 using Alvovio.Workflow.Core.ResourceModelService;
  
 // ------------------------------------------------------------------------------

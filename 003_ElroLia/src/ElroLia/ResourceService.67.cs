@@ -13,7 +13,7 @@ namespace ElroLia
 /// Removes the parent/child relationship that is currently associated to User.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="userId">ID of instance to clear the relationship to a Company for</param>
-public void ClearCompanyForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public void ClearCompanyForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	Company company = GetCompanyForUserById(userId, nsName, token);
@@ -21,7 +21,7 @@ public void ClearCompanyForUserById(System.Guid userId, string nsName, ProxySecu
 	// makes no server change.
 	if (company != null)
 	{
-		rms.BreakAssociation(EnumHelper.GetGuidForEnum("CompanyForUser"), userId, new System.Guid[] { company.Id });
+		rms.BreakAssociation(EnumHelper.GetGuidForEnum("CompanyForUser"), userId, new global::System.Guid[] { company.Id });
 	}
 }
 /// <summary>
@@ -40,13 +40,13 @@ public void SetCompanyForUser(User user, Company company, string nsName, ProxySe
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetCompanyForUserById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetCompanyForUserById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	// The existing link is removed before the new one is formed, so the user ends with exactly one
 	// company. If FormAssociation fails after the clear, the user is left with no company.
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	ClearCompanyForUserById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("CompanyForUser"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("CompanyForUser"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region Location For User
@@ -63,11 +63,11 @@ public Location GetLocationForUser(User user, string nsName, ProxySecurityToken 
 /// Returns Location resource that has a LocationForUser association to User
 /// </summary>
 /// <param name="userId">ID of the instance to obtain the associated Location for</param>
-public Location GetLocationForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public Location GetLocationForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	// The association is read as a list. Only the first entry is returned, so if several locations
 	// are linked, the rest are ignored here and also by ClearLocationForUserById.
-	Location[] locs = (Location[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "LocationForUser", System.Type.GetType("ElroLia.User"), System.Type.GetType("ElroLia.Location"), nsName, token);
+	Location[] locs = (Location[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "LocationForUser", global::System.Type.GetType("ElroLia.User"), global::System.Type.GetType("ElroLia.Location"), nsName, token);
 	
 	// An empty result means no location is linked, and the method returns null rather than
 	// throwing.
@@ -94,14 +94,14 @@ public void ClearLocationForUser(User user, string nsName, ProxySecurityToken to
 /// Removes the parent/child relationship that is currently associated to User.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="userId">ID of instance to clear the relationship to a Location for</param>
-public void ClearLocationForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public void ClearLocationForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	Location location = GetLocationForUserById(userId, nsName, token);
 	// With no linked location, nothing is sent to the server.
 	if (location != null)
 	{
-		rms.BreakAssociation(EnumHelper.GetGuidForEnum("LocationForUser"), userId, new System.Guid[] { location.Id });
+		rms.BreakAssociation(EnumHelper.GetGuidForEnum("LocationForUser"), userId, new global::System.Guid[] { location.Id });
 	}
 }
 /// <summary>
@@ -120,14 +120,14 @@ public void SetLocationForUser(User user, Location location, string nsName, Prox
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetLocationForUserById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetLocationForUserById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// Clearing first keeps a single location per user, which GetLocationForUserById relies on when
 	// it returns only the first match. A failure in FormAssociation leaves the user with no
 	// location.
 	ClearLocationForUserById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("LocationForUser"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("LocationForUser"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region Department For User
@@ -144,11 +144,11 @@ public Department GetDepartmentForUser(User user, string nsName, ProxySecurityTo
 /// Returns Department resource that has a DepartmentForUser association to User
 /// </summary>
 /// <param name="userId">ID of the instance to obtain the associated Department for</param>
-public Department GetDepartmentForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public Department GetDepartmentForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	// Only the first linked department is returned. Any others are also left in place by
 	// ClearDepartmentForUserById, which clears just this one.
-	Department[] deps = (Department[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "DepartmentForUser", System.Type.GetType("ElroLia.User"), System.Type.GetType("ElroLia.Department"), nsName, token);
+	Department[] deps = (Department[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "DepartmentForUser", global::System.Type.GetType("ElroLia.User"), global::System.Type.GetType("ElroLia.Department"), nsName, token);
 	
 	// With no linked department, the method returns null.
 	if (deps.Length > 0)
@@ -174,14 +174,14 @@ public void ClearDepartmentForUser(User user, string nsName, ProxySecurityToken 
 /// Removes the parent/child relationship that is currently associated to User.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="userId">ID of instance to clear the relationship to a Department for</param>
-public void ClearDepartmentForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public void ClearDepartmentForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	Department department = GetDepartmentForUserById(userId, nsName, token);
 	// With no linked department, nothing is sent to the server.
 	if (department != null)
 	{
-		rms.BreakAssociation(EnumHelper.GetGuidForEnum("DepartmentForUser"), userId, new System.Guid[] { department.Id });
+		rms.BreakAssociation(EnumHelper.GetGuidForEnum("DepartmentForUser"), userId, new global::System.Guid[] { department.Id });
 	}
 }
 /// <summary>
@@ -200,13 +200,13 @@ public void SetDepartmentForUser(User user, Department department, string nsName
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetDepartmentForUserById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetDepartmentForUserById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// Clearing first keeps a single department per user. If FormAssociation fails, the user is
 	// left with none.
 	ClearDepartmentForUserById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("DepartmentForUser"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("DepartmentForUser"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region DirectReports For User
@@ -223,11 +223,11 @@ public User[] GetDirectReportsForUser(User user, string nsName, ProxySecurityTok
 /// Returns User resources that have a DirectReportsForUser association from User
 /// </summary>
 /// <param name="userId">ID of the instance to obtain the associated User for</param>
-public User[] GetDirectReportsForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public User[] GetDirectReportsForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	// Parent and child types are both User. The whole array is returned as given, including when
 	// it is empty.
-	User[] users = (User[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "DirectReportsForUser", System.Type.GetType("ElroLia.User"), System.Type.GetType("ElroLia.User"), nsName, token);
+	User[] users = (User[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "DirectReportsForUser", global::System.Type.GetType("ElroLia.User"), global::System.Type.GetType("ElroLia.User"), nsName, token);
 	
 	return users;
 }
@@ -245,7 +245,7 @@ public void ClearDirectReportsForUser(User user, string nsName, ProxySecurityTok
 /// Removes all of the parent/child relationships that are currently associated to User.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="userId">ID of the instance to clear the relationship for</param>
-public void ClearDirectReportsForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public void ClearDirectReportsForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	User[] users = GetDirectReportsForUserById(userId, nsName, token);
@@ -275,7 +275,7 @@ public void RemoveDirectReportsForUser(User[] directReports, User user, string n
 /// </summary>
 /// <param name="directReportsIds">Array of IDs of instances to remove relationship to</param>
 /// <param name="userId">ID of the instance to remove relationships with</param>
-public void RemoveDirectReportsForUserById(System.Guid[] directReportsIds, System.Guid userId, string nsName, ProxySecurityToken token)
+public void RemoveDirectReportsForUserById(global::System.Guid[] directReportsIds, global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	// A null or empty ID list returns without contacting the association service, so callers may
@@ -302,14 +302,14 @@ public void SetDirectReportsForUser(User user, User directReports, string nsName
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetDirectReportsForUserById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetDirectReportsForUserById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// This removes every existing direct report, not only a matching one, so after the call the
 	// user has exactly the single report given by childId. Use RemoveDirectReportsForUserById to
 	// drop individual reports without touching the rest.
 	ClearDirectReportsForUserById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("DirectReportsForUser"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("DirectReportsForUser"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region Manager For User
@@ -326,11 +326,11 @@ public User GetManagerForUser(User user, string nsName, ProxySecurityToken token
 /// Returns User resource that has a ManagerForUser association to User
 /// </summary>
 /// <param name="userId">ID of the instance to obtain the associated User for</param>
-public User GetManagerForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public User GetManagerForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	// Both sides of ManagerForUser are User, so the same type is passed as parent and child type.
 	// Only the first match is returned.
-	User[] users = (User[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "ManagerForUser", System.Type.GetType("ElroLia.User"), System.Type.GetType("ElroLia.User"), nsName, token);
+	User[] users = (User[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "ManagerForUser", global::System.Type.GetType("ElroLia.User"), global::System.Type.GetType("ElroLia.User"), nsName, token);
 	
 	// With no linked manager, the method returns null.
 	if (users.Length > 0)
@@ -356,14 +356,14 @@ public void ClearManagerForUser(User user, string nsName, ProxySecurityToken tok
 /// Removes the parent/child relationship that is currently associated to User.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="userId">ID of instance to clear the relationship to a User for</param>
-public void ClearManagerForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public void ClearManagerForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	User user = GetManagerForUserById(userId, nsName, token);
 	// With no linked manager, nothing is sent to the server.
 	if (user != null)
 	{
-		rms.BreakAssociation(EnumHelper.GetGuidForEnum("ManagerForUser"), userId, new System.Guid[] { user.Id });
+		rms.BreakAssociation(EnumHelper.GetGuidForEnum("ManagerForUser"), userId, new global::System.Guid[] { user.Id });
 	}
 }
 /// <summary>
@@ -382,13 +382,13 @@ public void SetManagerForUser(User user, User manager, string nsName, ProxySecur
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetManagerForUserById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetManagerForUserById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// Clearing first keeps a single manager per user. If FormAssociation fails, the user is left
 	// with none.
 	ClearManagerForUserById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("ManagerForUser"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("ManagerForUser"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region IsInstalled For User
@@ -405,10 +405,10 @@ public InventoryRule GetIsInstalledForUser(User user, string nsName, ProxySecuri
 /// Returns InventoryRule resource that has a IsInstalledForUser association to User
 /// </summary>
 /// <param name="userId">ID of the instance to obtain the associated InventoryRule for</param>
-public InventoryRule GetIsInstalledForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public InventoryRule GetIsInstalledForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	// Only the first linked rule is returned, and the clear method removes only that one.
-	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "IsInstalledForUser", System.Type.GetType("ElroLia.User"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "IsInstalledForUser", global::System.Type.GetType("ElroLia.User"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 	
 	// With no linked rule, the method returns null.
 	if (invs.Length > 0)
@@ -434,14 +434,14 @@ public void ClearIsInstalledForUser(User user, string nsName, ProxySecurityToken
 /// Removes the parent/child relationship that is currently associated to User.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="userId">ID of instance to clear the relationship to a InventoryRule for</param>
-public void ClearIsInstalledForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public void ClearIsInstalledForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	InventoryRule isInstalled = GetIsInstalledForUserById(userId, nsName, token);
 	// With no linked rule, nothing is sent to the server.
 	if (isInstalled != null)
 	{
-		rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForUser"), userId, new System.Guid[] { isInstalled.Id });
+		rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForUser"), userId, new global::System.Guid[] { isInstalled.Id });
 	}
 }
 /// <summary>
@@ -460,13 +460,13 @@ public void SetIsInstalledForUser(User user, InventoryRule isInstalled, string n
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetIsInstalledForUserById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetIsInstalledForUserById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// Clearing first keeps a single IsInstalled rule for the user. A failure in FormAssociation
 	// leaves none.
 	ClearIsInstalledForUserById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForUser"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForUser"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region IsApplicable For User
@@ -483,10 +483,10 @@ public InventoryRule GetIsApplicableForUser(User user, string nsName, ProxySecur
 /// Returns InventoryRule resource that has a IsApplicableForUser association to User
 /// </summary>
 /// <param name="userId">ID of the instance to obtain the associated InventoryRule for</param>
-public InventoryRule GetIsApplicableForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public InventoryRule GetIsApplicableForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	// Only the first linked rule is returned, and the clear method removes only that one.
-	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "IsApplicableForUser", System.Type.GetType("ElroLia.User"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "IsApplicableForUser", global::System.Type.GetType("ElroLia.User"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 	
 	// With no linked rule, the method returns null.
 	if (invs.Length > 0)
@@ -512,14 +512,14 @@ public void ClearIsApplicableForUser(User user, string nsName, ProxySecurityToke
 /// Removes the parent/child relationship that is currently associated to User.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="userId">ID of instance to clear the relationship to a InventoryRule for</param>
-public void ClearIsApplicableForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public void ClearIsApplicableForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	InventoryRule isApplicable = GetIsApplicableForUserById(userId, nsName, token);
 	// With no linked rule, nothing is sent to the server.
 	if (isApplicable != null)
 	{
-		rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForUser"), userId, new System.Guid[] { isApplicable.Id });
+		rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForUser"), userId, new global::System.Guid[] { isApplicable.Id });
 	}
 }
 /// <summary>
@@ -538,13 +538,13 @@ public void SetIsApplicableForUser(User user, InventoryRule isApplicable, string
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetIsApplicableForUserById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetIsApplicableForUserById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// Clearing first keeps a single IsApplicable rule for the user. A failure in FormAssociation
 	// leaves none.
 	ClearIsApplicableForUserById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForUser"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForUser"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region DefaultPackageRule For User
@@ -561,10 +561,10 @@ public InventoryRule[] GetDefaultPackageRuleForUser(User user, string nsName, Pr
 /// Returns InventoryRule resources that have a DefaultPackageRuleForUser association to User
 /// </summary>
 /// <param name="userId">ID of the instance to obtain the associated InventoryRule for</param>
-public InventoryRule[] GetDefaultPackageRuleForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public InventoryRule[] GetDefaultPackageRuleForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	// All linked rules are returned as given, with no reduction to a single item.
-	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "DefaultPackageRuleForUser", System.Type.GetType("ElroLia.User"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(userId, "DefaultPackageRuleForUser", global::System.Type.GetType("ElroLia.User"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 	
 	return invs;
 }
@@ -582,7 +582,7 @@ public void ClearDefaultPackageRuleForUser(User user, string nsName, ProxySecuri
 /// Removes all of the parent/child relationships that are currently associated to User.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="userId">ID of the instance to clear the relationship for</param>
-public void ClearDefaultPackageRuleForUserById(System.Guid userId, string nsName, ProxySecurityToken token)
+public void ClearDefaultPackageRuleForUserById(global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	InventoryRule[] invs = GetDefaultPackageRuleForUserById(userId, nsName, token);
@@ -610,7 +610,7 @@ public void RemoveDefaultPackageRuleForUser(InventoryRule[] defaultPackageRule, 
 /// </summary>
 /// <param name="defaultPackageRuleIds">Array of IDs of instances to remove relationship to</param>
 /// <param name="userId">ID of the instance to remove relationships with</param>
-public void RemoveDefaultPackageRuleForUserById(System.Guid[] defaultPackageRuleIds, System.Guid userId, string nsName, ProxySecurityToken token)
+public void RemoveDefaultPackageRuleForUserById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid userId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	// A null or empty ID list returns without a BreakAssociation call.
@@ -636,14 +636,14 @@ public void SetDefaultPackageRuleForUser(User user, InventoryRule defaultPackage
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetDefaultPackageRuleForUserById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetDefaultPackageRuleForUserById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// Every existing default package rule is removed, so after the call the user has only childId,
 	// even though the association can hold several. Use RemoveDefaultPackageRuleForUserById to
 	// drop specific rules instead.
 	ClearDefaultPackageRuleForUserById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForUser"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForUser"), parentId, new global::System.Guid[] { childId });
 }
 
 #endregion
@@ -656,11 +656,11 @@ public void SetDefaultPackageRuleForUserById(System.Guid parentId, System.Guid c
 /// <param name="ids">ID of the item in the database</param>
 ///<param name="fetchDataWith">Related data, attributes and associations to fetch with </param>
 /// <returns>VARegistryItemType[] containing the data found</returns>
-public VARegistryItemType[] GetVARegistryItemTypeByIds(System.Guid[] ids, VARegistryItemTypeDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
+public VARegistryItemType[] GetVARegistryItemTypeByIds(global::System.Guid[] ids, VARegistryItemTypeDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
 {
 	// The fetchDataWith list decides which data classes and associations are loaded with each
 	// record.
-	return (VARegistryItemType[])ServiceHelper.GetResourcesById(ids, fetchDataWith, System.Type.GetType("ElroLia.VARegistryItemType"), nsName, token);
+	return (VARegistryItemType[])ServiceHelper.GetResourcesById(ids, fetchDataWith, global::System.Type.GetType("ElroLia.VARegistryItemType"), nsName, token);
 }
 /// <summary>
 /// Returns all VARegistryItemType resources.
@@ -672,7 +672,7 @@ public VARegistryItemType[] GetVARegistryItemTypeByIds(System.Guid[] ids, VARegi
 public VARegistryItemType[] GetAllVARegistryItemTypes(VARegistryItemTypeDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
 {
 	// This loads every VARegistryItemType with the data classes listed in fetchDataWith.
-	return (VARegistryItemType[])ServiceHelper.GetAllResourcesOfType(System.Type.GetType("ElroLia.VARegistryItemType"), fetchDataWith, nsName, token);
+	return (VARegistryItemType[])ServiceHelper.GetAllResourcesOfType(global::System.Type.GetType("ElroLia.VARegistryItemType"), fetchDataWith, nsName, token);
 }
 
 /// <summary>
@@ -683,20 +683,20 @@ public VARegistryItemType[] GetAllVARegistryItemTypes(VARegistryItemTypeDataClas
 /// <param name="token">the security context in which the action is being performed</param>
 /// <param name="vARegistryItemType">VARegistryItemType to save</param>
 /// <returns>Guid of the resource that has been saved</returns>
-public System.Guid SaveVARegistryItemType(VARegistryItemType vARegistryItemType, string nsName, ProxySecurityToken token)
+public global::System.Guid SaveVARegistryItemType(VARegistryItemType vARegistryItemType, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	// This flag decides below whether Audit data is saved regardless of its dirty state.
 	bool isNew = false;
 	//set up for properties
-	if (vARegistryItemType.Id == System.Guid.Empty)
+	if (vARegistryItemType.Id == global::System.Guid.Empty)
 	{
 		//mark as new
 		isNew = true;
 		// A new record has no server identity yet, so the resource is created first to obtain one.
 		// The data saved below then updates that created resource rather than inserting a second
 		// one.
-		VARegistryItemType newResource = (VARegistryItemType) ServiceHelper.CreateResource(vARegistryItemType.Name, vARegistryItemType.Description, vARegistryItemType.ParentFolderGUID, System.Type.GetType("ElroLia.VARegistryItemType"), nsName, token);
+		VARegistryItemType newResource = (VARegistryItemType) ServiceHelper.CreateResource(vARegistryItemType.Name, vARegistryItemType.Description, vARegistryItemType.ParentFolderGUID, global::System.Type.GetType("ElroLia.VARegistryItemType"), nsName, token);
 		// The identity is held in a protected field, so it is written through SetProtectedInfo.
 		// Without it, CreateResourceDataFromResource would still see an empty Guid and the
 		// returned ID would not match the created resource.
@@ -711,8 +711,8 @@ public System.Guid SaveVARegistryItemType(VARegistryItemType vARegistryItemType,
 
 	//Create the resource data to save
 	ResourceData resData = ServiceHelper.CreateResourceDataFromResource(vARegistryItemType);
-	System.Collections.ArrayList classes = new System.Collections.ArrayList();
-	System.Collections.ArrayList rows = new System.Collections.ArrayList();
+	global::System.Collections.ArrayList classes = new global::System.Collections.ArrayList();
+	global::System.Collections.ArrayList rows = new global::System.Collections.ArrayList();
 
 	//Create Attribute Data for Audit
 	if (vARegistryItemType.Audit != null && (isNew || vARegistryItemType.IsDirty("Audit")))
@@ -767,7 +767,7 @@ public void DeleteVARegistryItemType(VARegistryItemType vARegistryItemType, stri
 /// <param name="nsName">the namespace in which the item resides</param>
 /// <param name="token">the security context in which the action is being performed</param>
 /// <param name="vARegistryItemTypeId">ID of instance to delete.</param>
-public void DeleteVARegistryItemTypeById(System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
+public void DeleteVARegistryItemTypeById(global::System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	// The record is removed by ID alone, with no lookup first. The object form passes only its Id.
@@ -788,10 +788,10 @@ public InventoryRule GetIsInstalledForVARegistryItemType(VARegistryItemType vARe
 /// Returns InventoryRule resource that has a IsInstalledForVARegistryItemType association to VARegistryItemType
 /// </summary>
 /// <param name="vARegistryItemTypeId">ID of the instance to obtain the associated InventoryRule for</param>
-public InventoryRule GetIsInstalledForVARegistryItemTypeById(System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
+public InventoryRule GetIsInstalledForVARegistryItemTypeById(global::System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
 {
 	// Only the first linked rule is returned, and the clear method removes only that one.
-	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(vARegistryItemTypeId, "IsInstalledForVARegistryItemType", System.Type.GetType("ElroLia.VARegistryItemType"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(vARegistryItemTypeId, "IsInstalledForVARegistryItemType", global::System.Type.GetType("ElroLia.VARegistryItemType"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 	
 	// With no linked rule, the method returns null.
 	if (invs.Length > 0)
@@ -817,14 +817,14 @@ public void ClearIsInstalledForVARegistryItemType(VARegistryItemType vARegistryI
 /// Removes the parent/child relationship that is currently associated to VARegistryItemType.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="vARegistryItemTypeId">ID of instance to clear the relationship to a InventoryRule for</param>
-public void ClearIsInstalledForVARegistryItemTypeById(System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
+public void ClearIsInstalledForVARegistryItemTypeById(global::System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	InventoryRule isInstalled = GetIsInstalledForVARegistryItemTypeById(vARegistryItemTypeId, nsName, token);
 	// With no linked rule, nothing is sent to the server.
 	if (isInstalled != null)
 	{
-		rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForVARegistryItemType"), vARegistryItemTypeId, new System.Guid[] { isInstalled.Id });
+		rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForVARegistryItemType"), vARegistryItemTypeId, new global::System.Guid[] { isInstalled.Id });
 	}
 }
 /// <summary>
@@ -843,13 +843,13 @@ public void SetIsInstalledForVARegistryItemType(VARegistryItemType vARegistryIte
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetIsInstalledForVARegistryItemTypeById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetIsInstalledForVARegistryItemTypeById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// Clearing first keeps a single IsInstalled rule for the registry item type. A failure in
 	// FormAssociation leaves none.
 	ClearIsInstalledForVARegistryItemTypeById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForVARegistryItemType"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForVARegistryItemType"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region IsApplicable For VARegistryItemType
@@ -866,10 +866,10 @@ public InventoryRule GetIsApplicableForVARegistryItemType(VARegistryItemType vAR
 /// Returns InventoryRule resource that has a IsApplicableForVARegistryItemType association to VARegistryItemType
 /// </summary>
 /// <param name="vARegistryItemTypeId">ID of the instance to obtain the associated InventoryRule for</param>
-public InventoryRule GetIsApplicableForVARegistryItemTypeById(System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
+public InventoryRule GetIsApplicableForVARegistryItemTypeById(global::System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
 {
 	// Only the first linked rule is returned, and the clear method removes only that one.
-	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(vARegistryItemTypeId, "IsApplicableForVARegistryItemType", System.Type.GetType("ElroLia.VARegistryItemType"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(vARegistryItemTypeId, "IsApplicableForVARegistryItemType", global::System.Type.GetType("ElroLia.VARegistryItemType"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 	
 	// With no linked rule, the method returns null.
 	if (invs.Length > 0)
@@ -895,14 +895,14 @@ public void ClearIsApplicableForVARegistryItemType(VARegistryItemType vARegistry
 /// Removes the parent/child relationship that is currently associated to VARegistryItemType.  Does not currently allow you to remove only a portion of the relationship.
 /// </summary>
 /// <param name="vARegistryItemTypeId">ID of instance to clear the relationship to a InventoryRule for</param>
-public void ClearIsApplicableForVARegistryItemTypeById(System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
+public void ClearIsApplicableForVARegistryItemTypeById(global::System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rms = ServiceHelper.GetService(nsName, token);
 	InventoryRule isApplicable = GetIsApplicableForVARegistryItemTypeById(vARegistryItemTypeId, nsName, token);
 	// With no linked rule, nothing is sent to the server.
 	if (isApplicable != null)
 	{
-		rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForVARegistryItemType"), vARegistryItemTypeId, new System.Guid[] { isApplicable.Id });
+		rms.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForVARegistryItemType"), vARegistryItemTypeId, new global::System.Guid[] { isApplicable.Id });
 	}
 }
 /// <summary>
@@ -921,13 +921,13 @@ public void SetIsApplicableForVARegistryItemType(VARegistryItemType vARegistryIt
 /// </summary>
 /// <param name="parentId">ID of the instance to set relationship for</param>
 /// <param name="childId">ID of the instance to create the associationwith</param>
-public void SetIsApplicableForVARegistryItemTypeById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+public void SetIsApplicableForVARegistryItemTypeById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 {
 	ResourceModelService rm = ServiceHelper.GetService(nsName, token);
 	// Clearing first keeps a single IsApplicable rule for the registry item type. A failure in
 	// FormAssociation leaves none.
 	ClearIsApplicableForVARegistryItemTypeById(parentId, nsName, token);
-	rm.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForVARegistryItemType"), parentId, new System.Guid[] { childId });
+	rm.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForVARegistryItemType"), parentId, new global::System.Guid[] { childId });
 }
 #endregion
 #region DefaultPackageRule For VARegistryItemType
@@ -944,10 +944,10 @@ public InventoryRule[] GetDefaultPackageRuleForVARegistryItemType(VARegistryItem
 /// Returns InventoryRule resources that have a DefaultPackageRuleForVARegistryItemType association to VARegistryItemType
 /// </summary>
 /// <param name="vARegistryItemTypeId">ID of the instance to obtain the associated InventoryRule for</param>
-public InventoryRule[] GetDefaultPackageRuleForVARegistryItemTypeById(System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
+public InventoryRule[] GetDefaultPackageRuleForVARegistryItemTypeById(global::System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
 {
 	// All linked rules are returned as given, with no reduction to a single item.
-	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(vARegistryItemTypeId, "DefaultPackageRuleForVARegistryItemType", System.Type.GetType("ElroLia.VARegistryItemType"), System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
+	InventoryRule[] invs = (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(vARegistryItemTypeId, "DefaultPackageRuleForVARegistryItemType", global::System.Type.GetType("ElroLia.VARegistryItemType"), global::System.Type.GetType("ElroLia.InventoryRule"), nsName, token);
 	
 	return invs;
 }

@@ -20,7 +20,7 @@ namespace ElroLia
 		/// <param name="vARegistryItemTypeId">The ID of the Virtual Application Registry Item Types object who list of saved default package rules will be cleared.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service from which to attempt to clear the list of default package rules for the Virtual Application Registry Item Types.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service in which to attempt to clear the list of default package rules for the Virtual Application Registry Item Types.</param>
-		public void ClearDefaultPackageRuleForVARegistryItemTypeById(System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
+		public void ClearDefaultPackageRuleForVARegistryItemTypeById(global::System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -58,7 +58,7 @@ namespace ElroLia
 		/// <param name="VARegistryItemTypeId">The Virtual Application Registry Item Types ID who list of saved default package rules will be removed.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new list of default package rules for the Virtual Application Registry Item Types.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new list of default package rules for the Virtual Application Registry Item Types.</param>
-		public void RemoveDefaultPackageRuleForVARegistryItemTypeById(System.Guid[] defaultPackageRuleIds, System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
+		public void RemoveDefaultPackageRuleForVARegistryItemTypeById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid vARegistryItemTypeId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			// A null or empty ID list makes no service call; IDs that are not linked are passed to
@@ -89,7 +89,7 @@ namespace ElroLia
 		/// <param name="childId">The list of DefaultPackageRuleForVARegistryItemTypes object IDs, to be saved for the Virtual Application Registry Item Types.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new list of default package rules for the Virtual Application Registry Item Types.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new list of default package rules for the Virtual Application Registry Item Types.</param>
-		public void SetDefaultPackageRuleForVARegistryItemTypeById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+		public void SetDefaultPackageRuleForVARegistryItemTypeById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 		{
 			// The service is taken before the clear step, but that step gets its own service from
 			// the same namespace and token.
@@ -101,7 +101,7 @@ namespace ElroLia
 			
 			// The association is formed with a one-element array because the service takes a list
 			// of child IDs even when only one is linked.
-			service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForVARegistryItemType"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForVARegistryItemType"), parentId, new global::System.Guid[] {childId});
 		}
 		
 		#endregion
@@ -116,7 +116,7 @@ namespace ElroLia
 		/// <param name="nsName">The namespace of the Resource Model Service from which the VirtualLicenseAgreement objects are to be returned.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service from which the VirtualLicenseAgreement objects are to be returned.</param>
 		/// <returns>An array of VirtualLicenseAgreement objects</returns>
-		public VirtualLicenseAgreement[] GetVirtualLicenseAgreementByIds(System.Guid[] ids, VirtualLicenseAgreementDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
+		public VirtualLicenseAgreement[] GetVirtualLicenseAgreementByIds(global::System.Guid[] ids, VirtualLicenseAgreementDataClasses[] fetchDataWith, string nsName, ProxySecurityToken token)
 		{		
 			// The type is looked up by its full name, so it must stay
 			// ElroLia.VirtualLicenseAgreement for the cast of the result to hold.
@@ -144,7 +144,7 @@ namespace ElroLia
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new VirtualLicenseAgreement object.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new VirtualLicenseAgreement object.</param>
 		/// <returns>The ID of the newly created VirtualLicenseAgreement object.</returns>
-		public System.Guid SaveVirtualLicenseAgreement(VirtualLicenseAgreement virtualLicenseAgreement, string nsName, ProxySecurityToken token)
+		public global::System.Guid SaveVirtualLicenseAgreement(VirtualLicenseAgreement virtualLicenseAgreement, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -155,7 +155,7 @@ namespace ElroLia
 			// An empty ID is how this method tells a new agreement from an existing one, so a
 			// caller that wants an update must pass an object whose ID was filled in by an earlier
 			// save or load.
-			if (virtualLicenseAgreement.Id.Equals(System.Guid.Empty))
+			if (virtualLicenseAgreement.Id.Equals(global::System.Guid.Empty))
 			{
 				// The ID is empty, meaning we're going to be creating a new resource.
 				creatingResource = true;
@@ -303,7 +303,7 @@ namespace ElroLia
 		/// <param name="virtualLicenseAgreementId">The VirtualLicenseAgreement ID to be deleted.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service from which to delete the VirtualLicenseAgreement object.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service from which to delete the VirtualLicenseAgreement object.</param>
-		public void DeleteVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void DeleteVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			// Only the agreement resource is deleted here; its associations are not broken first
@@ -332,7 +332,7 @@ namespace ElroLia
 		/// <param name="nsName">The namespace of the Resource Model Service from which the SoftwareLicenses objects are to be returned.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service from which the SoftwareLicenses objects are to be returned.</param>
 		/// <returns>An array of SoftwareLicenses objects</returns>
-		public SoftwareLicense[] GetSoftwareLicensesForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public SoftwareLicense[] GetSoftwareLicensesForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			// The association name string must match the one used by the break and form calls, or
 			// reads and writes act on different links.
@@ -356,7 +356,7 @@ namespace ElroLia
 		/// <param name="virtualLicenseAgreementId">The ID of the Virtual License Agreement object who list of saved software licenses will be cleared.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service from which to attempt to clear the list of software licenses for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service in which to attempt to clear the list of software licenses for the Virtual License Agreement.</param>
-		public void ClearSoftwareLicensesForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void ClearSoftwareLicensesForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -392,7 +392,7 @@ namespace ElroLia
 		/// <param name="VirtualLicenseAgreementId">The Virtual License Agreement ID who list of saved software licenses will be removed.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new list of software licenses for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new list of software licenses for the Virtual License Agreement.</param>
-		public void RemoveSoftwareLicensesForVirtualLicenseAgreementById(System.Guid[] softwareLicensesIds, System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void RemoveSoftwareLicensesForVirtualLicenseAgreementById(global::System.Guid[] softwareLicensesIds, global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			// Only the listed licenses are unlinked; others linked to the agreement stay, and an
@@ -423,7 +423,7 @@ namespace ElroLia
 		/// <param name="childId">The list of SoftwareLicenses object IDs, to be saved for the Virtual License Agreement.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new list of software licenses for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new list of software licenses for the Virtual License Agreement.</param>
-		public void SetSoftwareLicensesForVirtualLicenseAgreementById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+		public void SetSoftwareLicensesForVirtualLicenseAgreementById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -431,7 +431,7 @@ namespace ElroLia
 			// earlier links are removed, not kept.
 			ClearSoftwareLicensesForVirtualLicenseAgreementById(parentId, nsName, token);
 			
-			service.FormAssociation(EnumHelper.GetGuidForEnum("SoftwareLicensesForVirtualLicenseAgreement"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("SoftwareLicensesForVirtualLicenseAgreement"), parentId, new global::System.Guid[] {childId});
 		}
 		#endregion
 		
@@ -455,7 +455,7 @@ namespace ElroLia
 		/// <param name="nsName">The namespace of the Resource Model Service from which the Location object is to be returned.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service from which the Location object is to be returned.</param>
 		/// <returns>A Location object.</returns>
-		public Location GetLocationForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public Location GetLocationForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			// The association can hold several children in the store, but only the first one
 			// returned is given back.
@@ -489,7 +489,7 @@ namespace ElroLia
 		/// <param name="virtualLicenseAgreementId">The ID of the Virtual License Agreement object whose saved location will be cleared.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service from which to attempt to clear the location for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service in which to attempt to clear the location for the Virtual License Agreement.</param>
-		public void ClearLocationForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void ClearLocationForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -522,7 +522,7 @@ namespace ElroLia
 		/// <param name="childId">The Location object ID, to be saved for the Virtual License Agreement.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new location for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new location for the Virtual License Agreement.</param>
-		public void SetLocationForVirtualLicenseAgreementById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+		public void SetLocationForVirtualLicenseAgreementById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -530,7 +530,7 @@ namespace ElroLia
 			// new one is formed, keeping at most one link.
 			ClearLocationForVirtualLicenseAgreementById(parentId, nsName, token);
 			
-			service.FormAssociation(EnumHelper.GetGuidForEnum("LocationForVirtualLicenseAgreement"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("LocationForVirtualLicenseAgreement"), parentId, new global::System.Guid[] {childId});
 		}
 		#endregion
 		
@@ -554,7 +554,7 @@ namespace ElroLia
 		/// <param name="nsName">The namespace of the Resource Model Service from which the User object is to be returned.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service from which the User object is to be returned.</param>
 		/// <returns>A User object.</returns>
-		public User GetAssignedUserForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public User GetAssignedUserForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			// Only the first linked user is returned; null means no user is assigned.
 			User[] resourceArray = (User[])ServiceHelper.GetAssociatedResourcesForParent(virtualLicenseAgreementId, "AssignedUserForVirtualLicenseAgreement", Type.GetType("ElroLia.VirtualLicenseAgreement"), Type.GetType("ElroLia.User"), nsName, token);
@@ -585,7 +585,7 @@ namespace ElroLia
 		/// <param name="virtualLicenseAgreementId">The ID of the Virtual License Agreement object whose saved assigned user will be cleared.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service from which to attempt to clear the assigned user for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service in which to attempt to clear the assigned user for the Virtual License Agreement.</param>
-		public void ClearAssignedUserForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void ClearAssignedUserForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -618,7 +618,7 @@ namespace ElroLia
 		/// <param name="childId">The User object ID, to be saved for the Virtual License Agreement.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new assigned user for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new assigned user for the Virtual License Agreement.</param>
-		public void SetAssignedUserForVirtualLicenseAgreementById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+		public void SetAssignedUserForVirtualLicenseAgreementById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -626,7 +626,7 @@ namespace ElroLia
 			// never ends up with two assigned users.
 			ClearAssignedUserForVirtualLicenseAgreementById(parentId, nsName, token);
 			
-			service.FormAssociation(EnumHelper.GetGuidForEnum("AssignedUserForVirtualLicenseAgreement"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("AssignedUserForVirtualLicenseAgreement"), parentId, new global::System.Guid[] {childId});
 		}
 		#endregion
 		
@@ -650,7 +650,7 @@ namespace ElroLia
 		/// <param name="nsName">The namespace of the Resource Model Service from which the Is Installed Rule object is to be returned.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service from which the Is Installed Rule object is to be returned.</param>
 		/// <returns>A Is Installed Rule object.</returns>
-		public InventoryRule GetIsInstalledForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public InventoryRule GetIsInstalledForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			// Only the first linked Is Installed rule is returned; null means none is linked.
 			InventoryRule[] resourceArray = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(virtualLicenseAgreementId, "IsInstalledForVirtualLicenseAgreement", Type.GetType("ElroLia.VirtualLicenseAgreement"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
@@ -681,7 +681,7 @@ namespace ElroLia
 		/// <param name="virtualLicenseAgreementId">The ID of the Virtual License Agreement object whose saved Is Installed Rule will be cleared.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service from which to attempt to clear the Is Installed Rule for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service in which to attempt to clear the Is Installed Rule for the Virtual License Agreement.</param>
-		public void ClearIsInstalledForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void ClearIsInstalledForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -713,7 +713,7 @@ namespace ElroLia
 		/// <param name="childId">The Is Installed Rule object ID, to be saved for the Virtual License Agreement.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new Is Installed Rule for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new Is Installed Rule for the Virtual License Agreement.</param>
-		public void SetIsInstalledForVirtualLicenseAgreementById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+		public void SetIsInstalledForVirtualLicenseAgreementById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -721,7 +721,7 @@ namespace ElroLia
 			// Is Installed rule stays linked.
 			ClearIsInstalledForVirtualLicenseAgreementById(parentId, nsName, token);
 			
-			service.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForVirtualLicenseAgreement"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForVirtualLicenseAgreement"), parentId, new global::System.Guid[] {childId});
 		}
 		#endregion
 		
@@ -745,7 +745,7 @@ namespace ElroLia
 		/// <param name="nsName">The namespace of the Resource Model Service from which the Is Applicable Rule object is to be returned.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service from which the Is Applicable Rule object is to be returned.</param>
 		/// <returns>A Is Applicable Rule object.</returns>
-		public InventoryRule GetIsApplicableForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public InventoryRule GetIsApplicableForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			// Only the first linked Is Applicable rule is returned; null means none is linked.
 			InventoryRule[] resourceArray = (InventoryRule[])ServiceHelper.GetAssociatedResourcesForParent(virtualLicenseAgreementId, "IsApplicableForVirtualLicenseAgreement", Type.GetType("ElroLia.VirtualLicenseAgreement"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
@@ -776,7 +776,7 @@ namespace ElroLia
 		/// <param name="virtualLicenseAgreementId">The ID of the Virtual License Agreement object whose saved Is Applicable Rule will be cleared.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service from which to attempt to clear the Is Applicable Rule for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service in which to attempt to clear the Is Applicable Rule for the Virtual License Agreement.</param>
-		public void ClearIsApplicableForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void ClearIsApplicableForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -808,7 +808,7 @@ namespace ElroLia
 		/// <param name="childId">The Is Applicable Rule object ID, to be saved for the Virtual License Agreement.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new Is Applicable Rule for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new Is Applicable Rule for the Virtual License Agreement.</param>
-		public void SetIsApplicableForVirtualLicenseAgreementById(System.Guid parentId, System.Guid childId, string nsName, ProxySecurityToken token)
+		public void SetIsApplicableForVirtualLicenseAgreementById(global::System.Guid parentId, global::System.Guid childId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -816,7 +816,7 @@ namespace ElroLia
 			// single-rule read only ever sees the latest one.
 			ClearIsApplicableForVirtualLicenseAgreementById(parentId, nsName, token);
 			
-			service.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForVirtualLicenseAgreement"), parentId, new System.Guid[] {childId});
+			service.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForVirtualLicenseAgreement"), parentId, new global::System.Guid[] {childId});
 		}
 		#endregion
 		
@@ -841,7 +841,7 @@ namespace ElroLia
 		/// <param name="nsName">The namespace of the Resource Model Service from which the DefaultPackageRuleForVirtualLicenseAgreements objects are to be returned.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service from which the DefaultPackageRuleForVirtualLicenseAgreements objects are to be returned.</param>
 		/// <returns>An array of DefaultPackageRuleForVirtualLicenseAgreements objects</returns>
-		public InventoryRule[] GetDefaultPackageRuleForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public InventoryRule[] GetDefaultPackageRuleForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			// The name given here must match the one used to clear and remove these links.
 			return (InventoryRule[]) ServiceHelper.GetAssociatedResourcesForParent(virtualLicenseAgreementId, "DefaultPackageRuleForVirtualLicenseAgreement", Type.GetType("ElroLia.VirtualLicenseAgreement"), Type.GetType("ElroLia.InventoryRule"), nsName, token);
@@ -864,7 +864,7 @@ namespace ElroLia
 		/// <param name="virtualLicenseAgreementId">The ID of the Virtual License Agreement object who list of saved default package rules will be cleared.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service from which to attempt to clear the list of default package rules for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service in which to attempt to clear the list of default package rules for the Virtual License Agreement.</param>
-		public void ClearDefaultPackageRuleForVirtualLicenseAgreementById(System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void ClearDefaultPackageRuleForVirtualLicenseAgreementById(global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			
@@ -901,7 +901,7 @@ namespace ElroLia
 		/// <param name="VirtualLicenseAgreementId">The Virtual License Agreement ID who list of saved default package rules will be removed.</param>
 		/// <param name="nsName">The namespace of the Resource Model Service to which to save the new list of default package rules for the Virtual License Agreement.</param>
 		/// <param name="token">The proxy security token granting access to the Resource Model Service to which to save the new list of default package rules for the Virtual License Agreement.</param>
-		public void RemoveDefaultPackageRuleForVirtualLicenseAgreementById(System.Guid[] defaultPackageRuleIds, System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
+		public void RemoveDefaultPackageRuleForVirtualLicenseAgreementById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid virtualLicenseAgreementId, string nsName, ProxySecurityToken token)
 		{
 			Alvovio.Workflow.Core.ResourceModelService.ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			// Only the listed rule IDs are unlinked; a null or empty list makes no service call.

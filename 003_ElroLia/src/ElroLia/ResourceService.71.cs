@@ -1,13 +1,13 @@
+using System;
+using System.Security;
+using System.Security.Permissions;
+using System.Collections;
+using System.Linq;
+
 namespace ElroLia
 {
-	using System;
-	using System.Security;
-	using System.Security.Permissions;
 
-	using System.Collections;
-	using System.Linq;
 
-	using LogicBase.Framework.Exceptions;
 	using Alvovio.Workflow.Core.ResourceModelService;
 
 	using LogicBase.Components.Default.Security;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
-using Alvovio.Workflow.Core.Logic;
 using Alvovio.Workflow.Core.ResourceModelService;
 using Alvovio.Workflow.Core;
 using System.ComponentModel;
@@ -88,7 +87,7 @@ namespace ElroLia
 
 		}
 		
-		public System.Guid SaveComputerDevice(ComputerDevice computerDevice, String nsName, ProxySecurityToken token)
+		public global::System.Guid SaveComputerDevice(ComputerDevice computerDevice, String nsName, ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			Boolean isCreate = false;
@@ -96,7 +95,7 @@ namespace ElroLia
 			// An empty Id means the device is new. The resource is first created on the server to
 			// obtain an Id, and that Id is then saved along with the data, so the later
 			// SaveResource call updates that new resource.
-			if (computerDevice.Id.Equals(System.Guid.Empty))
+			if (computerDevice.Id.Equals(global::System.Guid.Empty))
 			{
 				isCreate = true;
 				ComputerDevice tempResource = (ComputerDevice)ServiceHelper.CreateResource(computerDevice.Name, 
@@ -499,7 +498,7 @@ namespace ElroLia
 
 		}
 		
-		public System.Guid SaveComputerFamily(ComputerFamily computerFamily, String nsName, ProxySecurityToken token)
+		public global::System.Guid SaveComputerFamily(ComputerFamily computerFamily, String nsName, ProxySecurityToken token)
 		{
 			ResourceModelService service = ServiceHelper.GetService(nsName, token);
 			Boolean isCreate = false;
@@ -507,7 +506,7 @@ namespace ElroLia
 			// An empty Id marks a new family. A server resource is created first and its Id, owner
 			// and creation details are copied onto the object, so the save that follows targets
 			// it.
-			if (computerFamily.Id.Equals(System.Guid.Empty))
+			if (computerFamily.Id.Equals(global::System.Guid.Empty))
 			{
 				isCreate = true;
 				ComputerFamily tempResource = (ComputerFamily)ServiceHelper.CreateResource(computerFamily.Name, 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.Core.ResourceModelProvider;
-using Alvovio.Workflow.Core.ResourceModelService.Instances;
 using LogicBase.Components.Default.Security;
 
 namespace ElroLia
@@ -12,7 +10,7 @@ namespace ElroLia
 	/// each call authorised by the given token. Each object overload passes its Id to the matching
 	/// ById method.
 	/// </summary>
-	public class ResourceService
+	public partial class ResourceService
 	{
 		public AccountingCode[] GetAccountingCodeByIds(Guid[] ids, AccountingCodeDataClasses[] fetchDataWith,
 			string nsName, ProxySecurityToken token)

@@ -471,10 +471,10 @@ namespace ElroLia
 			ResourceData resourceData = ServiceHelper.CreateResourceDataFromResource( location );
 
 			// Add data classes as needed
-			System.Collections.ArrayList dataClasses = new System.Collections.ArrayList();
+			global::System.Collections.ArrayList dataClasses = new global::System.Collections.ArrayList();
 			// One scratch row list is shared. Any data class that reads it must clear it first, so
 			// rows from a previous class never leak into the next one.
-			System.Collections.ArrayList dataClassRows = new System.Collections.ArrayList();
+			global::System.Collections.ArrayList dataClassRows = new global::System.Collections.ArrayList();
 
 			// A data class is sent only when it is present and either the Location is new or that
 			// class was changed. An unchanged class on an existing Location is left out of the

@@ -1,18 +1,19 @@
+using System;
+using System.Collections;
+
 namespace ElroLia
 {
-    using System;
     using Alvovio.Workflow.Core;
     using Alvovio.Workflow.Core.ResourceModelService;
     using LogicBase.Components.Default.Security;
-    using System.Collections;
 
-    public partial class ResourceService : System.Web.Services.WebService
+    public partial class ResourceService : global::System.Web.Services.WebService
 	{
 		/// <summary>
 		/// Breaks only the single rule that the getter returns. If nothing is linked, the call does
 		/// nothing.
 		/// </summary>
-		public void ClearIsInstalledForSoftwareUpdateExecutionCodeById(System.Guid softwareUpdateExecutionCodeId, String nsName, ProxySecurityToken token)
+		public void ClearIsInstalledForSoftwareUpdateExecutionCodeById(global::System.Guid softwareUpdateExecutionCodeId, String nsName, ProxySecurityToken token)
 		{
 			ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
 
@@ -70,7 +71,7 @@ namespace ElroLia
 		/// This is a single-valued link. The first associated rule is returned, and null is
 		/// returned when the association array is empty.
 		/// </summary>
-		public InventoryRule GetIsApplicableForSoftwareUpdateExecutionCodeById(System.Guid softwareUpdateExecutionCodeId,
+		public InventoryRule GetIsApplicableForSoftwareUpdateExecutionCodeById(global::System.Guid softwareUpdateExecutionCodeId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -100,7 +101,7 @@ namespace ElroLia
 		/// The association kind string must match the one used by the getter and setter. Otherwise
 		/// the clear would target a different link.
 		/// </summary>
-		public void ClearIsApplicableForSoftwareUpdateExecutionCodeById(System.Guid softwareUpdateExecutionCodeId,
+		public void ClearIsApplicableForSoftwareUpdateExecutionCodeById(global::System.Guid softwareUpdateExecutionCodeId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -154,7 +155,7 @@ namespace ElroLia
 		/// Unlike IsInstalled and IsApplicable, this link can hold many rules. The whole array is
 		/// returned and nothing is reduced to the first element.
 		/// </summary>
-		public InventoryRule[] GetDefaultPackageRuleForSoftwareUpdateExecutionCodeById(System.Guid softwareUpdateExecutionCodeId,
+		public InventoryRule[] GetDefaultPackageRuleForSoftwareUpdateExecutionCodeById(global::System.Guid softwareUpdateExecutionCodeId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -174,7 +175,7 @@ namespace ElroLia
 			ClearDefaultPackageRuleForSoftwareUpdateExecutionCodeById(softwareUpdateExecutionCode.Id, nsName, token);
 		}
 
-		public void ClearDefaultPackageRuleForSoftwareUpdateExecutionCodeById(System.Guid softwareUpdateExecutionCodeId,
+		public void ClearDefaultPackageRuleForSoftwareUpdateExecutionCodeById(global::System.Guid softwareUpdateExecutionCodeId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -249,7 +250,7 @@ namespace ElroLia
 		/// <summary>
 		/// The fetchDataWith list selects which data classes are loaded with each stock room.
 		/// </summary>
-		public StockRoom[] GetStockRoomByIds(System.Guid[] ids, StockRoomDataClasses[] fetchDataWith, String nsName, ProxySecurityToken token)
+		public StockRoom[] GetStockRoomByIds(global::System.Guid[] ids, StockRoomDataClasses[] fetchDataWith, String nsName, ProxySecurityToken token)
 		{
 			return (StockRoom[])ServiceHelper.GetResourcesById(ids, fetchDataWith, Type.GetType("ElroLia.StockRoom"), nsName, token);
 		}
@@ -376,7 +377,7 @@ namespace ElroLia
 			DeleteStockRoomById(stockRoom.Id, nsName, token);
 		}
 
-		public void DeleteStockRoomById(System.Guid stockRoomId, String nsName, ProxySecurityToken token)
+		public void DeleteStockRoomById(global::System.Guid stockRoomId, String nsName, ProxySecurityToken token)
 		{
 			ResourceModelService resourceModelService = ServiceHelper.GetService(nsName, token);
 			// Delete the Resource in the DB
@@ -393,7 +394,7 @@ namespace ElroLia
 		/// <summary>
 		/// Returns the first linked user, or null when the stock room has no manager.
 		/// </summary>
-		public User GetManagerForStockRoomById(System.Guid stockRoomId,
+		public User GetManagerForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -423,7 +424,7 @@ namespace ElroLia
 		/// Breaks only the manager that the getter returns. If no manager is linked, the call does
 		/// nothing.
 		/// </summary>
-		public void ClearManagerForStockRoomById(System.Guid stockRoomId,
+		public void ClearManagerForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -476,7 +477,7 @@ namespace ElroLia
 		/// <summary>
 		/// Returns the first linked location, or null when none is linked.
 		/// </summary>
-		public Location GetLocationForStockRoomById(System.Guid stockRoomId,
+		public Location GetLocationForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -502,7 +503,7 @@ namespace ElroLia
 			ClearLocationForStockRoomById(stockRoom.Id, nsName, token);
 		}
 
-		public void ClearLocationForStockRoomById(System.Guid stockRoomId,
+		public void ClearLocationForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -555,7 +556,7 @@ namespace ElroLia
 		/// <summary>
 		/// Returns the first linked rule, or null when none is linked.
 		/// </summary>
-		public InventoryRule GetIsInstalledForStockRoomById(System.Guid stockRoomId,
+		public InventoryRule GetIsInstalledForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -581,7 +582,7 @@ namespace ElroLia
 			ClearIsInstalledForStockRoomById(stockRoom.Id, nsName, token);
 		}
 
-		public void ClearIsInstalledForStockRoomById(System.Guid stockRoomId,
+		public void ClearIsInstalledForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -634,7 +635,7 @@ namespace ElroLia
 		/// <summary>
 		/// Returns the first linked rule, or null when none is linked.
 		/// </summary>
-		public InventoryRule GetIsApplicableForStockRoomById(System.Guid stockRoomId,
+		public InventoryRule GetIsApplicableForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -660,7 +661,7 @@ namespace ElroLia
 			ClearIsApplicableForStockRoomById(stockRoom.Id, nsName, token);
 		}
 
-		public void ClearIsApplicableForStockRoomById(System.Guid stockRoomId,
+		public void ClearIsApplicableForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -714,7 +715,7 @@ namespace ElroLia
 		/// <summary>
 		/// This link is multi-valued, so all linked rules are returned.
 		/// </summary>
-		public InventoryRule[] GetDefaultPackageRuleForStockRoomById(System.Guid stockRoomId,
+		public InventoryRule[] GetDefaultPackageRuleForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -734,7 +735,7 @@ namespace ElroLia
 			ClearDefaultPackageRuleForStockRoomById(stockRoom.Id, nsName, token);
 		}
 
-		public void ClearDefaultPackageRuleForStockRoomById(System.Guid stockRoomId,
+		public void ClearDefaultPackageRuleForStockRoomById(global::System.Guid stockRoomId,
 															String nsName,
 															ProxySecurityToken token)
 		{
@@ -806,7 +807,7 @@ namespace ElroLia
 		/// <summary>
 		/// The fetchDataWith list selects which subnet data classes are loaded with each subnet.
 		/// </summary>
-		public Subnet[] GetSubnetByIds(System.Guid[] ids, SubnetDataClasses[] fetchDataWith, String nsName, ProxySecurityToken token)
+		public Subnet[] GetSubnetByIds(global::System.Guid[] ids, SubnetDataClasses[] fetchDataWith, String nsName, ProxySecurityToken token)
 		{
 			return (Subnet[])ServiceHelper.GetResourcesById(ids, fetchDataWith, Type.GetType("ElroLia.Subnet"), nsName, token);
 		}

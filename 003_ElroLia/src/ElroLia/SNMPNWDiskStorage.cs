@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Read-only disk geometry row. All columns are ints unboxed directly, so a null cell throws on

@@ -1,5 +1,6 @@
+using System;
+
 namespace ElroLia {
-    using System;
     
     public partial class ResourceService {
         public InventoryRule GetIsInstalledForCPUFamily(CPUFamily cPUFamily, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
@@ -10,7 +11,7 @@ namespace ElroLia {
         /// This association is read as single-valued. Only the first associated rule is returned,
         /// and null is returned when none exist.
         /// </summary>
-        public InventoryRule GetIsInstalledForCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public InventoryRule GetIsInstalledForCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             InventoryRule[] resources = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(cPUFamilyId, "IsInstalledForCPUFamily", typeof(CPUFamily), typeof(InventoryRule), nsName, token)));
             if ((resources.Length > 0)) {
                 return resources[0];
@@ -24,13 +25,13 @@ namespace ElroLia {
             ClearIsInstalledForCPUFamilyById(cPUFamily.Id, nsName, token);
         }
         
-        public void ClearIsInstalledForCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearIsInstalledForCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             // Only the single rule returned by the getter is detached. If several rules are
             // linked, the others stay in place.
             InventoryRule existingAssociation = this.GetIsInstalledForCPUFamilyById(cPUFamilyId, nsName, token);
             if ((existingAssociation != null)) {
-                resourceModelObject.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCPUFamily"), cPUFamilyId, new System.Guid[] {
+                resourceModelObject.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCPUFamily"), cPUFamilyId, new global::System.Guid[] {
                             existingAssociation.Id});
             }
         }
@@ -47,10 +48,10 @@ namespace ElroLia {
         /// and then the new one is formed. If forming fails, the family is left with no IsInstalled
         /// rule.
         /// </summary>
-        public void SetIsInstalledForCPUFamilyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetIsInstalledForCPUFamilyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             this.ClearIsInstalledForCPUFamilyById(parentId, nsName, token);
-            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCPUFamily"), parentId, new System.Guid[] {
+            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCPUFamily"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -61,7 +62,7 @@ namespace ElroLia {
         /// <summary>
         /// Single-valued view as with IsInstalled. It returns the first rule or null.
         /// </summary>
-        public InventoryRule GetIsApplicableForCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public InventoryRule GetIsApplicableForCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             InventoryRule[] resources = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(cPUFamilyId, "IsApplicableForCPUFamily", typeof(CPUFamily), typeof(InventoryRule), nsName, token)));
             if ((resources.Length > 0)) {
                 return resources[0];
@@ -75,11 +76,11 @@ namespace ElroLia {
             ClearIsApplicableForCPUFamilyById(cPUFamily.Id, nsName, token);
         }
         
-        public void ClearIsApplicableForCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearIsApplicableForCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             InventoryRule existingAssociation = this.GetIsApplicableForCPUFamilyById(cPUFamilyId, nsName, token);
             if ((existingAssociation != null)) {
-                resourceModelObject.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCPUFamily"), cPUFamilyId, new System.Guid[] {
+                resourceModelObject.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCPUFamily"), cPUFamilyId, new global::System.Guid[] {
                             existingAssociation.Id});
             }
         }
@@ -91,10 +92,10 @@ namespace ElroLia {
         /// <summary>
         /// Clearing first keeps at most one applicability rule linked through this method.
         /// </summary>
-        public void SetIsApplicableForCPUFamilyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetIsApplicableForCPUFamilyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             this.ClearIsApplicableForCPUFamilyById(parentId, nsName, token);
-            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCPUFamily"), parentId, new System.Guid[] {
+            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCPUFamily"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -106,7 +107,7 @@ namespace ElroLia {
         /// Multi-valued association. All linked rules are returned, in whatever order the helper
         /// gives.
         /// </summary>
-        public InventoryRule[] GetDefaultPackageRuleForCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public InventoryRule[] GetDefaultPackageRuleForCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(cPUFamilyId, "DefaultPackageRuleForCPUFamily", typeof(CPUFamily), typeof(InventoryRule), nsName, token)));
         }
         
@@ -114,7 +115,7 @@ namespace ElroLia {
             ClearDefaultPackageRuleForCPUFamilyById(cPUFamily.Id, nsName, token);
         }
         
-        public void ClearDefaultPackageRuleForCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             InventoryRule[] existingAssociations = this.GetDefaultPackageRuleForCPUFamilyById(cPUFamilyId, nsName, token);
             // The call to the service is skipped when nothing is linked, so BreakAssociation never
@@ -137,7 +138,7 @@ namespace ElroLia {
         /// Only the given rules are detached and the others stay linked. A null or empty id array
         /// does nothing.
         /// </summary>
-        public void RemoveDefaultPackageRuleForCPUFamilyById(System.Guid[] defaultPackageRuleIds, System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForCPUFamilyById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             if (((defaultPackageRuleIds != null) 
                         && (defaultPackageRuleIds.Length > 0))) {
@@ -153,10 +154,10 @@ namespace ElroLia {
         /// Even though the association allows many rules, Set clears all of them first. The result
         /// is exactly one default package rule. Use Remove to detach selected rules instead.
         /// </summary>
-        public void SetDefaultPackageRuleForCPUFamilyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForCPUFamilyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             this.ClearDefaultPackageRuleForCPUFamilyById(parentId, nsName, token);
-            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCPUFamily"), parentId, new System.Guid[] {
+            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCPUFamily"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -164,7 +165,7 @@ namespace ElroLia {
             return GetCPUForCPUFamilyById(cPUFamily.Id, nsName, token);
         }
         
-        public CPU[] GetCPUForCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public CPU[] GetCPUForCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             return ((CPU[])(ServiceHelper.GetAssociatedResourcesForParent(cPUFamilyId, "CPUForCPUFamily", typeof(CPUFamily), typeof(CPU), nsName, token)));
         }
         
@@ -175,7 +176,7 @@ namespace ElroLia {
         /// <summary>
         /// Detaches every processor linked to the family in a single BreakAssociation call.
         /// </summary>
-        public void ClearCPUForCPUFamilyById(System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearCPUForCPUFamilyById(global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             CPU[] existingAssociations = this.GetCPUForCPUFamilyById(cPUFamilyId, nsName, token);
             if (((existingAssociations != null) 
@@ -192,7 +193,7 @@ namespace ElroLia {
         /// A null or empty array is a no-op. Any ids not linked to the family are passed to the
         /// service as given.
         /// </summary>
-        public void RemoveCPUForCPUFamilyById(System.Guid[] cPUIds, System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void RemoveCPUForCPUFamilyById(global::System.Guid[] cPUIds, global::System.Guid cPUFamilyId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             if (((cPUIds != null) 
                         && (cPUIds.Length > 0))) {
@@ -208,17 +209,17 @@ namespace ElroLia {
         /// Replaces the whole processor list with this one processor, because every existing link
         /// is cleared first.
         /// </summary>
-        public void SetCPUForCPUFamilyById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetCPUForCPUFamilyById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             this.ClearCPUForCPUFamilyById(parentId, nsName, token);
-            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("CPUForCPUFamily"), parentId, new System.Guid[] {
+            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("CPUForCPUFamily"), parentId, new global::System.Guid[] {
                         childId});
         }
         
         /// <summary>
         /// Only the data classes listed in fetchDataWith are loaded for each returned item.
         /// </summary>
-        public CreatableCatalogItem[] GetCreatableCatalogItemByIds(System.Guid[] ids, CreatableCatalogItemDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public CreatableCatalogItem[] GetCreatableCatalogItemByIds(global::System.Guid[] ids, CreatableCatalogItemDataClasses[] fetchDataWith, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             return ((CreatableCatalogItem[])(ServiceHelper.GetResourcesById(ids, fetchDataWith, typeof(CreatableCatalogItem), nsName, token)));
         }
         
@@ -233,12 +234,12 @@ namespace ElroLia {
         /// Saves a catalogue item, creating it first when its Id is empty. The item passed in is
         /// updated in place with the new Id and creation info, and its dirty flags are reset.
         /// </summary>
-        public System.Guid SaveCreatableCatalogItem(CreatableCatalogItem creatableCatalogItem, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public global::System.Guid SaveCreatableCatalogItem(CreatableCatalogItem creatableCatalogItem, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             bool newResource = false;
             // An empty Id marks an item that does not exist yet. The resource is created first so
             // that it has an Id before its data classes are built and saved.
-            if (creatableCatalogItem.Id.Equals(System.Guid.Empty)) {
+            if (creatableCatalogItem.Id.Equals(global::System.Guid.Empty)) {
                 newResource = true;
                 CreatableCatalogItem createdResource = ((CreatableCatalogItem)(ServiceHelper.CreateResource(creatableCatalogItem.Name, creatableCatalogItem.Description, creatableCatalogItem.ParentFolderGUID, typeof(CreatableCatalogItem), nsName, token)));
                 // The Id is written with SetProtectedInfo instead of a property setter. It must be
@@ -252,8 +253,8 @@ namespace ElroLia {
                 creatableCatalogItem.CreatedBy = createdResource.CreatedBy;
             }
             Alvovio.Workflow.Core.ResourceModelService.ResourceData resource = ServiceHelper.CreateResourceDataFromResource(creatableCatalogItem);
-            System.Collections.ArrayList dataList = new System.Collections.ArrayList();
-            System.Collections.ArrayList rowList = new System.Collections.ArrayList();
+            global::System.Collections.ArrayList dataList = new global::System.Collections.ArrayList();
+            global::System.Collections.ArrayList rowList = new global::System.Collections.ArrayList();
             // A data class is sent only when it is present and either the item is new or the class
             // was marked dirty. A new item sends every non-null class. An existing item sends only
             // the changed ones, and unchanged classes are left out of ClassData.
@@ -341,7 +342,7 @@ namespace ElroLia {
         /// <summary>
         /// The resource is deleted by Id only. No associations are cleared here first.
         /// </summary>
-        public void DeleteCreatableCatalogItemById(System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void DeleteCreatableCatalogItemById(global::System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             resourceModelObject.DeleteResource(creatableCatalogItemId);
         }
@@ -353,7 +354,7 @@ namespace ElroLia {
         /// <summary>
         /// Returns the first linked rule, or null when the item has none.
         /// </summary>
-        public InventoryRule GetIsInstalledForCreatableCatalogItemById(System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public InventoryRule GetIsInstalledForCreatableCatalogItemById(global::System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             InventoryRule[] resources = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(creatableCatalogItemId, "IsInstalledForCreatableCatalogItem", typeof(CreatableCatalogItem), typeof(InventoryRule), nsName, token)));
             if ((resources.Length > 0)) {
                 return resources[0];
@@ -370,11 +371,11 @@ namespace ElroLia {
         /// <summary>
         /// Breaks only the one rule the getter returns.
         /// </summary>
-        public void ClearIsInstalledForCreatableCatalogItemById(System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearIsInstalledForCreatableCatalogItemById(global::System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             InventoryRule existingAssociation = this.GetIsInstalledForCreatableCatalogItemById(creatableCatalogItemId, nsName, token);
             if ((existingAssociation != null)) {
-                resourceModelObject.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCreatableCatalogItem"), creatableCatalogItemId, new System.Guid[] {
+                resourceModelObject.BreakAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCreatableCatalogItem"), creatableCatalogItemId, new global::System.Guid[] {
                             existingAssociation.Id});
             }
         }
@@ -387,10 +388,10 @@ namespace ElroLia {
         /// The existing link is broken before the new one is formed. Calling this again with the
         /// same child breaks the link and forms it again.
         /// </summary>
-        public void SetIsInstalledForCreatableCatalogItemById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetIsInstalledForCreatableCatalogItemById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             this.ClearIsInstalledForCreatableCatalogItemById(parentId, nsName, token);
-            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCreatableCatalogItem"), parentId, new System.Guid[] {
+            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("IsInstalledForCreatableCatalogItem"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -401,7 +402,7 @@ namespace ElroLia {
         /// <summary>
         /// Returns the first linked rule, or null when the item has none.
         /// </summary>
-        public InventoryRule GetIsApplicableForCreatableCatalogItemById(System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public InventoryRule GetIsApplicableForCreatableCatalogItemById(global::System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             InventoryRule[] resources = ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(creatableCatalogItemId, "IsApplicableForCreatableCatalogItem", typeof(CreatableCatalogItem), typeof(InventoryRule), nsName, token)));
             if ((resources.Length > 0)) {
                 return resources[0];
@@ -415,11 +416,11 @@ namespace ElroLia {
             ClearIsApplicableForCreatableCatalogItemById(creatableCatalogItem.Id, nsName, token);
         }
         
-        public void ClearIsApplicableForCreatableCatalogItemById(System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearIsApplicableForCreatableCatalogItemById(global::System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             InventoryRule existingAssociation = this.GetIsApplicableForCreatableCatalogItemById(creatableCatalogItemId, nsName, token);
             if ((existingAssociation != null)) {
-                resourceModelObject.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCreatableCatalogItem"), creatableCatalogItemId, new System.Guid[] {
+                resourceModelObject.BreakAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCreatableCatalogItem"), creatableCatalogItemId, new global::System.Guid[] {
                             existingAssociation.Id});
             }
         }
@@ -431,10 +432,10 @@ namespace ElroLia {
         /// <summary>
         /// Clears and then links, so at most one rule is set through this path.
         /// </summary>
-        public void SetIsApplicableForCreatableCatalogItemById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetIsApplicableForCreatableCatalogItemById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             this.ClearIsApplicableForCreatableCatalogItemById(parentId, nsName, token);
-            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCreatableCatalogItem"), parentId, new System.Guid[] {
+            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("IsApplicableForCreatableCatalogItem"), parentId, new global::System.Guid[] {
                         childId});
         }
         
@@ -442,7 +443,7 @@ namespace ElroLia {
             return GetDefaultPackageRuleForCreatableCatalogItemById(creatableCatalogItem.Id, nsName, token);
         }
         
-        public InventoryRule[] GetDefaultPackageRuleForCreatableCatalogItemById(System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public InventoryRule[] GetDefaultPackageRuleForCreatableCatalogItemById(global::System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             return ((InventoryRule[])(ServiceHelper.GetAssociatedResourcesForParent(creatableCatalogItemId, "DefaultPackageRuleForCreatableCatalogItem", typeof(CreatableCatalogItem), typeof(InventoryRule), nsName, token)));
         }
         
@@ -454,7 +455,7 @@ namespace ElroLia {
         /// Detaches all default package rules of the item in one call, and skips the call when
         /// there are none.
         /// </summary>
-        public void ClearDefaultPackageRuleForCreatableCatalogItemById(System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void ClearDefaultPackageRuleForCreatableCatalogItemById(global::System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             InventoryRule[] existingAssociations = this.GetDefaultPackageRuleForCreatableCatalogItemById(creatableCatalogItemId, nsName, token);
             if (((existingAssociations != null) 
@@ -470,7 +471,7 @@ namespace ElroLia {
         /// <summary>
         /// A null or empty array does nothing. Only the listed rules are detached.
         /// </summary>
-        public void RemoveDefaultPackageRuleForCreatableCatalogItemById(System.Guid[] defaultPackageRuleIds, System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void RemoveDefaultPackageRuleForCreatableCatalogItemById(global::System.Guid[] defaultPackageRuleIds, global::System.Guid creatableCatalogItemId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             if (((defaultPackageRuleIds != null) 
                         && (defaultPackageRuleIds.Length > 0))) {
@@ -485,10 +486,10 @@ namespace ElroLia {
         /// <summary>
         /// Replaces all default package rules with the single given one.
         /// </summary>
-        public void SetDefaultPackageRuleForCreatableCatalogItemById(System.Guid parentId, System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
+        public void SetDefaultPackageRuleForCreatableCatalogItemById(global::System.Guid parentId, global::System.Guid childId, string nsName, LogicBase.Components.Default.Security.ProxySecurityToken token) {
             Alvovio.Workflow.Core.ResourceModelService.ResourceModelService resourceModelObject = ServiceHelper.GetService(nsName, token);
             this.ClearDefaultPackageRuleForCreatableCatalogItemById(parentId, nsName, token);
-            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCreatableCatalogItem"), parentId, new System.Guid[] {
+            resourceModelObject.FormAssociation(EnumHelper.GetGuidForEnum("DefaultPackageRuleForCreatableCatalogItem"), parentId, new global::System.Guid[] {
                         childId});
         }
         

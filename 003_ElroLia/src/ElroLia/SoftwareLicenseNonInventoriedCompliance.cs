@@ -1,10 +1,10 @@
+using System;
+using System.Xml.Serialization;
+
 namespace ElroLia 
 {
-	using System;
-	using System.Xml.Serialization;
 	
 	using Alvovio.Workflow.Core.ResourceModelService;
-	using LogicBase.Core.DataCore;
 		
 	/// <summary>
 	/// Wrapper class for the data class 'SoftwareLicenseNonInventoriedCompliance'.

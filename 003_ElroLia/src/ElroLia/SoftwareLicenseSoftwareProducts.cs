@@ -1,11 +1,8 @@
 using System;
 
 using System.Web.Services;
-using Alvovio.Workflow.Exceptions;
 
 using Alvovio.Workflow.Core.ResourceModelService;
-using Alvovio.Workflow.BaseClasses;
-using Alvovio.Workflow.Client;
 
 namespace ElroLia {
 	/// <summary>
@@ -122,9 +119,9 @@ namespace ElroLia {
 		/// <summary>
 		/// A DateTime unbox throws when the field is empty.
 		/// </summary>
-		public System.DateTime LastEvaluationDate {
+		public global::System.DateTime LastEvaluationDate {
 			get {
-				return (System.DateTime)this.GetValue("DateTime", "LastEvaluationDate");
+				return (global::System.DateTime)this.GetValue("DateTime", "LastEvaluationDate");
 			}
 			set {}
 		}

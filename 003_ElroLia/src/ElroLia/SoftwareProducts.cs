@@ -10,14 +10,14 @@ namespace ElroLia
     {
         public SoftwareProducts()
         {
-            _dataClassTypeGuid = new System.Guid("7a23ac0e-1cdd-4777-8d02-2edc46031473");
+            _dataClassTypeGuid = new global::System.Guid("7a23ac0e-1cdd-4777-8d02-2edc46031473");
         }
         public SoftwareProducts(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) :
                 base(data)
         {
             // Set again here because the base constructor taking row data does not set the type
             // GUID.
-            _dataClassTypeGuid = new System.Guid("7a23ac0e-1cdd-4777-8d02-2edc46031473");
+            _dataClassTypeGuid = new global::System.Guid("7a23ac0e-1cdd-4777-8d02-2edc46031473");
         }
         
         public string Fileset

@@ -1,7 +1,5 @@
 using System;
 using LogicBase.Core.Data;
-using LogicBase.Core.Util;
-using Alvovio.Workflow.Core.DataClassModelService;
 
 namespace ElroLia
 {

@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
 
     /// <summary>
     /// Writable ownership row. Owner is a Guid, while the percentage is kept as text.
@@ -21,11 +22,11 @@ namespace ElroLia
         /// <summary>
         /// Unboxing to Guid throws when no owner is stored.
         /// </summary>
-        public System.Guid Owner
+        public global::System.Guid Owner
         {
             get
             {
-                return ((System.Guid)(GetValue("Guid", "Owner")));
+                return ((global::System.Guid)(GetValue("Guid", "Owner")));
             }
             set
             {

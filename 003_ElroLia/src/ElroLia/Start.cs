@@ -1,6 +1,7 @@
+using System;
+
 namespace ElroLia
 {
-    using System;
     using LogicBase.Core.Data;
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using LogicBase.Core.Util;
 using Alvovio.Workflow.Core.ResourceModelService;
 
 namespace ElroLia

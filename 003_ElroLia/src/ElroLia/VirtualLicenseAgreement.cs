@@ -35,7 +35,7 @@ namespace ElroLia
             _resourceTypeGUID = new Guid("a0a71e2e-0448-4664-b918-95d95d5ffd49");
             // Only new, unsaved instances set CreateDate here; the ResourceData constructor leaves
             // that to the base class.
-            this.CreateDate = System.DateTime.Now;
+            this.CreateDate = global::System.DateTime.Now;
         }
 
         /// <summary> 
@@ -100,7 +100,7 @@ namespace ElroLia
 		{
            // Builds a new array rather than changing _audit in place, and assigns it through the
            // property so that "Audit" is marked dirty.
-           System.Collections.ArrayList itemList = ServiceHelper.MergeItems(_audit, audit);
+           global::System.Collections.ArrayList itemList = ServiceHelper.MergeItems(_audit, audit);
 		 this.Audit = (Audit[])itemList.ToArray(typeof(Audit));
         }
 
@@ -110,7 +110,7 @@ namespace ElroLia
 		{
             // The result is assigned through the property, so "Audit" is marked dirty even when
             // the item was not in the collection.
-            System.Collections.ArrayList itemList = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList itemList = ServiceHelper.RemoveItem(_audit, audit);
 		  this.Audit = (Audit[])itemList.ToArray(typeof(Audit));
         }
 
@@ -181,7 +181,7 @@ namespace ElroLia
 		{
            // Assigning through the property, not the field, is what records "AssociatedDocuments"
            // as changed.
-           System.Collections.ArrayList itemList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
+           global::System.Collections.ArrayList itemList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
 		 this.AssociatedDocuments = (AssociatedDocuments[])itemList.ToArray(typeof(AssociatedDocuments));
         }
 
@@ -189,7 +189,7 @@ namespace ElroLia
 		/// <param name="associatedDocuments">A Associated Documents object</param>
 		public  void RemoveAssociatedDocumentsItem( AssociatedDocuments associatedDocuments)
 		{
-            System.Collections.ArrayList itemList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
+            global::System.Collections.ArrayList itemList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
 		  this.AssociatedDocuments = (AssociatedDocuments[])itemList.ToArray(typeof(AssociatedDocuments));
         }
 

@@ -1,11 +1,12 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Web;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+
 namespace ElroLia
 {
-    using System;
-    using System.Collections;
-    using System.Data;
-    using System.Web;
-    using System.Web.Services;
-    using System.Web.Services.Protocols;
     using Alvovio.Workflow.Core.ResourceModelService;
     using LogicBase.Core;
     using LogicBase.Framework;
@@ -530,10 +531,10 @@ namespace ElroLia
             // Every VirtualMachine built here carries this resource type GUID. It is how the
             // resource-management service tells this class apart from other resource types, so it
             // must not change.
-            _resourceTypeGUID = new System.Guid("2c3cb3bb-fee9-48df-804f-90856198b600");
+            _resourceTypeGUID = new global::System.Guid("2c3cb3bb-fee9-48df-804f-90856198b600");
                         // CreateDate uses local time (DateTime.Now), not UTC. Keep this in mind
                         // when comparing it with timestamps that come back from the service.
-                        this.CreateDate = System.DateTime.Now;
+                        this.CreateDate = global::System.DateTime.Now;
         }
         
         public VirtualMachine(Alvovio.Workflow.Core.ResourceModelService.ResourceData data) : 

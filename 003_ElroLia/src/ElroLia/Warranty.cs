@@ -30,7 +30,7 @@ namespace ElroLia
         {
             // A new warranty gets this fixed resource type; the constructor taking ResourceData
             // does not set it here.
-            _resourceTypeGUID = new System.Guid("2a2eeea1-55ee-45a1-8250-91c1ce9771b3");
+            _resourceTypeGUID = new global::System.Guid("2a2eeea1-55ee-45a1-8250-91c1ce9771b3");
             // Local time, not UTC.
             CreateDate = DateTime.Now;
         }
@@ -86,7 +86,7 @@ namespace ElroLia
         /// </summary>
         public void AddAuditItem(ElroLia.Audit audit)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((ElroLia.Audit[])(tempArrayList.ToArray(typeof(ElroLia.Audit))));
         }
         
@@ -94,7 +94,7 @@ namespace ElroLia
         {
             // Like adding, this replaces the array through the setter, so removal also marks the
             // part dirty.
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((ElroLia.Audit[])(tempArrayList.ToArray(typeof(ElroLia.Audit))));
         }
         
@@ -152,13 +152,13 @@ namespace ElroLia
         
         public void AddCoveredHardwareItem(ElroLia.CoveredHardware coveredHardware)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_coveredHardware, coveredHardware);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_coveredHardware, coveredHardware);
             this.CoveredHardware = ((ElroLia.CoveredHardware[])(tempArrayList.ToArray(typeof(ElroLia.CoveredHardware))));
         }
         
         public void RemoveCoveredHardwareItem(ElroLia.CoveredHardware coveredHardware)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_coveredHardware, coveredHardware);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_coveredHardware, coveredHardware);
             this.CoveredHardware = ((ElroLia.CoveredHardware[])(tempArrayList.ToArray(typeof(ElroLia.CoveredHardware))));
         }
         
@@ -177,7 +177,7 @@ namespace ElroLia
         
         public void AddAssociatedDocumentsItem(ElroLia.AssociatedDocuments associatedDocuments)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
             // Assigning through the property, not the field, is what records the change for
             // saving.
             this.AssociatedDocuments = ((ElroLia.AssociatedDocuments[])(tempArrayList.ToArray(typeof(ElroLia.AssociatedDocuments))));
@@ -185,7 +185,7 @@ namespace ElroLia
         
         public void RemoveAssociatedDocumentsItem(ElroLia.AssociatedDocuments associatedDocuments)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
             this.AssociatedDocuments = ((ElroLia.AssociatedDocuments[])(tempArrayList.ToArray(typeof(ElroLia.AssociatedDocuments))));
         }
     }

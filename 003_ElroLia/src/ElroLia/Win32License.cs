@@ -58,7 +58,7 @@ namespace ElroLia
         /// </summary>
         public Win32License()
         {
-            _resourceTypeGUID = new System.Guid("a917e1ff-edc5-4ad5-93d8-a5e68b73a45e");
+            _resourceTypeGUID = new global::System.Guid("a917e1ff-edc5-4ad5-93d8-a5e68b73a45e");
             CreateDate = DateTime.Now;
         }
 
@@ -165,14 +165,14 @@ namespace ElroLia
 
         public void AddAuditItem(ElroLia.Audit audit)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_audit, audit);
             // Replaces the array through the setter so the Audit part is flagged for saving.
             this.Audit = ((ElroLia.Audit[])(tempArrayList.ToArray(typeof(ElroLia.Audit))));
         }
 
         public void RemoveAuditItem(ElroLia.Audit audit)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((ElroLia.Audit[])(tempArrayList.ToArray(typeof(ElroLia.Audit))));
         }
 
@@ -191,7 +191,7 @@ namespace ElroLia
 
         public void AddSoftwarePurchaseSearchRuleItem(ElroLia.SoftwarePurchaseSearchRule softwarePurchaseSearchRule)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_softwarePurchaseSearchRule, softwarePurchaseSearchRule);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_softwarePurchaseSearchRule, softwarePurchaseSearchRule);
             // Goes through the property so the change is recorded under
             // "SoftwarePurchaseSearchRule".
             this.SoftwarePurchaseSearchRule = ((ElroLia.SoftwarePurchaseSearchRule[])(tempArrayList.ToArray(typeof(ElroLia.SoftwarePurchaseSearchRule))));
@@ -199,7 +199,7 @@ namespace ElroLia
         
         public void RemoveSoftwarePurchaseSearchRuleItem(ElroLia.SoftwarePurchaseSearchRule softwarePurchaseSearchRule)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_softwarePurchaseSearchRule, softwarePurchaseSearchRule);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_softwarePurchaseSearchRule, softwarePurchaseSearchRule);
             this.SoftwarePurchaseSearchRule = ((ElroLia.SoftwarePurchaseSearchRule[])(tempArrayList.ToArray(typeof(ElroLia.SoftwarePurchaseSearchRule))));
         }
         
@@ -244,13 +244,13 @@ namespace ElroLia
         
         public void AddSoftwarePurchaseTiedItem(ElroLia.SoftwarePurchaseTied softwarePurchaseTied)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_softwarePurchaseTied, softwarePurchaseTied);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_softwarePurchaseTied, softwarePurchaseTied);
             this.SoftwarePurchaseTied = ((ElroLia.SoftwarePurchaseTied[])(tempArrayList.ToArray(typeof(ElroLia.SoftwarePurchaseTied))));
         }
         
         public void RemoveSoftwarePurchaseTiedItem(ElroLia.SoftwarePurchaseTied softwarePurchaseTied)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_softwarePurchaseTied, softwarePurchaseTied);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_softwarePurchaseTied, softwarePurchaseTied);
             this.SoftwarePurchaseTied = ((ElroLia.SoftwarePurchaseTied[])(tempArrayList.ToArray(typeof(ElroLia.SoftwarePurchaseTied))));
         }
         
@@ -269,13 +269,13 @@ namespace ElroLia
         
         public void AddAuthorizedCollectionsItem(ElroLia.AuthorizedCollections authorizedCollections)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_authorizedCollections, authorizedCollections);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_authorizedCollections, authorizedCollections);
             this.AuthorizedCollections = ((ElroLia.AuthorizedCollections[])(tempArrayList.ToArray(typeof(ElroLia.AuthorizedCollections))));
         }
         
         public void RemoveAuthorizedCollectionsItem(ElroLia.AuthorizedCollections authorizedCollections)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_authorizedCollections, authorizedCollections);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_authorizedCollections, authorizedCollections);
             this.AuthorizedCollections = ((ElroLia.AuthorizedCollections[])(tempArrayList.ToArray(typeof(ElroLia.AuthorizedCollections))));
         }
         
@@ -307,13 +307,13 @@ namespace ElroLia
         
         public void AddSoftwareLicenseSharingItem(ElroLia.SoftwareLicenseSharing softwareLicenseSharing)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_softwareLicenseSharing, softwareLicenseSharing);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_softwareLicenseSharing, softwareLicenseSharing);
             this.SoftwareLicenseSharing = ((ElroLia.SoftwareLicenseSharing[])(tempArrayList.ToArray(typeof(ElroLia.SoftwareLicenseSharing))));
         }
         
         public void RemoveSoftwareLicenseSharingItem(ElroLia.SoftwareLicenseSharing softwareLicenseSharing)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_softwareLicenseSharing, softwareLicenseSharing);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_softwareLicenseSharing, softwareLicenseSharing);
             this.SoftwareLicenseSharing = ((ElroLia.SoftwareLicenseSharing[])(tempArrayList.ToArray(typeof(ElroLia.SoftwareLicenseSharing))));
         }
         
@@ -332,13 +332,13 @@ namespace ElroLia
         
         public void AddPaymentHistoryItem(ElroLia.PaymentHistory paymentHistory)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_paymentHistory, paymentHistory);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_paymentHistory, paymentHistory);
             this.PaymentHistory = ((ElroLia.PaymentHistory[])(tempArrayList.ToArray(typeof(ElroLia.PaymentHistory))));
         }
         
         public void RemovePaymentHistoryItem(ElroLia.PaymentHistory paymentHistory)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_paymentHistory, paymentHistory);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_paymentHistory, paymentHistory);
             this.PaymentHistory = ((ElroLia.PaymentHistory[])(tempArrayList.ToArray(typeof(ElroLia.PaymentHistory))));
         }
         
@@ -357,13 +357,13 @@ namespace ElroLia
         
         public void AddNonInventoriedInstallsItem(ElroLia.NonInventoriedInstalls nonInventoriedInstalls)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_nonInventoriedInstalls, nonInventoriedInstalls);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_nonInventoriedInstalls, nonInventoriedInstalls);
             this.NonInventoriedInstalls = ((ElroLia.NonInventoriedInstalls[])(tempArrayList.ToArray(typeof(ElroLia.NonInventoriedInstalls))));
         }
         
         public void RemoveNonInventoriedInstallsItem(ElroLia.NonInventoriedInstalls nonInventoriedInstalls)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_nonInventoriedInstalls, nonInventoriedInstalls);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_nonInventoriedInstalls, nonInventoriedInstalls);
             this.NonInventoriedInstalls = ((ElroLia.NonInventoriedInstalls[])(tempArrayList.ToArray(typeof(ElroLia.NonInventoriedInstalls))));
         }
         
@@ -396,13 +396,13 @@ namespace ElroLia
         
         public void AddSoftwareProductsItem(ElroLia.SoftwareProducts softwareProducts)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_softwareProducts, softwareProducts);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_softwareProducts, softwareProducts);
             this.SoftwareProducts = ((ElroLia.SoftwareProducts[])(tempArrayList.ToArray(typeof(ElroLia.SoftwareProducts))));
         }
         
         public void RemoveSoftwareProductsItem(ElroLia.SoftwareProducts softwareProducts)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_softwareProducts, softwareProducts);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_softwareProducts, softwareProducts);
             this.SoftwareProducts = ((ElroLia.SoftwareProducts[])(tempArrayList.ToArray(typeof(ElroLia.SoftwareProducts))));
         }
         
@@ -421,13 +421,13 @@ namespace ElroLia
         
         public void AddAssociatedDocumentsItem(ElroLia.AssociatedDocuments associatedDocuments)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
             this.AssociatedDocuments = ((ElroLia.AssociatedDocuments[])(tempArrayList.ToArray(typeof(ElroLia.AssociatedDocuments))));
         }
         
         public void RemoveAssociatedDocumentsItem(ElroLia.AssociatedDocuments associatedDocuments)
         {
-            System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
+            global::System.Collections.ArrayList tempArrayList = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
             this.AssociatedDocuments = ((ElroLia.AssociatedDocuments[])(tempArrayList.ToArray(typeof(ElroLia.AssociatedDocuments))));
         }
         

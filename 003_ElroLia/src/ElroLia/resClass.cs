@@ -1,9 +1,10 @@
+using System;
+using System.Collections;
+
 namespace ElroLia {
     using bl = LogicBase.Framework;
     using LogicBase.Components.Default;
     using Alvovio.Workflow.Core.ResourceModelService;
-    using System;
-    using System.Collections;
 
     /// <summary>
     /// A resource with only an audit list. Loading, dirty marking and Add/Remove follow the same
@@ -18,7 +19,7 @@ namespace ElroLia {
         /// local time. No linked records are loaded, so every data-class field starts null.
         /// </summary>
         public SoftwareInstallationOption() {
-            this._resourceTypeGUID = new System.Guid("fc1528ab-bb4d-4a4b-b4f5-c67278ee5a87");
+            this._resourceTypeGUID = new global::System.Guid("fc1528ab-bb4d-4a4b-b4f5-c67278ee5a87");
             CreateDate = DateTime.Now;
         }
 
@@ -64,7 +65,7 @@ namespace ElroLia {
         public void AddAuditItem(Audit audit) {
             // ToArray(typeof(Audit)) makes a typed array, so the cast succeeds only if every
             // element in the list is an Audit.
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -73,7 +74,7 @@ namespace ElroLia {
         /// The result is always a new array; the old one is not changed by this method.
         /// </summary>
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -95,7 +96,7 @@ namespace ElroLia {
         private D_SoftwareInstallationType _softwareInstallationType;
         private SoftwareInstallationTypeOptions[] _softwareInstallationTypeOptions;
         public SoftwareInstallationType() {
-            this._resourceTypeGUID = new System.Guid("db7cbac2-0bab-4ea5-aa02-2183847cd226");
+            this._resourceTypeGUID = new global::System.Guid("db7cbac2-0bab-4ea5-aa02-2183847cd226");
             CreateDate = DateTime.Now;
         }
 
@@ -148,12 +149,12 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -181,7 +182,7 @@ namespace ElroLia {
         private NonInventoriedInstalls[] _nonInventoriedInstalls;
         private AssociatedDocuments[] _associatedDocuments;
         public SoftwareLicense() {
-            this._resourceTypeGUID = new System.Guid("2f85d54d-d405-49a9-81e4-66ed63265d67");
+            this._resourceTypeGUID = new global::System.Guid("2f85d54d-d405-49a9-81e4-66ed63265d67");
             CreateDate = DateTime.Now;
         }
 
@@ -359,7 +360,7 @@ namespace ElroLia {
         /// property so the list is marked dirty.
         /// </summary>
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -368,7 +369,7 @@ namespace ElroLia {
         /// the property. The field is never edited in place.
         /// </summary>
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -378,48 +379,48 @@ namespace ElroLia {
         /// class refers to the type. This is what ToArray needs.
         /// </summary>
         public void AddSoftwarePurchaseSearchRuleItem(SoftwarePurchaseSearchRule softwarePurchaseSearchRule) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwarePurchaseSearchRule, softwarePurchaseSearchRule);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwarePurchaseSearchRule, softwarePurchaseSearchRule);
             this.SoftwarePurchaseSearchRule = ((SoftwarePurchaseSearchRule[])(craziness.ToArray(typeof(SoftwarePurchaseSearchRule))));
         }
 
         public void RemoveSoftwarePurchaseSearchRuleItem(SoftwarePurchaseSearchRule softwarePurchaseSearchRule) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwarePurchaseSearchRule, softwarePurchaseSearchRule);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwarePurchaseSearchRule, softwarePurchaseSearchRule);
             this.SoftwarePurchaseSearchRule = ((SoftwarePurchaseSearchRule[])(craziness.ToArray(typeof(SoftwarePurchaseSearchRule))));
         }
 
 
 
         public void AddSoftwarePurchaseTiedItem(SoftwarePurchaseTied softwarePurchaseTied) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwarePurchaseTied, softwarePurchaseTied);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwarePurchaseTied, softwarePurchaseTied);
             this.SoftwarePurchaseTied = ((SoftwarePurchaseTied[])(craziness.ToArray(typeof(SoftwarePurchaseTied))));
         }
 
         public void RemoveSoftwarePurchaseTiedItem(SoftwarePurchaseTied softwarePurchaseTied) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwarePurchaseTied, softwarePurchaseTied);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwarePurchaseTied, softwarePurchaseTied);
             this.SoftwarePurchaseTied = ((SoftwarePurchaseTied[])(craziness.ToArray(typeof(SoftwarePurchaseTied))));
         }
 
 
 
         public void AddAuthorizedCollectionsItem(AuthorizedCollections authorizedCollections) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_authorizedCollections, authorizedCollections);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_authorizedCollections, authorizedCollections);
             this.AuthorizedCollections = ((AuthorizedCollections[])(craziness.ToArray(typeof(AuthorizedCollections))));
         }
 
         public void RemoveAuthorizedCollectionsItem(AuthorizedCollections authorizedCollections) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_authorizedCollections, authorizedCollections);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_authorizedCollections, authorizedCollections);
             this.AuthorizedCollections = ((AuthorizedCollections[])(craziness.ToArray(typeof(AuthorizedCollections))));
         }
 
 
 
         public void AddSoftwareLicenseSharingItem(SoftwareLicenseSharing softwareLicenseSharing) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwareLicenseSharing, softwareLicenseSharing);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwareLicenseSharing, softwareLicenseSharing);
             this.SoftwareLicenseSharing = ((SoftwareLicenseSharing[])(craziness.ToArray(typeof(SoftwareLicenseSharing))));
         }
 
         public void RemoveSoftwareLicenseSharingItem(SoftwareLicenseSharing softwareLicenseSharing) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwareLicenseSharing, softwareLicenseSharing);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwareLicenseSharing, softwareLicenseSharing);
             this.SoftwareLicenseSharing = ((SoftwareLicenseSharing[])(craziness.ToArray(typeof(SoftwareLicenseSharing))));
         }
 
@@ -428,12 +429,12 @@ namespace ElroLia {
         /// new install would not be saved.
         /// </summary>
         public void AddNonInventoriedInstallsItem(NonInventoriedInstalls nonInventoriedInstalls) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_nonInventoriedInstalls, nonInventoriedInstalls);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_nonInventoriedInstalls, nonInventoriedInstalls);
             this.NonInventoriedInstalls = ((NonInventoriedInstalls[])(craziness.ToArray(typeof(NonInventoriedInstalls))));
         }
 
         public void RemoveNonInventoriedInstallsItem(NonInventoriedInstalls nonInventoriedInstalls) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_nonInventoriedInstalls, nonInventoriedInstalls);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_nonInventoriedInstalls, nonInventoriedInstalls);
             this.NonInventoriedInstalls = ((NonInventoriedInstalls[])(craziness.ToArray(typeof(NonInventoriedInstalls))));
         }
 
@@ -441,12 +442,12 @@ namespace ElroLia {
         /// This follows the same merge-then-assign pattern as the other list properties.
         /// </summary>
         public void AddAssociatedDocumentsItem(AssociatedDocuments associatedDocuments) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_associatedDocuments, associatedDocuments);
             this.AssociatedDocuments = ((AssociatedDocuments[])(craziness.ToArray(typeof(AssociatedDocuments))));
         }
 
         public void RemoveAssociatedDocumentsItem(AssociatedDocuments associatedDocuments) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_associatedDocuments, associatedDocuments);
             this.AssociatedDocuments = ((AssociatedDocuments[])(craziness.ToArray(typeof(AssociatedDocuments))));
         }
 
@@ -462,7 +463,7 @@ namespace ElroLia {
 
         private Audit[] _audit;
         public SoftwarePackage() {
-            this._resourceTypeGUID = new System.Guid("d109f74c-0d56-400d-b213-c62d71d1eefc");
+            this._resourceTypeGUID = new global::System.Guid("d109f74c-0d56-400d-b213-c62d71d1eefc");
             CreateDate = DateTime.Now;
         }
 
@@ -490,12 +491,12 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -511,7 +512,7 @@ namespace ElroLia {
 
         private Audit[] _audit;
         public SoftwareProduct() {
-            this._resourceTypeGUID = new System.Guid("7b314570-02d7-4111-ab39-adaa59047d2d");
+            this._resourceTypeGUID = new global::System.Guid("7b314570-02d7-4111-ab39-adaa59047d2d");
             CreateDate = DateTime.Now;
         }
 
@@ -539,12 +540,12 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -566,7 +567,7 @@ namespace ElroLia {
         private CostItems[] _costItems;
         private SoftwarePurchaseCostCenterOwnership[] _softwarePurchaseCostCenterOwnership;
         public SoftwarePurchase() {
-            this._resourceTypeGUID = new System.Guid("a71f4a08-5e26-4bc7-9af9-a6e678606162");
+            this._resourceTypeGUID = new global::System.Guid("a71f4a08-5e26-4bc7-9af9-a6e678606162");
             CreateDate = DateTime.Now;
         }
 
@@ -658,23 +659,23 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
 
         public void AddSoftwarePurchaseOwnersItem(SoftwarePurchaseOwners softwarePurchaseOwners) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwarePurchaseOwners, softwarePurchaseOwners);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwarePurchaseOwners, softwarePurchaseOwners);
             this.SoftwarePurchaseOwners = ((SoftwarePurchaseOwners[])(craziness.ToArray(typeof(SoftwarePurchaseOwners))));
         }
 
         public void RemoveSoftwarePurchaseOwnersItem(SoftwarePurchaseOwners softwarePurchaseOwners) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwarePurchaseOwners, softwarePurchaseOwners);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwarePurchaseOwners, softwarePurchaseOwners);
             this.SoftwarePurchaseOwners = ((SoftwarePurchaseOwners[])(craziness.ToArray(typeof(SoftwarePurchaseOwners))));
         }
 
@@ -683,12 +684,12 @@ namespace ElroLia {
         /// to the type.
         /// </summary>
         public void AddCostItemsItem(CostItems costItems) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_costItems, costItems);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_costItems, costItems);
             this.CostItems = ((CostItems[])(craziness.ToArray(typeof(CostItems))));
         }
 
         public void RemoveCostItemsItem(CostItems costItems) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_costItems, costItems);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_costItems, costItems);
             this.CostItems = ((CostItems[])(craziness.ToArray(typeof(CostItems))));
         }
 
@@ -697,12 +698,12 @@ namespace ElroLia {
         /// property for setDirty.
         /// </summary>
         public void AddSoftwarePurchaseCostCenterOwnershipItem(SoftwarePurchaseCostCenterOwnership softwarePurchaseCostCenterOwnership) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwarePurchaseCostCenterOwnership, softwarePurchaseCostCenterOwnership);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_softwarePurchaseCostCenterOwnership, softwarePurchaseCostCenterOwnership);
             this.SoftwarePurchaseCostCenterOwnership = ((SoftwarePurchaseCostCenterOwnership[])(craziness.ToArray(typeof(SoftwarePurchaseCostCenterOwnership))));
         }
 
         public void RemoveSoftwarePurchaseCostCenterOwnershipItem(SoftwarePurchaseCostCenterOwnership softwarePurchaseCostCenterOwnership) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwarePurchaseCostCenterOwnership, softwarePurchaseCostCenterOwnership);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_softwarePurchaseCostCenterOwnership, softwarePurchaseCostCenterOwnership);
             this.SoftwarePurchaseCostCenterOwnership = ((SoftwarePurchaseCostCenterOwnership[])(craziness.ToArray(typeof(SoftwarePurchaseCostCenterOwnership))));
         }
 
@@ -719,7 +720,7 @@ namespace ElroLia {
         private Audit[] _audit;
         private D_SoftwareComponent _softwareComponent;
         public SoftwareRelease() {
-            this._resourceTypeGUID = new System.Guid("e52ae490-fa9c-45de-b22e-47b7e9fb34b7");
+            this._resourceTypeGUID = new global::System.Guid("e52ae490-fa9c-45de-b22e-47b7e9fb34b7");
             CreateDate = DateTime.Now;
         }
 
@@ -759,12 +760,12 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -782,7 +783,7 @@ namespace ElroLia {
         private Audit[] _audit;
         private D_SoftwareComponent _softwareComponent;
         public SoftwareSuiteRelease() {
-            this._resourceTypeGUID = new System.Guid("46d5ffab-7c5e-40a7-90b9-dc802e4c2174");
+            this._resourceTypeGUID = new global::System.Guid("46d5ffab-7c5e-40a7-90b9-dc802e4c2174");
             CreateDate = DateTime.Now;
         }
 
@@ -821,12 +822,12 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -842,7 +843,7 @@ namespace ElroLia {
 
         private Audit[] _audit;
         public SoftwareType() {
-            this._resourceTypeGUID = new System.Guid("5acde8c3-a175-4718-9b61-ca94c0d0b2ba");
+            this._resourceTypeGUID = new global::System.Guid("5acde8c3-a175-4718-9b61-ca94c0d0b2ba");
             CreateDate = DateTime.Now;
         }
 
@@ -870,12 +871,12 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -893,7 +894,7 @@ namespace ElroLia {
         private Audit[] _audit;
         private D_SoftwareComponent _softwareComponent;
         public SoftwareUpdate() {
-            this._resourceTypeGUID = new System.Guid("386e25c7-f12a-4d42-96b5-4e086d2ee850");
+            this._resourceTypeGUID = new global::System.Guid("386e25c7-f12a-4d42-96b5-4e086d2ee850");
             CreateDate = DateTime.Now;
         }
 
@@ -948,12 +949,12 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
@@ -974,7 +975,7 @@ namespace ElroLia {
         /// </summary>
         private D_SoftwareUpdateExecutionCode _softwareUpdateExecutionCode;
         public SoftwareUpdateExecutionCode() {
-            this._resourceTypeGUID = new System.Guid("7bba0982-0a9c-4401-a544-90b650bd080a");
+            this._resourceTypeGUID = new global::System.Guid("7bba0982-0a9c-4401-a544-90b650bd080a");
             CreateDate = DateTime.Now;
         }
 
@@ -1013,12 +1014,12 @@ namespace ElroLia {
         #region Methods
 
         public void AddAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.MergeItems(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 
         public void RemoveAuditItem(Audit audit) {
-            System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
+            global::System.Collections.ArrayList craziness = ServiceHelper.RemoveItem(_audit, audit);
             this.Audit = ((Audit[])(craziness.ToArray(typeof(Audit))));
         }
 

@@ -124,6 +124,15 @@ namespace Alvovio.Workflow.Core
                 return creds.Url;
         }
 
+        /// <summary>
+        /// The Notification Server name from the environment variable Constants.DEFAULT_NS_ENVIRONMENT_VAR,
+        /// or null when it is not set.
+        /// </summary>
+        public static string GetDefaultNotificationServerNameFromEnv()
+        {
+            return Environment.GetEnvironmentVariable(Constants.DEFAULT_NS_ENVIRONMENT_VAR);
+        }
+
         public static Guid GetMachineGuidFromEnv()
         {
             System.Guid machineGuid = System.Guid.Empty;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Web.Services;
 using Brareza.WebServices.SWD.Advertisement;
-using LogicBase.Components.Default.DataTypes.VariableTypes;
 using LogicBase.Core;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;

@@ -12,7 +12,7 @@ namespace Brareza.WebServices.SWD.Advertisement {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [WebServiceBindingAttribute(Name="SWDSolnAdvertisementManagementLibServiceSoap", Namespace="http://Brareza.ASDK.NS.SoftwareDelivery.com")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("LogicBase.Tool.Generator", "2.0.1289.0")]
-    public class SWDSolnAdvertisementManagementLibService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    public partial class SWDSolnAdvertisementManagementLibService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public SWDSolnAdvertisementManagementLibService() {
             this.Url = "http://nsserver.example/brareza/asdk.ns.softwaredelivery/swdsolnadvertisementmanagementlibservice.asmx";

@@ -12,12 +12,9 @@ namespace Brareza.WebServices.SWD.Advertisement {
     using LogicBase.Core.PropertySheets;
     using LogicBase.Core.Utilities;
     using LogicBase.Core.Utilities.PropertySheets;
-    using LogicBase.Core.Utilities.PropertySheets.UITypeEditors;
-    using LogicBase.Core.Utilities.PropertySheets.Validators;
     using LogicBase.Components.Default.Security;
     using Alvovio.Workflow.Core;
     using LogicBase.Brareza.ASDKGenerator;
-    using LogicBase.Core.VB;
 
     /// <summary>
     /// This component executes web service method 'Brareza.WebServices.SWD.Advertisement.SWDSolnAdvertisementManagementLibService.GetAdvertisementExStatusByResourceGuid'. 

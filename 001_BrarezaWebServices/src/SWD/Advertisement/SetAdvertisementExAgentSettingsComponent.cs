@@ -3,25 +3,18 @@ namespace Brareza.WebServices.SWD.Advertisement
     using System;
     using System.ComponentModel;
     using System.Xml.Serialization;
-    using LogicBase.Cloning;
     using LogicBase.Core;
     using LogicBase.Framework;
     using LogicBase.Core.Data.DataTypes;
-    using LogicBase.Core.ExpressionEditor;
-    using LogicBase.Core.CompatibilityAttributes;
-    using LogicBase.Core.KeyValuePairs;
     using LogicBase.Core.PropertySheets;
     using System.Collections.Generic;
     using Alvovio.Workflow.Core;
 
 
-    using LogicBase.Framework.Server;
-    using Alvovio.Workflow.Core.Security;
     using System.Xml.Serialization;
     using LogicBase.Core.Utilities.PropertySheets;   
     using LogicBase.Components.Default;  
     
-    using Alvovio.Workflow.Core.Editors;
 
    using System.Web.Services;
    using LogicBase.Brareza.ASDKGenerator;

@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using LogicBase.Brareza.ASDKGenerator;
 
 using LogicBase.Core;
-using LogicBase.Core.Attributes;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.PropertySheets;

@@ -1,6 +1,5 @@
 using LogicBase.Core;
 using LogicBase.Core.Data;
-using LogicBase.Core.Util;
 using LogicBase.Framework;
 using System;
 using System.ComponentModel;

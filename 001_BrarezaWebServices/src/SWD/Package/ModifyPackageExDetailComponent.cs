@@ -6,8 +6,6 @@ using System.ComponentModel;
 
 // START LogicBase framework using
 using LogicBase.Framework;
-using LogicBase.Framework.ExpressionValidations;
-using LogicBase.Framework.Design;
 using LogicBase.Core;
 using LogicBase.Core.Data;
 using LogicBase.Core.Utilities;
@@ -15,9 +13,6 @@ using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
-using LogicBase.Core.PropertySheets.DataAccess;
-using LogicBase.Core.PropertySheets.DataAccess.SQL;
-using LogicBase.Core.XMLSerialization;
 using LogicBase.Components.Default.Security;
 using System.Web.Services;
 using System.Web.Services.Protocols;
@@ -26,7 +21,6 @@ using System.Collections.Generic;
 // END LogicBase framework using
 
 // START LogicBase Local framework using
-using LogicBase.Framework.Utility;
 // END LogicBase Local framework using
 
 // No custom using here
@@ -43,7 +37,7 @@ namespace Brareza.WebServices.SWD.Package
 	[PropertyPageJoin("Configuration", "relative url", "headers", "inputs", "outputs")]
 	[PropertyPageJoin("Advanced", "Others")]
 	[ComponentCategory("Brareza.Web Services.SWD.Package")]
-	[ComponentImageAttribute("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
+	[ComponentImageAttribute("BrarezaComponent.png", typeof(Alvovio.Workflow.Core.BaseBrarezaSinglePathWSComponent))]
 	#endregion
 	[Serializable()]
 	public class ModifyPackageExDetailComponent : Alvovio.Workflow.Core.BaseBrarezaSinglePathWSComponent, ISinglePathDataAdded

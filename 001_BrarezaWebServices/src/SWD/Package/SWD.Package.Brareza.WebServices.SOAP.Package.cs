@@ -9,11 +9,7 @@ using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Utilities.PropertySheets;
-using LogicBase.Core.Utilities.Security;
-using LogicBase.Core.Utilities.PropertySheets.Validation;
-using LogicBase.Core.Utilities.AssemblyResolution;
 using LogicBase.Core.Utilities;
-using LogicBase.Core.Options;
 using LogicBase.Framework;
 
 using Alvovio.Workflow.Core;

@@ -5,7 +5,6 @@ namespace Brareza.WebServices.SWD.Package {
     using LogicBase.Core.PropertySheets;
     using LogicBase.Core.Utilities;
     using LogicBase.Core.Utilities.PropertySheets;
-    using LogicBase.Core.Utilities.Service;
     using LogicBase.Framework;
     using LogicBase.Brareza.ASDKGenerator;
     using Alvovio.Workflow.Core;

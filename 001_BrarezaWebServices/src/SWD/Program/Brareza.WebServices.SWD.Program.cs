@@ -1,6 +1,5 @@
 using LogicBase.Core;
 using LogicBase.Core.Data;
-using LogicBase.Core.Util;
 using LogicBase.Framework;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -20,7 +19,7 @@ namespace Brareza.WebServices.SWD.Program {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="SWDSolnProgramManagementLibServiceSoap", Namespace="http://Brareza.ASDK.NS.SoftwareDelivery.com")]
-    public class SWDSolnProgramManagementLibService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    public partial class SWDSolnProgramManagementLibService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public SWDSolnProgramManagementLibService() {
             this.Url = "http://192.168.20.239/brareza/asdk.ns.softwaredelivery/swdsolnprogrammanagementlibservice.asmx";

@@ -8,12 +8,9 @@ namespace Brareza.WebServices.SWD.Program
 	using LogicBase.Core.Data;
 	using LogicBase.Core.Data.DataTypes;
 	using LogicBase.Core.PropertySheets;
-	using LogicBase.Core.Interaction;
 	using System.ComponentModel;
 	using System.Drawing.Design;
-	using LogicBase.Core.Images;
 	using System.IO;
-	using Brareza.WebServices.EventManager.EventManagement;
 	using LogicBase.Components.Default.Security;
 	using LogicBase.Brareza.ASDKGenerator;
 	using Alvovio.Workflow.Core;

@@ -13,7 +13,6 @@ namespace Brareza.WebServices.SWD.Program {
     using LogicBase.Core.Data;
     using LogicBase.Core.Data.TypeEditors;
     using LogicBase.Components.Default.Security;
-    using LogicBase.Components.Default.Services;
     using LogicBase.Brareza.ASDKGenerator;
     
     

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Brareza.WebServices.SWD.Program;
 
-using LogicBase.ASDKDecorators;
 
-using Alvovio.Workflow.Core.Commands;
 
 using LogicBase.Core;
 using LogicBase.Core.Utilities;
@@ -15,6 +13,7 @@ using LogicBase.Brareza;
 
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
+using LogicBase.Core.Data.TypeEditors;
 
 using LogicBase.Core.Utilities.PropertySheets;
 

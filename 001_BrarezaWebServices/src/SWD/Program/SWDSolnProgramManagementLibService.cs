@@ -7,27 +7,12 @@ namespace Brareza.WebServices.SWD.Program
     using System.Web.Services.Protocols;
 
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="SWDSolnProgramManagementLibServiceSoap", Namespace="Brareza/WebServices/ASDK/SWD/Security")]
     public partial class SWDSolnProgramManagementLibService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private System.Threading.SendOrPostCallback AssignSoftwarePortalSecurityOperationCompleted;
 
         /// <remarks/>
         public event AssignSoftwarePortalSecurityCompletedEventHandler AssignSoftwarePortalSecurityCompleted;
-
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("Brareza/WebServices/ASDK/SWD/Security/AssignSoftwarePortalSecurity", RequestNamespace="Brareza/WebServices/ASDK/SWD/Security", ResponseNamespace="Brareza/WebServices/ASDK/SWD/Security", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        public bool AssignSoftwarePortalSecurity(string sProgramGUID, string sPermissionGUID, string sUserName, string sAction) {
-            object[] results = this.Invoke("AssignSoftwarePortalSecurity", new object[] {
-                        sProgramGUID,
-                        sPermissionGUID,
-                        sUserName,
-                        sAction});
-            return ((bool)(results[0]));
-        }
 
         /// <remarks/>
         public System.IAsyncResult BeginAssignSoftwarePortalSecurity(string sProgramGUID, string sPermissionGUID, string sUserName, string sAction, System.AsyncCallback callback, object asyncState) {

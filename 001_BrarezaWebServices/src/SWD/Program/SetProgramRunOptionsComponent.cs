@@ -9,11 +9,9 @@ using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using System.Drawing.Design;
 using LogicBase.Core.Data.TypeEditors;
-using LogicBase.Core.Data.TypeEditors.ListItemEditors;
 using LogicBase.Components.Default.Security;
 using LogicBase.Core.Utilities;
 using LogicBase.Core.Utilities.PropertySheets;
-using SWD_DLL;
 
 
 namespace Brareza.WebServices.SWD.Program

@@ -12,7 +12,6 @@ using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
 using System.Drawing.Design;
 using LogicBase.Components.Default.Security;
-using LogicBase.Core.Schema;
 using System.Xml.Serialization;
 
 namespace Brareza.ResourceComponents
@@ -155,7 +154,7 @@ namespace Brareza.ResourceComponents
                 string NotificationServerName = this.NotificationServerName.GetValue(data) as string;
                 // Throws if the named variable does not hold a ProxySecurityToken.
                 ProxySecurityToken SecurityToken = (ProxySecurityToken) data[this._securityToken];
-                global::Brareza.ResourceComponents.ElroLia.ResourceService ws = new global::Brareza.ResourceComponents.ElroLia.ResourceService();
+                global::ElroLia.ResourceService ws = new global::ElroLia.ResourceService();
                 string result_Variable = this.ResultVariableName;
                 System.Exception e;
                 data[result_Variable] = ws.GetAllComputers(fetchDataWith, NotificationServerName, SecurityToken);

@@ -12,7 +12,6 @@ using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
 using System.Drawing.Design;
 using LogicBase.Components.Default.Security;
-using LogicBase.Core.Schema;
 using System.Xml.Serialization;
 
 namespace Brareza.ResourceComponents
@@ -165,7 +164,7 @@ namespace Brareza.ResourceComponents
                 ElroLia.AssetDataClasses[] fetchDataWith = (ElroLia.AssetDataClasses[])this.fetchDataWith.GetValue(data);
                 string NotificationServerName = this.NotificationServerName.GetValue(data) as string;
                 ProxySecurityToken SecurityToken = (ProxySecurityToken) data[this._securityToken];
-                global::Brareza.ResourceComponents.ElroLia.ResourceService ws = new global::Brareza.ResourceComponents.ElroLia.ResourceService();
+                global::ElroLia.ResourceService ws = new global::ElroLia.ResourceService();
                 string result_Variable = this.ResultVariableName;
                 System.Exception e;
                 data[result_Variable] = ws.GetAssetByIds(ids, fetchDataWith, NotificationServerName, SecurityToken);

@@ -9,6 +9,7 @@ using Alvovio.Workflow.Core;
 using LogicBase.Components.Default.Security;
 using LogicBase.Core.Data;
 using LogicBase.Core.PropertySheets;
+using PropertySheets = LogicBase.Core.PropertySheets;
 using System.ComponentModel;
 using ElroLia;
 

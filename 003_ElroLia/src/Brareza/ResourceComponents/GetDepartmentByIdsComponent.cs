@@ -5,24 +5,11 @@ using System.Drawing.Design;
 using LogicBase.Core;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
-using LogicBase.Core.Data.ProxyDataTypes;
-using LogicBase.Core.Design;
-using LogicBase.Core.Designers;
-using LogicBase.Core.Design.TypeConvertors;
-using LogicBase.Core.Design.PropertiesTypeConverts;
 using LogicBase.Core.Data.TypeEditors;
-using LogicBase.Core.Exceptions;
 using LogicBase.Framework;
-using LogicBase.Framework.CoreValidators;
-using LogicBase.Core.BuildIssues;
-using LogicBase.Core.PropertyManagerTypeConvertor;
 using LogicBase.Core.PropertySheets;
 using System.Diagnostics;
-using LogicBase.Core.Exceptions.xml;
-using LogicBase.Core.VariableCardinalityBehavior;
-using LogicBase.Core.Data.TypeEditors.DoNotUseUnlessYouKnowWhatYouAreDoing;
 using Alvovio.Workflow.Core;
-using Alvovio.Workflow.Core.BaseTypeEditors;
 
 namespace Brareza.ResourceComponents
 {

@@ -7,6 +7,7 @@ using Alvovio.Workflow.Core;
 using LogicBase.Components.Default.Security;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
+using DataTypes = LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
 using System.ComponentModel;

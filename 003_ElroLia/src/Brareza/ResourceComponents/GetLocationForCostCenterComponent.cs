@@ -7,6 +7,7 @@ using LogicBase.Framework;
 using LogicBase.Core;
 using Alvovio.Workflow.Core;
 using LogicBase.Core.Data.DataTypes;
+using LogicBase.Core.PropertySheets;
 using System.ComponentModel;
 
 namespace Brareza.ResourceComponents

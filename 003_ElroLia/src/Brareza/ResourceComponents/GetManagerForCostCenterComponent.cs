@@ -1,3 +1,5 @@
+using ElroLia;
+
 namespace Brareza.ResourceComponents
 {
 	using LogicBase.Core;
@@ -5,7 +7,6 @@ namespace Brareza.ResourceComponents
 	using LogicBase.Framework;
 	using LogicBase.Core.Data;
 	using LogicBase.Core.Data.TypeEditors;
-	using ElroLia;
 	using System.ComponentModel;
 	using System;
 	using LogicBase.Components.Default.Security;

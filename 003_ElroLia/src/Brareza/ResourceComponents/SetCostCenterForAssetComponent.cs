@@ -1,3 +1,5 @@
+using ElroLia;
+
 namespace Brareza.ResourceComponents
 {
     using System;
@@ -12,7 +14,6 @@ namespace Brareza.ResourceComponents
     using System.ComponentModel;
     using System.Drawing.Design;
     using Alvovio.Workflow.Core;
-    using ElroLia;
     
     /// <summary>
     /// Workflow component that sends an asset and a cost center to the resource web service and

@@ -5,6 +5,7 @@ using Alvovio.Workflow.Core;
 
 using LogicBase.Core;
 using LogicBase.Core.Data.DataTypes;
+using DataTypes = LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data;

@@ -8,14 +8,12 @@ using System.Text;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using LogicBase.Core;
-using LogicBase.Core.Exceptions;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Framework;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Components.Default.Security;
-using Brareza.Security;
 using Alvovio.Workflow.Core;
 
 namespace Brareza.ResourceComponents
@@ -180,8 +178,8 @@ namespace Brareza.ResourceComponents
 				ProxySecurityToken token = (ProxySecurityToken)data[this._securityToken];
 				
 
-				Brareza.ElroLia.ResourceService proxy =
-					new Brareza.ElroLia.ResourceService();
+				ElroLia.ResourceService proxy =
+					new ElroLia.ResourceService();
 
 				// Nothing is stored from this call; success is signalled only by not throwing.
 				proxy.SetSerialNumberForAsset(varSerialNumber,varAsset,url,token);

@@ -12,7 +12,6 @@ using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data.TypeEditors;
 using System.Drawing.Design;
 using LogicBase.Components.Default.Security;
-using LogicBase.Core.Schema;
 using System.Xml.Serialization;
 
 namespace Brareza.ResourceComponents
@@ -132,7 +131,7 @@ namespace Brareza.ResourceComponents
                 ElroLia.ComputerType type = (ElroLia.ComputerType)this.type.GetValue(data);
                 string NotificationServerName = this.NotificationServerName.GetValue(data) as string;
                 ProxySecurityToken SecurityToken = (ProxySecurityToken) data[this._securityToken];
-                global::Brareza.ResourceComponents.ElroLia.ResourceService ws = new global::Brareza.ResourceComponents.ElroLia.ResourceService();
+                global::ElroLia.ResourceService ws = new global::ElroLia.ResourceService();
                 // Errors from the call reach the catch below, are logged and rethrown.
                 ws.SetTypeForComputer(computer, type, NotificationServerName, SecurityToken);
             }

@@ -8,24 +8,16 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
 using LogicBase.Core;
-using LogicBase.Core.Discovery;
 using LogicBase.Core.Data;
 using LogicBase.Framework;
-using Alvovio.Workflow.Framework;
-using SCMWS = Alvovio.Workflow.Framework;
 using Alvovio.Workflow.Core;
-using LogicBase.Core.Data.Validators;
-using Alvovio.Workflow.Core.Kernel;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data.DataTypes;
-using LogicBase.Core.Data.Descriptors;
 using Alvovio.Workflow.Core.Properties;
-using Alvovio.Workflow.Framework.DataBus;
 using System.Data;
 using LogicBase.Core.Data.TypeEditors;
 using LogicBase.Components.Default.Security;
-using ElroLia = Brareza.ResourceManagement.AssetManagement;
-using ResourceService = Brareza.ResourceManagement.AssetManagement.ResourceService;
+using ResourceService = ElroLia.ResourceService;
 using Brareza.ResourceComponents;
 
 

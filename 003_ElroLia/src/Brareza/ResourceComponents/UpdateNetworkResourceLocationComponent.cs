@@ -8,8 +8,6 @@ using System.Drawing.Design;
 using LogicBase.Framework;
 using LogicBase.Core;
 using LogicBase.Core.Data;
-using LogicBase.Components.Default.Data.TypeEditors;
-using LogicBase.Components.Default.Data;
 using LogicBase.Components.Default.Security;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;

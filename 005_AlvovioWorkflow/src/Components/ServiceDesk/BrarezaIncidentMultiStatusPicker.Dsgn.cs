@@ -1,7 +1,5 @@
-using LogicBase.Core.DataTypes.Web.Server.DatabaseDataSources;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Framework;
-using LogicBase.Framework.Html.Server;
 using System;
 using System.ComponentModel;
 using System.Drawing;

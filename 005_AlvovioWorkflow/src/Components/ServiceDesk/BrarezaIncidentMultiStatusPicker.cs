@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using LogicBase.Core.DataTypes.Web.Server.DatabaseDataSources;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Framework;
-using LogicBase.Framework.Html.Server;
 using System;
 using System.ComponentModel;
 using System.Data;

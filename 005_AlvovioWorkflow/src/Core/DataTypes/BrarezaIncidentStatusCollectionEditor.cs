@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Windows.Forms.Layout;
-using LogicBase.Core.Util;
 using LogicBase.Core.Data;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.PropertySheets.Internals;

@@ -7,7 +7,6 @@ using LogicBase.Framework;
 using LogicBase.Core;
 using LogicBase.Core.Data;
 using LogicBase.Core.PropertySheets.Internals;
-using LogicBase.Core.Binding;
 
 
 

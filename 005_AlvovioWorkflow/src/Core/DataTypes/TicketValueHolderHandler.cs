@@ -2,7 +2,6 @@ namespace Alvovio.Workflow.Core.DataTypes
 {
     using LogicBase.Framework;
     using LogicBase.Core;
-    using LogicBase.Core.Binding;
     using LogicBase.Core.Data;
 
 	/// <summary>

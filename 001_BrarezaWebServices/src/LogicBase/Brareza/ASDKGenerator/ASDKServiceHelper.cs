@@ -8,7 +8,7 @@ namespace LogicBase.Brareza.ASDKGenerator
         public static string GetServiceUrl(string defaultUrl, string nsName)
         {
             var path = new Uri(defaultUrl).AbsolutePath; 
-            return BrarezaUtil.GetWebServiceURL(path, nsName);
+            return BrarezaUtil.GetWebServiceURL(path, nsName, false);
         }
     }
 }
