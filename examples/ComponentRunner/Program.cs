@@ -117,7 +117,19 @@ namespace ComponentRunner
             PropertyDescriptor property = TypeDescriptor.GetProperties(component)[name];
             if (property == null) throw new ArgumentException("No property " + name + " on " + component.GetType().Name);
             object current = property.GetValue(component);
-            if (current is VariableOrValueDataType)
+            // "@name" binds the property to a flow variable ("@name[i]": item i of an array variable).
+            string variable = text.StartsWith("@", StringComparison.Ordinal) ? text.Substring(1) : null;
+            if (variable != null && current is VariableOrValueDataType)
+            {
+                ((VariableOrValueDataType)current).Variables.Add(variable);
+                property.SetValue(component, current);
+            }
+            else if (variable != null && current is ArrayBuilderDataType)
+            {
+                ((ArrayBuilderDataType)current).Variables.Add(variable);
+                property.SetValue(component, current);
+            }
+            else if (current is VariableOrValueDataType)
             {
                 VariableOrValueDataType vov = (VariableOrValueDataType)current;
                 vov.Value = text.Length == 0 ? null : ConvertText(text, vov.DataType);

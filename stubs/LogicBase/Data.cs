@@ -18,7 +18,20 @@ namespace LogicBase.Core.Data
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
         public object this[string name]
         {
-            get { object v; return name != null && _values.TryGetValue(name, out v) ? v : null; }
+            get
+            {
+                object v;
+                if (name != null && _values.TryGetValue(name, out v)) return v;
+                // "name[i]" reads item i of an array variable.
+                int open = name == null ? -1 : name.LastIndexOf('[');
+                int index;
+                if (open > 0 && name.EndsWith("]") && int.TryParse(name.Substring(open + 1, name.Length - open - 2), out index))
+                {
+                    Array array = this[name.Substring(0, open)] as Array;
+                    return array != null && index < array.Length ? array.GetValue(index) : null;
+                }
+                return null;
+            }
             set { _values[name] = value; }
         }
         public bool Exists(string name) { return name != null && _values.ContainsKey(name); }

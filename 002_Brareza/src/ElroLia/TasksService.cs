@@ -230,12 +230,12 @@ namespace ElroLia
             foreach (Alvovio.Workflow.Core.TaskMgmtWS.TaskPropertyDetails tpd in trs.OutputProperties)
 			{
 				string vocn = ConvertToVar(tpd.InternalName);
-				PropertyInfo pi = ret.GetType().GetProperty(vocn);
+				FieldInfo pi = ret.GetType().GetField(vocn);
 				if (pi != null)
 				{
 					try
 					{
-						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value), null);
+						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value));
 					}
 					catch
 					{}
@@ -275,12 +275,12 @@ namespace ElroLia
             foreach (Alvovio.Workflow.Core.TaskMgmtWS.TaskPropertyDetails tpd in trs.OutputProperties)
 			{
 				string vocn = ConvertToVar(tpd.InternalName);
-				PropertyInfo pi = ret.GetType().GetProperty(vocn);
+				FieldInfo pi = ret.GetType().GetField(vocn);
 				if (pi != null)
 				{
 					try
 					{
-						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value), null);
+						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value));
 					}
 					catch
 					{}
@@ -320,12 +320,12 @@ namespace ElroLia
             foreach (Alvovio.Workflow.Core.TaskMgmtWS.TaskPropertyDetails tpd in trs.OutputProperties)
 			{
 				string vocn = ConvertToVar(tpd.InternalName);
-				PropertyInfo pi = ret.GetType().GetProperty(vocn);
+				FieldInfo pi = ret.GetType().GetField(vocn);
 				if (pi != null)
 				{
 					try
 					{
-						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value), null);
+						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value));
 					}
 					catch
 					{}
@@ -439,12 +439,12 @@ namespace ElroLia
             foreach (Alvovio.Workflow.Core.TaskMgmtWS.TaskPropertyDetails tpd in trs.OutputProperties)
 			{
 				string vocn = ConvertToVar(tpd.InternalName);
-				PropertyInfo pi = ret.GetType().GetProperty(vocn);
+				FieldInfo pi = ret.GetType().GetField(vocn);
 				if (pi != null)
 				{
 					try
 					{
-						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value), null);
+						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value));
 					}
 					catch
 					{}

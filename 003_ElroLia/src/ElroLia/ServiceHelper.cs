@@ -159,7 +159,8 @@ namespace ElroLia
 			DataClassData dataClass = null;
 			DataClassRowData[] rows = null;
 			ArrayList arr = new ArrayList();
-			dataClass = FindDataClassByName( resource, dataClassName );
+			// Saves send the class name (and its Guid), the constructors ask for the NS display name: either finds the section.
+			dataClass = FindDataClassByName( resource, dataClassName ) ?? FindDataClassByName( resource, t.Name );
 			if( dataClass != null )
 			{
 				rows = dataClass.DataRows;

@@ -87,7 +87,7 @@ namespace Alvovio.Workflow.Core
                 string notificationServerName = NotificationServerName.GetValue(data) as string;
                 // The HTTPS variable must hold a bool, because unboxing null or another type
                 // throws here.
-                bool useHttps = (Boolean)this.useHttps.GetValue(data);
+                bool useHttps = (Boolean)this.UseHTTPS.GetValue(data);
 
                 System.Web.Services.Protocols.WebClientProtocol wsp = BrarezaUtil.GetWebService(
                     svc, notificationServerName, token, useHttps);

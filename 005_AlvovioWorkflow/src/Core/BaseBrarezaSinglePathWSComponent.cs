@@ -39,6 +39,14 @@ namespace Alvovio.Workflow.Core
             return BrarezaUtil.GetWebServiceDesignTime(svc, notificationServerName);
         }
 
+        /// <summary>
+        /// The kind of component that creates the security token, as messages name it.
+        /// </summary>
+        protected string SecurityTokenPrototypeName
+        {
+            get { return "Create...Token"; }
+        }
+
         protected ProxySecurityToken GetSecurityToken(IData data)
         {
             // A null entry gives a null token, which the components report as missing credentials.

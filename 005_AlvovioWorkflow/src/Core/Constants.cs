@@ -39,12 +39,12 @@ namespace Alvovio.Workflow.Core
         /// </summary>
         public static WebServiceStruct ItemMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.ItemMgmtWS.ItemManagementService", ITEM_MGMT_WS_URL);
         public static WebServiceStruct CollectionMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.CollectionMgmtWS.CollectionManagementService", COLLECTION_MGMT_WS_URL);
-        public static WebServiceStruct ReportMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.ReportMgmtWS.ReportManagementService", REPORT_MGMT_WS_URL);
-        public static WebServiceStruct ResourceMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.ResourceMgmtWS.ResourceManagementService", RESOURCE_MGMT_WS_URL);
-        public static WebServiceStruct SecurityMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.SecurityMgmtWS.SecurityManagementService", SECURITY_MGMT_WS_URL);
+        public static WebServiceStruct ReportMgmtWS = new WebServiceStruct("Brareza.WebServices.Reports.ReportManagementService", REPORT_MGMT_WS_URL);
+        public static WebServiceStruct ResourceMgmtWS = new WebServiceStruct("Brareza.WebServices.Resource.ResourceManagementService", RESOURCE_MGMT_WS_URL);
+        public static WebServiceStruct SecurityMgmtWS = new WebServiceStruct("Brareza.WebServices.Security.SecurityManagementService", SECURITY_MGMT_WS_URL);
         public static WebServiceStruct TaskMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.TaskMgmtWS.TaskManagementService", TASK_MGMT_WS_URL);
-        public static WebServiceStruct AssetMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.AssetMgmtWS.AssetManagementLibService", ASSET_MGMT_WS_URL);
-        public static WebServiceStruct ContactMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.ContactMgmtWS.ContactManagementService", CONTACT_MGMT_WS_URL);
+        public static WebServiceStruct AssetMgmtWS = new WebServiceStruct("Brareza.WebServices.Asset.AssetManagementLibService", ASSET_MGMT_WS_URL);
+        public static WebServiceStruct ContactMgmtWS = new WebServiceStruct("Brareza.WebServices.Contact.ContactManagementService", CONTACT_MGMT_WS_URL);
         public static WebServiceStruct HelpdeskWS = new WebServiceStruct("Alvovio.Workflow.Core.HelpdeskWS.WebService", HELPDESK_WS_URL);
         public static WebServiceStruct ResourceModelWS = new WebServiceStruct("Alvovio.Workflow.Core.ResourceModelService.ResourceModelService", RESOURCE_MODEL_SERVICE_URL);
         public static WebServiceStruct KBMgmtWS = new WebServiceStruct("Alvovio.Workflow.Core.KnowledgeBaseWS.KBService", KB_SERVICE_URL);

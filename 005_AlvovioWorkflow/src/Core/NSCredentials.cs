@@ -14,7 +14,7 @@ namespace Alvovio.Workflow.Core
 	public class NSCredentials
 	{
 		public static string BASEPATH = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-		@"Brareza\Workflow Designer");
+		Path.Combine("Brareza", "Workflow Designer"));
 
 		public static string FILENAME = Path.Combine(BASEPATH, "NSCredentials.xml");
 

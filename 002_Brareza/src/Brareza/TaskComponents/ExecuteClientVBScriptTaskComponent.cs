@@ -8,11 +8,8 @@ using System.Collections.Generic;
 using LogicBase.Core.Utilities.PropertySheets;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Data.DataTypes;
-using LogicBase.Framework.Internal;
 using Alvovio.Workflow.Core;
-using Alvovio.Workflow.NotificationServer.Core;
 using LogicBase.Components.Default.Security;
-using LogicBase.Components.Default.Security.DataTypes;
 using Alvovio.Workflow.Core.DataTypes;
 using System.Drawing.Design;
 /// <summary>
@@ -134,6 +131,7 @@ namespace Brareza.TaskComponents
             base.WriteToStream(stream);
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", notificationServerName);
+            stream.AddValue("overrideDefaultNS", overrideDefaultNS);
 
 
             stream.AddValue("_canReturnNull", _canReturnNull);
@@ -153,6 +151,7 @@ namespace Brareza.TaskComponents
             catch { }
             // The remaining keys are read unguarded, so each must be present in the stored stream.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
+            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
 
 
             _canReturnNull = stream.GetBoolean("_canReturnNull");

@@ -33,7 +33,7 @@ namespace Brareza.TaskComponents
 		ISinglePathDataAdded
 	{
 		
-        // Only the server override flag is a plain field. The server name, token variable,
+        // The server override flag, server name, token variable,
         // resources and result settings are written to the stream.
         private bool overrideDefaultNS = false;
         private bool overrideDefaultSecurityToken = false;
@@ -171,6 +171,7 @@ namespace Brareza.TaskComponents
             // saved workflow fails.
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", notificationServerName);
+            stream.AddValue("overrideDefaultNS", overrideDefaultNS);
             stream.AddValue("_canReturnNull", this._canReturnNull);
             stream.AddValue("_resultName", this._resultName);
             stream.AddValue("_instanceName", this._instanceName);
@@ -188,6 +189,7 @@ namespace Brareza.TaskComponents
             }
             catch { }  // No securityToken defined.  This may not be a problem, since the value comes from IData sometimes.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
+            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
             this._canReturnNull = stream.GetBoolean("_canReturnNull");					
             this._resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));

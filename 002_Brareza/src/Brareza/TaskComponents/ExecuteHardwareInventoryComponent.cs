@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Collections.Generic;
 using LogicBase.Core;
-using LogicBase.Core.Attributes;
-using LogicBase.Core.Configuration;
 using LogicBase.Core.Data;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.Utilities;
@@ -13,8 +11,6 @@ using LogicBase.Core.PropertySheets;
 using LogicBase.Framework;
 using LogicBase.Core.Data.TypeEditors;
 using Alvovio.Workflow.Core;
-using LogicBase.Core.AttributesInstances;
-using LogicBase.Framework.Validation;
 using LogicBase.Components.Default.Security;
 using ElroLia;
 
@@ -173,6 +169,7 @@ namespace Brareza.TaskComponents
             base.WriteToStream(stream);
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", notificationServerName);
+            stream.AddValue("overrideDefaultNS", overrideDefaultNS);
             stream.AddValue("_canReturnNull", _canReturnNull);
             stream.AddValue("_resultName", _resultName);
             stream.AddValue("_instanceName", _instanceName);
@@ -188,6 +185,7 @@ namespace Brareza.TaskComponents
             catch { }
             // These reads are unguarded, so a missing key makes loading fail.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
+            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));

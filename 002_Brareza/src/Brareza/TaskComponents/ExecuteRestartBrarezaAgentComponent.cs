@@ -13,7 +13,6 @@ using LogicBase.Core.Utilities.PropertySheets;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using Alvovio.Workflow.Core;
-using LogicBase.Core.ComponentActions;
 using Alvovio.Workflow.Components;
 using LogicBase.Components.Default.Security;
 
@@ -176,6 +175,7 @@ namespace Brareza.TaskComponents
             base.WriteToStream(stream);
             stream.AddValue("_securityToken", this._securityToken);
             stream.AddValue("notificationServerName", this.notificationServerName);
+            stream.AddValue("overrideDefaultNS", this.overrideDefaultNS);
             stream.AddValue("_canReturnNull", _canReturnNull);
             stream.AddValue("_resultName", _resultName);
             stream.AddValue("_instanceName", _instanceName);
@@ -197,6 +197,7 @@ namespace Brareza.TaskComponents
             {					
             }
             this.notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
+            this.overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));

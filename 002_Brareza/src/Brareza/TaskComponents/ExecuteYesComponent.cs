@@ -1,12 +1,9 @@
 using System;
 using System.ComponentModel;
-using Alvovio.Brareza.WS;
 using Alvovio.Workflow.Core;
 using Alvovio.Workflow.Core.TaskMgmtWS;
-using LogicBase.Compilation;
 using LogicBase.Core;
 using LogicBase.Core.Data;
-using LogicBase.Core.Messaging;
 using LogicBase.Core.Data.DataTypes;
 using LogicBase.Core.PropertySheets;
 using LogicBase.Core.Utilities.PropertySheets;
@@ -195,6 +192,7 @@ namespace Brareza.TaskComponents
 			base.WriteToStream (stream);
 			stream.AddValue("_securityToken",_securityToken);
 			stream.AddValue("notificationServerName",notificationServerName);
+			stream.AddValue("overrideDefaultNS",overrideDefaultNS);
 
 			stream.AddValue("_canReturnNull", _canReturnNull);
 			stream.AddValue("_resultName", _resultName);
@@ -214,6 +212,7 @@ namespace Brareza.TaskComponents
 			catch{}
 
 			notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName",typeof(VariableOrValueDataType));
+			overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
 
 			_canReturnNull = stream.GetBoolean("_canReturnNull");
 			_resultName = stream.GetString("_resultName");
