@@ -160,7 +160,16 @@ namespace ComponentRunner
                 return result;
             }
             if (type == typeof(object)) return text;
-            return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
+            TypeConverter converter = TypeDescriptor.GetConverter(type);
+            // A type no text converts to (a resource) gets a new value from its data handler, as the designer does;
+            // text, when given, is the Id of an existing resource that value stands for.
+            IDataHandler handler = converter.CanConvertFrom(typeof(string)) ? null : Assemblies().SelectMany(Types)
+                .Where(t => typeof(IDataHandler).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
+                .Select(t => (IDataHandler)Activator.CreateInstance(t)).FirstOrDefault(h => h.DataType == type);
+            if (handler == null) return converter.ConvertFromInvariantString(text);
+            object value = handler.CreateNew(false);
+            if (text.Length > 0) type.GetProperty("Id").SetValue(value, new Guid(text), null);
+            return value;
         }
 
         private static void SetVariable(ProcessData data, string arg)

@@ -27,7 +27,7 @@ namespace DesignerExample
         [Category("Ticket")] public TicketValueHolder TicketLinkType { get; set; }
         [Category("Ticket"), TypeConverter(typeof(ValueConverter))] public ValueHolder Urgency { get; set; }
         [Browsable(false), PropertyEditor(typeof(BrarezaIncidentMultiStatusPicker))] public BrarezaIncidentStatus[] Statuses { get; set; }
-        [Category("Design-time login"), TypeConverter(typeof(ExpandableObjectConverter))] public BrarezaDesignerUrl Login { get; } = new BrarezaDesignerUrl();
+        [Browsable(false)] public BrarezaDesignerUrl Login { get; } = new BrarezaDesignerUrl();
 
         /// <summary>At run time: the number of incident statuses the helpdesk lists, in the variable "StatusCount".</summary>
         public override string Run(IData data)
@@ -75,8 +75,18 @@ namespace DesignerExample
             statuses.PropertyChanged += (s, e) => Console.WriteLine("Statuses = " + string.Join(", ", (object[])component.Statuses));
             grid.PropertyValueChanged += (s, e) => Console.WriteLine(e.ChangedItem.Label + " = " + e.ChangedItem.Value);
 
+            // The designer lists the saved logins through BrarezaDesignerUrl's converter and sets the chosen one.
+            ComboBox login = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+            foreach (object c in TypeDescriptor.GetProperties(component.Login)["NSCredentials"].Converter.GetStandardValues()) login.Items.Add(c);
+            login.SelectedIndexChanged += (s, e) =>
+            {
+                component.Login.NSCredentials = (NSCredentials)login.SelectedItem;
+                Console.WriteLine("Login = " + component.Login.Url + " as " + component.Login.Username);
+            };
+
             Form form = new Form { Text = "Ticket component", Width = 420, Height = 640 };
             form.Controls.Add(grid);
+            form.Controls.Add(login);
             form.Controls.Add(new Label { Text = "Statuses", Dock = DockStyle.Bottom, Height = 18 });
             form.Controls.Add(statuses);
             Application.Run(form);

@@ -2,7 +2,7 @@
 // ElroLia.TasksService for one of its resources.
 // TaskResults <task instance guid> <resource guid> [NS name]   (the NS name defaults to the NotificationServerName environment variable)
 using System;
-using System.Xml.Serialization;
+using System.Linq;
 using Alvovio.Workflow.Core;
 using ElroLia;
 using LogicBase.Components.Default.Security;
@@ -32,24 +32,21 @@ namespace TaskResults
             return 0;
         }
 
-        /// <summary>Prints what the call returns (objects as XML) or the error it raises.</summary>
+        /// <summary>Prints what the call returns (objects by their public fields and properties) or the error it raises.</summary>
         static void Show(string call, Func<object> get)
         {
-            Console.Write(call + ": ");
-            try
-            {
-                object value = get();
-                if (value == null || value is Enum || value is int) Console.WriteLine(value ?? "(null)");
-                else
-                {
-                    new XmlSerializer(value.GetType()).Serialize(Console.Out, value);
-                    Console.WriteLine();
-                }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("failed: " + ex.Message);
-            }
+            try { Console.WriteLine(call + ": " + Text(get())); }
+            catch (Exception ex) { Console.WriteLine(call + ": failed: " + ex.Message.Split('\n')[0]); }
+        }
+
+        static string Text(object value)
+        {
+            if (value == null) return "(null)";
+            if (value is Array) return "[" + string.Join("; ", ((Array)value).Cast<object>().Select(Text)) + "]";
+            Type type = value.GetType();
+            if (value is string || type.IsPrimitive || type.IsEnum || value is Guid) return value.ToString();
+            return "{" + string.Join(", ", type.GetFields().Select(f => f.Name + " = " + Text(f.GetValue(value)))
+                .Concat(type.GetProperties().Select(p => p.Name + " = " + Text(p.GetValue(value, null))))) + "}";
         }
     }
 }

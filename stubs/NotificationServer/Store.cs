@@ -79,6 +79,25 @@ namespace NotificationServer
 			}
 		}
 
+		/// <summary>The resource (computer, user...) of this type by name and, when given, domain; null when the NS holds none.</summary>
+		public static Item FindResource(string type, string name, string domain)
+		{
+			string d;
+			return Where(i => i.Is(type) && string.Equals(i.Name, name, StringComparison.OrdinalIgnoreCase) && (string.IsNullOrEmpty(domain)
+				|| i.Props.TryGetValue("Domain", out d) && string.Equals(d, domain, StringComparison.OrdinalIgnoreCase))).FirstOrDefault();
+		}
+		/// <summary>The resource named "DOMAIN\name" or "name", registered when the NS does not hold it yet.</summary>
+		public static Item Resource(string type, string qualifiedName)
+		{
+			int s = qualifiedName.IndexOf('\\');
+			string name = qualifiedName.Substring(s + 1).Trim(), domain = s < 0 ? null : qualifiedName.Substring(0, s).Trim();
+			Item i = FindResource(type, name, domain);
+			if (i != null) return i;
+			i = Add(name, type, Guid.Empty);
+			if (domain != null) i.Props["Domain"] = domain;
+			return i;
+		}
+
 		public static Guid ParseGuid(string s) { return string.IsNullOrWhiteSpace(s) ? Guid.Empty : new Guid(s.Trim()); }
 		/// <summary>A list of GUIDs as the callers send them: separated by commas, semicolons or blanks.</summary>
 		public static Guid[] ParseGuids(string s)

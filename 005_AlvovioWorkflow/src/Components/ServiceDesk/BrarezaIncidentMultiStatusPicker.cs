@@ -149,6 +149,7 @@ namespace Alvovio.Workflow.Components.ServiceDesk
             {
                 // Writes a new array, so the property never shares storage with CurrentStatusList.
                 propertyInfo.SetValue(instance, CurrentStatusList.ToArray(), null);
+                OnPropertyChanged(new PropertyChangedEventArgs(propertyInfo.Name));
             }
         }
 

@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using Alvovio.Workflow.Core.TaskMgmtWS;
+using ElroLia;
+using LogicBase.Components.Default.Security;
+using LogicBase.Core.Data;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The task components (002) against the NS stand-in, which they find through the NotificationServerName variable.</summary>
+    [Collection("NS")]
+    public class TaskTests
+    {
+        const string Ns = "localhost", R1 = "11111111-0000-0000-0000-000000000001", R2 = "11111111-0000-0000-0000-000000000002";
+        static readonly ProxySecurityToken Token = new ProxySecurityToken("tests", "", "");
+
+        public TaskTests() { Environment.SetEnvironmentVariable("NotificationServerName", Ns); }
+
+        static Guid Run(string task, params string[] more)
+        {
+            string output;
+            ProcessData data = Start.Run(out output, new[] { "Execute" + task + "Component", "instanceName=test-" + task,
+                "AssignedResources=" + R1 + "," + R2, "SecurityToken=" + ComponentRunner.Globals.Token }.Concat(more).ToArray());
+            return (Guid)data["Execute" + task + "_Result"];
+        }
+
+        [Theory]
+        [InlineData("ClientJob")] [InlineData("ClientVBScriptTask")] [InlineData("DIRPause")] [InlineData("DeleteTemporaryFiles")]
+        [InlineData("Echousermessage")] [InlineData("EndaProcess", "ENTERTHEPROCESSNAMEEXAMPLENOTEPADEXE=notepad.exe")] [InlineData("FindFile")]
+        [InlineData("HardwareInventory")] [InlineData("No")] [InlineData("Yes")] [InlineData("Restart")] [InlineData("RestartBrarezaAgent")]
+        [InlineData("SendBasicInventory")] [InlineData("UpdateAgentConfig")]
+        public void Execute_component_runs_its_task_on_the_assigned_resources(string task, params string[] more)
+        {
+            Guid instance = Run(task, more);
+            TaskStatusDetails[] details = new TasksService().GetTaskStatusDetails(instance, Ns, Token);
+            Assert.Equal(new[] { new Guid(R1), new Guid(R2) }, details.Select(d => d.ResourceGuid));
+        }
+
+        [Fact]
+        public void TasksService_reads_back_status_and_the_outputs_of_a_run()
+        {
+            TasksService tasks = new TasksService();
+            Guid enda = Run("EndaProcess", "ENTERTHEPROCESSNAMEEXAMPLENOTEPADEXE=notepad.exe");
+            Assert.Equal(TaskStatus.Completed, tasks.GetTaskStatus(enda, Ns, Token));
+            Assert.Contains("notepad.exe", tasks.GetEndaProcessResults(enda, new Guid(R2), Ns, Token).ScriptOutput);
+            Assert.Contains(R2, tasks.GetHardwareInventoryResults(Run("HardwareInventory"), new Guid(R1), Ns, Token).ScriptOutput);
+            Assert.Equal(0, tasks.GetRestartBrarezaAgentResults(Run("RestartBrarezaAgent"), new Guid(R1), Ns, Token));
+        }
+
+        [Fact]
+        public void A_saved_server_override_is_used_after_loading()
+        {
+            Environment.SetEnvironmentVariable("NotificationServerName", "no-such-host.invalid");
+            Assert.NotEqual(Guid.Empty, Run("Yes", "OverrideDefaultNS=true", "NotificationServerName=" + Ns));
+        }
+
+        [Fact]
+        public void An_empty_result_variable_name_is_reported()
+        {
+            var component = ComponentRunner.Runner.Load(typeof(Brareza.TaskComponents.ExecuteNoComponent), new[] { "ResultVariableName=" }, new System.IO.StringWriter());
+            Assert.Contains(component.GetInvalidReasons(), r => r.Message == "'Result Variable Name' must be supplied");
+        }
+
+        [Fact]
+        public void Without_a_token_variable_the_run_fails()
+        {
+            string output;
+            Assert.ThrowsAny<Exception>(() => Start.Run(out output, "ExecuteNoComponent", "instanceName=n", "AssignedResources=" + R1));
+        }
+    }
+}
