@@ -3,6 +3,9 @@ using System.IO;
 using System.Text;
 using LogicBase.Core.Data;
 
+// Components switch the engine's static design mode while they are loaded, so tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>Runs the start's code the way its command line does and keeps what it printed.</summary>

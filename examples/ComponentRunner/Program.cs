@@ -145,6 +145,8 @@ namespace ComponentRunner
             }
             else if (property.PropertyType.IsArray)
                 property.SetValue(component, ConvertText(text, property.PropertyType));
+            else if (property.PropertyType.IsEnum) // by exact name: some enums have members that differ only in case
+                property.SetValue(component, Enum.Parse(property.PropertyType, text));
             else
                 property.SetValue(component, property.Converter.ConvertFromInvariantString(text));
         }
@@ -168,7 +170,15 @@ namespace ComponentRunner
                 .Select(t => (IDataHandler)Activator.CreateInstance(t)).FirstOrDefault(h => h.DataType == type);
             if (handler == null) return converter.ConvertFromInvariantString(text);
             object value = handler.CreateNew(false);
-            if (text.Length > 0) type.GetProperty("Id").SetValue(value, new Guid(text), null);
+            PropertyInfo id = type.GetProperty("Id");
+            if (text.Length > 0 && id != null) id.SetValue(value, new Guid(text), null);
+            else if (text.Length > 0)
+            {
+                // A record without an Id (a name/value pair, an attachment): text gives its properties in order, '=' between them.
+                PropertyInfo[] fields = type.GetProperties().Where(p => p.CanWrite).ToArray();
+                string[] parts = text.Split(new[] { '=' }, fields.Length);
+                for (int i = 0; i < parts.Length; i++) fields[i].SetValue(value, ConvertText(parts[i], fields[i].PropertyType), null);
+            }
             return value;
         }
 

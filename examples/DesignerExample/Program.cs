@@ -87,6 +87,7 @@ namespace DesignerExample
             Form form = new Form { Text = "Ticket component", Width = 420, Height = 640 };
             form.Controls.Add(grid);
             form.Controls.Add(login);
+            form.Controls.Add(new Label { Text = "Design-time login", Dock = DockStyle.Top, Height = 18 });
             form.Controls.Add(new Label { Text = "Statuses", Dock = DockStyle.Bottom, Height = 18 });
             form.Controls.Add(statuses);
             Application.Run(form);

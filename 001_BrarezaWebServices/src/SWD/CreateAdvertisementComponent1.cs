@@ -28,7 +28,7 @@ namespace Brareza.WebServices.SWD
 	[PropertyPageJoin("Advanced", new string[] { "Others" })]
 	[PropertyPageJoin("Params Usage", new string[] { "input params", "output params" })]
 	[PropertyPageOrder(new string[] { "Configuration", "Advanced", "Params Usage", "Notification Server", "Settings" })]
-	public class CreateAdvertisementComponent1 : BaseBrarezaSinglePathWSComponent
+	public class CreateAdvertisementComponent1 : BaseBrarezaSinglePathWSComponent, ISinglePathDataAdded
 	{
 		
 

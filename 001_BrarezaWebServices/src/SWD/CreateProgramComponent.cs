@@ -35,7 +35,7 @@ namespace Brareza.WebServices.SWD
 			// The default address is set only in the designer. At run time Url keeps whatever was
 			// configured or saved.
 			if ( DesignMode.IsInDesignMode )
-					Url.DefaultValue = "http://203.0.113.10/asdk.swd/softwaremanagementbasicservice.asmx";			
+					Url.DefaultValue = "http://203.0.113.10/brareza/asdk.swd/softwaremanagementbasicservice.asmx";			
 		}
 	
 

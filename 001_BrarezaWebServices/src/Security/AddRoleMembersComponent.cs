@@ -29,7 +29,7 @@ namespace Brareza.WebServices.Security
 	[PropertyPageJoin("Advanced", "Others")]
 	[PropertyPageJoin("Params Usage", "input params", "output params")]
 
-	public class AddRoleMembersComponent : BaseBrarezaSinglePathWSComponent, IStorable
+	public class AddRoleMembersComponent : BaseBrarezaSinglePathWSComponent, IStorable, ISinglePathDataAdded
 	{
 		private bool overrideDefaultUrl;
 		/// <summary>

@@ -20,7 +20,7 @@ namespace Brareza.WebServices.Security
 	[PropertyPageOrder("Configuration", "Advanced", "Params Usage", "Notification Server", "Settings")]
 	 
 	[Serializable]
-	public class AssignItemOwnershipComponent : BaseBrarezaSinglePathWSComponent
+	public class AssignItemOwnershipComponent : BaseBrarezaSinglePathWSComponent, ISinglePathDataAdded
 	{
 		public AssignItemOwnershipComponent()
 		{	

@@ -20,7 +20,7 @@ namespace Brareza.WebServices.Security
 	[PropertyPageOrder("Configuration", "Advanced", "Params Usage", "Notification Server", "Settings")]
 	 
 	[Serializable]
-	public class EnablePermissionInheritanceComponent : BaseBrarezaSinglePathWSComponent
+	public class EnablePermissionInheritanceComponent : BaseBrarezaSinglePathWSComponent, ISinglePathDataAdded
 	{
 		public EnablePermissionInheritanceComponent()
 		{	

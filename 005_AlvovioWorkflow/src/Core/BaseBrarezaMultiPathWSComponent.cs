@@ -248,14 +248,14 @@ namespace Alvovio.Workflow.Core
             System.Collections.Generic.List<InvalidReason> retval = new System.Collections.Generic.List<InvalidReason>(base.RunValidation());
 
             // validate that we have data for notification server name
-            if (notificationServerName == null || !notificationServerName.IsFilledIn())
+            if (NotificationServerName == null || !NotificationServerName.IsFilledIn())
             {
                 retval.Add(new InvalidReason(this, "Notification Server Address should be set",
                     BreakLevel.MustFix, new string[] { "NS Config" }));
             }
 
             // validate that we have an auth token
-            if (_securityToken == null || _securityToken == string.Empty)
+            if (SecurityToken == null || SecurityToken == string.Empty)
             {
                 retval.Add(new InvalidReason(this, 
                     "This process requires a CreateToken Component to provide credentials for access to the Notification Server.",

@@ -15,13 +15,14 @@ namespace NotificationServer
 
 		static Item Get(string guid) { return Store.Get(guid, Collection); }
 
-		/// <summary>Resources + inclusions (collections expanded) less exclusions and excluded resources.</summary>
+		/// <summary>Resources + inclusions (collections expanded) less exclusions and excluded resources; seen: the collections on the way here (a cycle adds nothing).</summary>
 		static IEnumerable<Guid> Members(Item c, HashSet<Guid> seen)
 		{
 			Func<string, IEnumerable<Guid>> expand = list => c.List(list).SelectMany(g =>
 			{
 				Item i = Store.Find(g);
-				return i != null && i.Is(Collection) && seen.Add(g) ? Members(i, seen) : new[] { g };
+				if (i == null || !i.Is(Collection)) return new[] { g };
+				return seen.Contains(g) ? new Guid[0] : Members(i, new HashSet<Guid>(seen) { g });
 			});
 			return c.List("resources").Concat(expand("inclusions")).Except(expand("exclusions")).Except(c.List("excludedResources")).Distinct().ToArray();
 		}

@@ -38,7 +38,7 @@ namespace NotificationServer
 		/// <summary>Views by the table they show.</summary>
 		static readonly Dictionary<string, string> Views = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) { { "worker_only_view", "worker" } };
 
-		/// <summary>Every table: the lookup lists a new helpdesk ships with, and the empty contact and worker tables the jobs fill.</summary>
+		/// <summary>Every table: the lookup lists a new helpdesk ships with, and the empty contact, worker and work item tables the jobs fill.</summary>
 		public static readonly DataSet Data = Seed(); // after the lists it is built from
 
 		static DataSet Seed()
@@ -49,8 +49,12 @@ namespace NotificationServer
 				DataTable t = Table(ds, list[0], "id:int", "value", "status", "ordinal:int", "is_default");
 				for (int i = 1; i < list.Length; i++) t.Rows.Add(i, list[i], "a", i, i == 1 ? "1" : "0");
 			}
-			Table(ds, "contact", "id:int", "name", "email", "nt_id", "location", "department", "resource_guid:guid", "status", "version:int");
+			Table(ds, "contact", "id:int", "name", "email", "nt_id", "location", "department", "resource_guid:guid", "status", "version:int", "processed");
 			Table(ds, "worker", "worker_id:int", "worker_guid:guid", "worker_name", "worker_full_name", "worker_status");
+			DataTable w = Table(ds, "workitem", "number:int", "title", "comment", "status", "priority", "category", "contact_id:int", "worker_id:int",
+				"attachments", "notify_rule_ids", "auxdata", "rating:int", "rating_comment", "version:int", "processed");
+			w.Columns["status"].DefaultValue = Lookups[0][1];
+			w.Columns["priority"].DefaultValue = Lookups[1][1];
 			return ds;
 		}
 
@@ -77,6 +81,20 @@ namespace NotificationServer
 			t.Rows.Add(row);
 			return row;
 		}
+
+		/// <summary>The row with this id (first column); a fault for the caller when there is none.</summary>
+		public static DataRow Find(string table, long id)
+		{
+			return Data.Tables[table].Rows.Cast<DataRow>().FirstOrDefault(r => (int)r[0] == id) ?? throw new ArgumentException("No " + table + " " + id);
+		}
+
+		/// <summary>Files pushed to the server by the Url it gave them; versions of imported data by "table/guid"; what the service did, in order.</summary>
+		public static readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+		public static readonly Dictionary<string, int> Versions = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+		public static readonly List<object> Traces = new List<object>();
+		/// <summary>The key the first AutoConfigure set; the service worker the last Authenticate named (0: none).</summary>
+		public static string SecretKey;
+		public static long Worker;
 
 		static readonly Regex Select = new Regex(@"^\s*select\s+(?<cols>.+?)\s+from\s+(?<table>\w+)(\s+where\s+(?<where>.+?))?(\s+order\s+by\s+(?<order>.+?))?\s*;?\s*$",
 			RegexOptions.IgnoreCase | RegexOptions.Singleline);
@@ -108,6 +126,7 @@ namespace NotificationServer
 
 			var ds = new DataSet("NewDataSet");
 			ds.Tables.Add(result);
+			ds.AcceptChanges();
 			return ds;
 		}
 	}

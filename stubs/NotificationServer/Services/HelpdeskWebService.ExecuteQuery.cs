@@ -7,7 +7,14 @@ namespace NotificationServer
 {
 	public partial class HelpdeskWebService : WebService
 	{
-		/// <summary>A named query ("StatusList", "ContactList"...) or a select over the helpdesk's tables; at most maxRows rows (0: all).</summary>
-		[WebMethod] public DataSet ExecuteQuery(string query, int maxRows) { return HelpdeskStore.Query(query, maxRows); }
+		/// <summary>
+		/// A named query ("StatusList", "ContactList"...) or a select over the helpdesk's tables; at most maxRows rows (0: all).
+		/// The callers name the parameters (query, maxRows) or (queryText, maxRowsToReturn): each sends one pair.
+		/// </summary>
+		[WebMethod]
+		public DataSet ExecuteQuery(string query, int maxRows, string queryText, int maxRowsToReturn)
+		{
+			return query != null ? HelpdeskStore.Query(query, maxRows) : HelpdeskStore.Query(queryText, maxRowsToReturn);
+		}
 	}
 }

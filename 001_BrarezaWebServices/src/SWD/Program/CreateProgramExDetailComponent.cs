@@ -29,7 +29,7 @@ namespace Brareza.WebServices.SWD.Program
 	[ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
 	[PropertyPageJoin("Configuration", new string[] { "relative url", "headers", "inputs", "outputs" })]
 	[PropertyPageJoin("Advanced", new string[] { "Others" })]
-	public class CreateProgramExDetailComponent : BaseBrarezaSinglePathWSComponent
+	public class CreateProgramExDetailComponent : BaseBrarezaSinglePathWSComponent, ISinglePathDataAdded
 	{
 		private DataTypes.VariableOrValueDataType _Timeout = new DataTypes.VariableOrValueDataType(typeof(System.Int32), 10000);
 		// Declared non-empty and Int32, so Run can unbox it directly; 10000 is the default passed
@@ -704,7 +704,7 @@ namespace Brareza.WebServices.SWD.Program
 		// was saved with the design.
 		if (LogicBase.Core.Utilities.DesignMode.IsInDesignMode)
 		{
-			Url.DefaultValue = @"http://nsserver.example/ns/asdk.ns.softwaredelivery/swdsolnprogrammanagementlibservice.asmx";
+			Url.DefaultValue = @"http://nsserver.example/brareza/asdk.ns.softwaredelivery/swdsolnprogrammanagementlibservice.asmx";
 		}
 		}
 		// Order of work: gather and log inputs, resolve the server name, Url and timeout, require

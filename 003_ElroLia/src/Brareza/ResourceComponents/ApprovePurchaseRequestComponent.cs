@@ -27,7 +27,7 @@ namespace Brareza.ResourceComponents
 	PropertyPageOrder("Input", "Output", "Notification Server", "Settings"),
 	Serializable, ComponentCategory("Brareza.Asset.Receiving"),
     ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
-	public class ApprovePurchaseRequestComponent : AbstractSinglePathProcessComponent
+	public class ApprovePurchaseRequestComponent : AbstractSinglePathProcessComponent, LogicBase.Core.ISinglePathDataAdded
 	{
 		#region " Instance Variables "
 		/// <summary>

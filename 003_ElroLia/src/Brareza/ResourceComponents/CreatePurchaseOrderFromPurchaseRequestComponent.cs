@@ -27,7 +27,7 @@ namespace Brareza.ResourceComponents
 	PropertyPageJoin("Advanced", "Others"),
 	Serializable, ComponentCategory("Brareza.Asset.Receiving"),
     ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
-	public class CreatePurchaseOrderFromPurchaseRequestComponent : AbstractSinglePathProcessComponent
+	public class CreatePurchaseOrderFromPurchaseRequestComponent : AbstractSinglePathProcessComponent, LogicBase.Core.ISinglePathDataAdded
     {
         #region " Instance Variables "
         /// <summary>

@@ -33,7 +33,7 @@ namespace Brareza.ResourceComponents
 	[PropertyPageJoin("Advanced", "Others")]
 	[PropertyPageOrder("Input", "Output", "Notification Server", "Settings")]
 	[ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
-	public class GetAssociatedAssetsForAssetComponent : AbstractSinglePathProcessComponent
+	public class GetAssociatedAssetsForAssetComponent : AbstractSinglePathProcessComponent, LogicBase.Core.ISinglePathDataAdded
 	{
 		/// <summary>
 		/// Address of the server the call goes to, given either as a literal or as a process

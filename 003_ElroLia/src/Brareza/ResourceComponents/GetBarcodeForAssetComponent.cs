@@ -35,7 +35,7 @@ namespace Brareza.ResourceComponents
 	PropertyPageJoin("Configuration", "headers", "Input", "Output"),
 	Serializable, ComponentCategory("Brareza.CMDB.Asset"),
     ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
-	public class GetBarcodeForAssetComponent : AbstractSinglePathProcessComponent
+	public class GetBarcodeForAssetComponent : AbstractSinglePathProcessComponent, LogicBase.Core.ISinglePathDataAdded
 	{
 		#region " Instance Variables "
 		/// <summary>

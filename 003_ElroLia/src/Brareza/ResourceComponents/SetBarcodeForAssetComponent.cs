@@ -35,7 +35,7 @@ namespace Brareza.ResourceComponents
 	PropertyPageJoin("Notification Server", "NS Config", "Authentication"),
 	PropertyPageJoin("Configuration", "headers", "Input", "Output"),
 	Serializable, ComponentCategory("Brareza.CMDB.Asset"), ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
-	public class SetBarcodeForAssetComponent : AbstractSinglePathProcessComponent
+	public class SetBarcodeForAssetComponent : AbstractSinglePathProcessComponent, LogicBase.Core.ISinglePathDataAdded
 	{
 		#region " Instance Variables "
 		/// <summary>

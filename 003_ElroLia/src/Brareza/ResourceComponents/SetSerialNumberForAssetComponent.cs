@@ -26,7 +26,7 @@ namespace Brareza.ResourceComponents
 	PropertyPageJoin("Notification Server", "NS Config", "Authentication"),
 	PropertyPageJoin("Configuration", "headers", "Input", "Output"),
 	Serializable, ComponentCategory("Brareza.CMDB.Asset"), ComponentImage("BrarezaComponent.png", typeof(BaseBrarezaSinglePathWSComponent))]
-	public class SetSerialNumberForAssetComponent : AbstractSinglePathProcessComponent
+	public class SetSerialNumberForAssetComponent : AbstractSinglePathProcessComponent, LogicBase.Core.ISinglePathDataAdded
 	{
 		#region " Instance Variables "
 		/// <summary>

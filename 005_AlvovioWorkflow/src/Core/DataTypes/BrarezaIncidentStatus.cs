@@ -47,6 +47,20 @@ namespace Alvovio.Workflow.Core.DataTypes
         {
             return value;
         }
+
+        /// <summary>
+        /// Statuses with the same Id and Value are equal, so a picker's list finds the stored value.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            BrarezaIncidentStatus other = obj as BrarezaIncidentStatus;
+            return other != null && other.id == id && other.value == value;
+        }
+
+        public override int GetHashCode()
+        {
+            return id;
+        }
     }
 
     /// <summary>

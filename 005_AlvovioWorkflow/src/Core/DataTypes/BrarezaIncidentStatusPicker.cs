@@ -59,9 +59,9 @@ namespace Alvovio.Workflow.Core.DataTypes
                             }
                             if (value != null)
                             {
-                                // The list holds newly built status objects, so a stored value is
-                                // selected only when the list's matching finds it. Otherwise
-                                // nothing is selected, and any exception is ignored.
+                                // The list holds newly built status objects; a stored value equal to
+                                // one of them is selected. Otherwise nothing is selected, and any
+                                // exception is ignored.
                                 try
                                 {
                                     lBox.SelectedItem = value;

@@ -146,6 +146,20 @@ using System.Data;
             return string.Format("{0} <{1}>", contactname, contactemail);           
         }
 
+        /// <summary>
+        /// Contacts with the same ContactID are equal, so the picker's list finds the stored value.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            ServiceDeskContact other = obj as ServiceDeskContact;
+            return other != null && other.contactid == contactid;
+        }
+
+        public override int GetHashCode()
+        {
+            return contactid;
+        }
+
         #region IStorable Members
 
         /// <summary>

@@ -79,6 +79,20 @@ namespace Alvovio.Workflow.Core.DataTypes
         {
             return value;
         }
+
+        /// <summary>
+        /// Holders with the same Id and Value are equal, so the picker's list finds the stored value.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            TicketValueHolder other = obj as TicketValueHolder;
+            return other != null && other.id == id && other.value == value;
+        }
+
+        public override int GetHashCode()
+        {
+            return id;
+        }
     }
 
     /// <summary>

@@ -142,8 +142,7 @@ namespace Alvovio.Workflow.Core.DataTypes
                         {
                             try
                             {
-                                // Setting a value not in the list, such as a holder from another
-                                // fetch that is not the same object, is ignored so the drop-down
+                                // Setting a value not in the list is ignored so the drop-down
                                 // still opens.
                                 lb.SelectedItem = value;
                             }

@@ -1,0 +1,2 @@
+<%-- Stand-in for the Notification Server (NS), the server that commands other machines; not rebuilt. --%>
+<%@ WebService Language="C#" Class="NotificationServer.SWDSolnAdvertisementManagementLibService, NotificationServer" %>
