@@ -22,8 +22,8 @@ namespace Tests
             string line;
             while ((line = _process.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
             if (line == null) throw new InvalidOperationException("The NS stand-in did not start");
-            _process.OutputDataReceived += (s, e) => { };
-            _process.BeginOutputReadLine();
+            // Keeps reading what the server prints, so its writes never block or fail.
+            new System.Threading.Thread(() => { while (_process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
         }
 
         private static bool Listening()
