@@ -38,12 +38,18 @@ namespace Tests
         }
 
         [Fact]
-        public void DynamicClassRead_without_its_file_variable_reports_it_and_fails_to_run()
+        public void DynamicClassRead_without_its_file_variable_or_with_an_empty_file_fails()
         {
             string output;
             Assert.Throws<Exception>(() => Start.Run(out output, "DynamicClassRead", "ResultVariableName=rows", "ExceptionsVariabeName=errs"));
             var component = ComponentRunner.Runner.Load(typeof(DynamicClassRead), new[] { "ResultVariableName=rows" }, new System.IO.StringWriter());
             Assert.Contains(component.GetInvalidReasons(), r => r.Message == "'FileDataTypeVariableName' must be supplied");
+
+            // An empty file converts nothing: 0 errors of 0 fields is no rate, and the step fails.
+            string empty = Start.TempFile("empty.csv", "", Utf16);
+            Start.Run(out output, "DynamicClassRead", "FileDataTypeVariableName=csv", "ResultVariableName=rows",
+                "ExceptionsVariabeName=errs", "--file", "csv=" + empty);
+            Assert.Contains("path: Conversion failed", output);
         }
 
         [Theory]
