@@ -219,6 +219,13 @@ namespace Tests
             Assert.Contains("invalid: " + reason + Environment.NewLine, output.ToString());
         }
 
+        [Fact]
+        public void A_server_name_given_replaces_the_global_one()
+        {
+            Assert.NotNull(Made("CreateFolderComponent1", "folderName=F", "NotificationServerName=@ns", "--var", "ns=localhost"));
+            Assert.IsType<System.Net.WebException>(Assert.ThrowsAny<Exception>(() => Run("CreateFolderComponent1", "folderName=F", "NotificationServerName=nohost.invalid")));
+        }
+
         [Theory]
         [InlineData("CreateFolderComponent1|folderName=F|SecurityToken=NoToken", "This process requires a Create...Token component to provide credentials for access to the Notification Server.")]
         [InlineData("RemoveExclusionsComponent|collectionItemGuid={0}|itemGuids={0}|SecurityToken=NoToken", "This process requires a Create...Token component to provide credentials for access to the Notification Server.")]

@@ -119,6 +119,9 @@ namespace ComponentRunner
             object current = property.GetValue(component);
             // "@name" binds the property to a flow variable ("@name[i]": item i of an array variable).
             string variable = text.StartsWith("@", StringComparison.Ordinal) ? text.Substring(1) : null;
+            // A constant or a binding replaces what the value held, earlier bindings included, as choosing one in the designer does.
+            if (current is VariableOrValueDataType) { ((VariableOrValueDataType)current).Variables.Clear(); ((VariableOrValueDataType)current).Value = null; }
+            if (current is ArrayBuilderDataType) { ((ArrayBuilderDataType)current).Variables.Clear(); ((ArrayBuilderDataType)current).Values.Clear(); }
             if (variable != null && current is VariableOrValueDataType)
             {
                 ((VariableOrValueDataType)current).Variables.Add(variable);
@@ -138,7 +141,6 @@ namespace ComponentRunner
             else if (current is ArrayBuilderDataType)
             {
                 ArrayBuilderDataType array = (ArrayBuilderDataType)current;
-                array.Values.Clear();
                 foreach (object item in (Array)ConvertText(text, array.ElementType.MakeArrayType()))
                     array.Values.Add(item);
                 property.SetValue(component, array);
