@@ -21,7 +21,7 @@ namespace Tests
         {
             string output;
             ProcessData data = Start.Run(out output, new[] { "Execute" + task + "Component", "instanceName=test-" + task,
-                "AssignedResources=" + R1 + "," + R2, "SecurityToken=" + ComponentRunner.Globals.Token }.Concat(more).ToArray());
+                "AssignedResources=" + R1 + "," + R2 }.Concat(more).ToArray());
             return (Guid)data["Execute" + task + "_Result"];
         }
 
@@ -63,10 +63,12 @@ namespace Tests
         }
 
         [Fact]
-        public void Without_a_token_variable_the_run_fails()
+        public void SecurityToken_names_the_token_variable_only_with_its_override_on()
         {
-            string output;
-            Assert.ThrowsAny<Exception>(() => Start.Run(out output, "ExecuteNoComponent", "instanceName=n", "AssignedResources=" + R1));
+            string[] mine = { "OverrideDefaultSecurityToken=true", "SecurityToken=mytoken" };
+            Assert.ThrowsAny<Exception>(() => Run("No", mine)); // no variable mytoken: the global token is not used instead
+            Assert.NotEqual(Guid.Empty, Run("No", "SecurityToken=mytoken")); // override off: the name is ignored
+            Assert.NotEqual(Guid.Empty, Run("No", mine.Concat(new[] { "--var", "mytoken:ProxySecurityToken=me=pw=" }).ToArray()));
         }
     }
 }

@@ -170,6 +170,8 @@ namespace ComponentRunner
             IDataHandler handler = converter.CanConvertFrom(typeof(string)) ? null : Assemblies().SelectMany(Types)
                 .Where(t => typeof(IDataHandler).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
                 .Select(t => (IDataHandler)Activator.CreateInstance(t)).FirstOrDefault(h => h.DataType == type);
+            // A token has neither: text gives its constructor's text arguments in order, '=' between them (user=password=domain).
+            if (handler == null && type == typeof(ProxySecurityToken)) return Activator.CreateInstance(type, text.Split('='));
             if (handler == null) return converter.ConvertFromInvariantString(text);
             object value = handler.CreateNew(false);
             PropertyInfo id = type.GetProperty("Id");

@@ -33,7 +33,7 @@ namespace Brareza.TaskComponents
 		ISinglePathDataAdded
 	{
 		
-        // The server override flag, server name, token variable,
+        // Both override flags, the server name, token variable,
         // resources and result settings are written to the stream.
         private bool overrideDefaultNS = false;
         private bool overrideDefaultSecurityToken = false;
@@ -172,6 +172,7 @@ namespace Brareza.TaskComponents
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", notificationServerName);
             stream.AddValue("overrideDefaultNS", overrideDefaultNS);
+            stream.AddValue("overrideDefaultSecurityToken", overrideDefaultSecurityToken);
             stream.AddValue("_canReturnNull", this._canReturnNull);
             stream.AddValue("_resultName", this._resultName);
             stream.AddValue("_instanceName", this._instanceName);
@@ -190,6 +191,7 @@ namespace Brareza.TaskComponents
             catch { }  // No securityToken defined.  This may not be a problem, since the value comes from IData sometimes.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
             overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             this._canReturnNull = stream.GetBoolean("_canReturnNull");					
             this._resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
@@ -213,8 +215,8 @@ namespace Brareza.TaskComponents
                     else
                         notificationServerName = Alvovio.Workflow.Core.BrarezaUtil.GetDefaultNotificationServerNameFromEnv();
 
-                    // Indexes the data by the variable name held in _securityToken.
-                    ProxySecurityToken sec = (ProxySecurityToken)data[_securityToken];
+                    // Indexes the data by the variable named in _securityToken only when its override is on.
+                    ProxySecurityToken sec = (ProxySecurityToken)data[overrideDefaultSecurityToken ? _securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN];
                 
 
                     ElroLia.TasksService tasksService = new ElroLia.TasksService();

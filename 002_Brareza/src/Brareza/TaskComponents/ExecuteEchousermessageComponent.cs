@@ -132,6 +132,7 @@ namespace Brareza.TaskComponents
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", notificationServerName);
             stream.AddValue("overrideDefaultNS", overrideDefaultNS);
+            stream.AddValue("overrideDefaultSecurityToken", overrideDefaultSecurityToken);
 
 
             stream.AddValue("_canReturnNull", _canReturnNull);
@@ -152,6 +153,7 @@ namespace Brareza.TaskComponents
             // The remaining keys are read unguarded, so each must be present in the stored stream.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
             overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
 
 
             _canReturnNull = stream.GetBoolean("_canReturnNull");
@@ -180,9 +182,9 @@ namespace Brareza.TaskComponents
                 {
                     tempnotificationServerName = (string)notificationServerName.GetValue(data);
                 }
-                // SecurityToken holds a variable name, not the token itself; the token is looked
-                // up in the workflow data by that name.
-                ProxySecurityToken tempSecurityToken = (ProxySecurityToken)data[_securityToken];
+                // SecurityToken holds a variable name, not the token itself; with its override on, the
+                // token is looked up in the workflow data by that name, else by the global token name.
+                ProxySecurityToken tempSecurityToken = (ProxySecurityToken)data[overrideDefaultSecurityToken ? _securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN];
                 ElroLia.TasksService service = new ElroLia.TasksService();
                 string tempResultVariableName = ResultVariableName;
                 // The result is written before the null check, so a null result stays in the data

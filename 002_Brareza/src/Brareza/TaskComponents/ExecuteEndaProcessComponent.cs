@@ -73,8 +73,8 @@ namespace Brareza.TaskComponents
         string _securityToken = null;
 
         /// <summary>
-        /// Run does not read this flag: the token variable named by SecurityToken is used whether
-        /// or not it is set. The flag is not written by WriteToStream either.
+        /// When false, Run ignores SecurityToken and takes the token from the global
+        /// [Global].NSAuthenticationToken variable.
         /// </summary>
         bool overrideDefaultSecurityToken = false;
         [PropertyIndex(0)]
@@ -192,6 +192,7 @@ namespace Brareza.TaskComponents
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", notificationServerName);
             stream.AddValue("overrideDefaultNS", overrideDefaultNS);
+            stream.AddValue("overrideDefaultSecurityToken", overrideDefaultSecurityToken);
             stream.AddValue("_canReturnNull", _canReturnNull);
             stream.AddValue("_resultName", _resultName);
             stream.AddValue("_instanceName", _instanceName);
@@ -210,6 +211,7 @@ namespace Brareza.TaskComponents
             // fails to load.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
             overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
@@ -236,9 +238,9 @@ namespace Brareza.TaskComponents
                 {
                     currNotificationServerName = BrarezaUtil.GetDefaultNotificationServerNameFromEnv();
                 }
-                // If _securityToken is null or names no variable, what the lookup and cast give
-                // depends on IData and is not handled here.
-                ProxySecurityToken currentSecurityToken = (ProxySecurityToken)data[_securityToken];
+                // With the override on, if _securityToken is null or names no variable, what the lookup
+                // and cast give depends on IData and is not handled here.
+                ProxySecurityToken currentSecurityToken = (ProxySecurityToken)data[overrideDefaultSecurityToken ? _securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN];
 
                 TasksService service = new TasksService();
                 var resultVar = ResultVariableName;

@@ -69,8 +69,8 @@ namespace Brareza.TaskComponents
         string _securityToken = null;
 
         /// <summary>
-        /// Not consulted by Run and not saved by WriteToStream; the token variable is used either
-        /// way.
+        /// When false, Run ignores SecurityToken and uses the global [Global].NSAuthenticationToken
+        /// variable.
         /// </summary>
         bool overrideDefaultSecurityToken = false;
         [PropertyIndex(0)]
@@ -171,6 +171,7 @@ namespace Brareza.TaskComponents
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", notificationServerName);
             stream.AddValue("overrideDefaultNS", overrideDefaultNS);
+            stream.AddValue("overrideDefaultSecurityToken", overrideDefaultSecurityToken);
             stream.AddValue("_canReturnNull", _canReturnNull);
             stream.AddValue("_resultName", _resultName);
             stream.AddValue("_instanceName", _instanceName);
@@ -187,6 +188,7 @@ namespace Brareza.TaskComponents
             // These reads are unguarded, so a stream missing any key fails to load.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
             overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
@@ -210,7 +212,7 @@ namespace Brareza.TaskComponents
                 {
                     currNotificationServerName = BrarezaUtil.GetDefaultNotificationServerNameFromEnv();
                 }
-                ProxySecurityToken currentSecurityToken = (ProxySecurityToken)data[_securityToken];
+                ProxySecurityToken currentSecurityToken = (ProxySecurityToken)data[overrideDefaultSecurityToken ? _securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN];
 
                 TasksService service = new TasksService();
                 var resultVar = ResultVariableName;

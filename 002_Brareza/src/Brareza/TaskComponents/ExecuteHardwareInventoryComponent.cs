@@ -68,8 +68,8 @@ namespace Brareza.TaskComponents
         string _securityToken = null;
 
         /// <summary>
-        /// Run never reads this flag and WriteToStream does not save it; the token variable is used
-        /// regardless.
+        /// When false, Run ignores SecurityToken and uses the global [Global].NSAuthenticationToken
+        /// variable.
         /// </summary>
         bool overrideDefaultSecurityToken = false;
         [PropertyIndex(0)]
@@ -170,6 +170,7 @@ namespace Brareza.TaskComponents
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", notificationServerName);
             stream.AddValue("overrideDefaultNS", overrideDefaultNS);
+            stream.AddValue("overrideDefaultSecurityToken", overrideDefaultSecurityToken);
             stream.AddValue("_canReturnNull", _canReturnNull);
             stream.AddValue("_resultName", _resultName);
             stream.AddValue("_instanceName", _instanceName);
@@ -186,6 +187,7 @@ namespace Brareza.TaskComponents
             // These reads are unguarded, so a missing key makes loading fail.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
             overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
@@ -209,7 +211,7 @@ namespace Brareza.TaskComponents
                 {
                     currNotificationServerName = BrarezaUtil.GetDefaultNotificationServerNameFromEnv();
                 }
-                ProxySecurityToken currentSecurityToken = (ProxySecurityToken)data[_securityToken];
+                ProxySecurityToken currentSecurityToken = (ProxySecurityToken)data[overrideDefaultSecurityToken ? _securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN];
 
                 TasksService service = new TasksService();
                 var resultVar = ResultVariableName;

@@ -193,6 +193,7 @@ namespace Brareza.TaskComponents
 			stream.AddValue("_securityToken",_securityToken);
 			stream.AddValue("notificationServerName",notificationServerName);
 			stream.AddValue("overrideDefaultNS",overrideDefaultNS);
+			stream.AddValue("overrideDefaultSecurityToken",overrideDefaultSecurityToken);
 
 			stream.AddValue("_canReturnNull", _canReturnNull);
 			stream.AddValue("_resultName", _resultName);
@@ -213,6 +214,7 @@ namespace Brareza.TaskComponents
 
 			notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName",typeof(VariableOrValueDataType));
 			overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+			overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
 
 			_canReturnNull = stream.GetBoolean("_canReturnNull");
 			_resultName = stream.GetString("_resultName");
@@ -236,9 +238,9 @@ namespace Brareza.TaskComponents
 				else
 					notificationServerName=BrarezaUtil.GetDefaultNotificationServerNameFromEnv();
 
-				// The token is looked up by the variable name held in SecurityToken, and
-				// OverrideDefaultSecurityToken is not consulted here.
-				ProxySecurityToken _proxySecToken = (ProxySecurityToken)data[_securityToken];
+				// The token is looked up by the variable name held in SecurityToken only when
+				// OverrideDefaultSecurityToken is on, else under the global token name.
+				ProxySecurityToken _proxySecToken = (ProxySecurityToken)data[overrideDefaultSecurityToken ? _securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN];
 
 				ElroLia.TasksService TasksServ=new ElroLia.TasksService();
 				string variableName = this.ResultVariableName;

@@ -43,8 +43,8 @@ namespace Brareza.TaskComponents
         /// </summary>
         private bool overrideDefaultNS = false;
         /// <summary>
-        /// Not read by Run or persisted, so the token variable named by SecurityToken is always
-        /// looked up regardless of this flag.
+        /// When false, Run uses the global [Global].NSAuthenticationToken variable and SecurityToken
+        /// is ignored.
         /// </summary>
         private bool overrideDefaultSecurityToken = false;
 
@@ -176,6 +176,7 @@ namespace Brareza.TaskComponents
             stream.AddValue("_securityToken", this._securityToken);
             stream.AddValue("notificationServerName", this.notificationServerName);
             stream.AddValue("overrideDefaultNS", this.overrideDefaultNS);
+            stream.AddValue("overrideDefaultSecurityToken", this.overrideDefaultSecurityToken);
             stream.AddValue("_canReturnNull", _canReturnNull);
             stream.AddValue("_resultName", _resultName);
             stream.AddValue("_instanceName", _instanceName);
@@ -198,6 +199,7 @@ namespace Brareza.TaskComponents
             }
             this.notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
             this.overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+            this.overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
@@ -227,7 +229,7 @@ namespace Brareza.TaskComponents
                 }		
                 // Direct cast: a variable of another type throws here before any service call is
                 // made.
-                ProxySecurityToken securityToken = (ProxySecurityToken)(data[this._securityToken]);
+                ProxySecurityToken securityToken = (ProxySecurityToken)(data[overrideDefaultSecurityToken ? this._securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN]);
                 ElroLia.TasksService webService = new ElroLia.TasksService();
 				string resultWork = ResultVariableName;
 

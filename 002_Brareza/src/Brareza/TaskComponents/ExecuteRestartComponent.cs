@@ -41,8 +41,8 @@ namespace Brareza.TaskComponents
         /// </summary>
         private bool overrideDefaultNS = false;
         /// <summary>
-        /// Not read by Run or persisted by WriteToStream, so the token variable named by
-        /// SecurityToken is looked up whether or not this is set.
+        /// When false, Run uses the global [Global].NSAuthenticationToken variable and SecurityToken
+        /// is ignored.
         /// </summary>
         private bool overrideDefaultSecurityToken = false;
 
@@ -180,6 +180,7 @@ namespace Brareza.TaskComponents
             stream.AddValue("_securityToken", _securityToken);
             stream.AddValue("notificationServerName", this.notificationServerName);
             stream.AddValue("overrideDefaultNS", this.overrideDefaultNS);
+            stream.AddValue("overrideDefaultSecurityToken", this.overrideDefaultSecurityToken);
             stream.AddValue("_canReturnNull", _canReturnNull);
             stream.AddValue("_resultName", _resultName);
             stream.AddValue("_instanceName", _instanceName);
@@ -204,6 +205,7 @@ namespace Brareza.TaskComponents
             }
             this.notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
             this.overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+            this.overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
@@ -233,7 +235,7 @@ namespace Brareza.TaskComponents
                 }		
                 // Direct cast: a variable holding something other than a ProxySecurityToken throws
                 // here before the service is called.
-                ProxySecurityToken securityToken = (ProxySecurityToken)(data[this._securityToken]);
+                ProxySecurityToken securityToken = (ProxySecurityToken)(data[overrideDefaultSecurityToken ? this._securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN]);
                 ElroLia.TasksService webService = new ElroLia.TasksService();
 				string resultWork = ResultVariableName;
 
