@@ -155,6 +155,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Setting_the_barcode_keeps_the_assets_other_list_sections()
+        {
+            var asset = new Asset { Name = "Keeps", Audit = new[] { new Audit { UserId = "u1" } }, OwnershipDetails = new[] { new OwnershipDetails { OwnershipPercentage = "40" } } };
+            rs.SaveAsset(asset, Ns, Token);
+            string output;
+            Run(out output, Read("Asset", "a", asset.Id), "SetBarcodeForAsset barcode=BC-1 asset=@a[0]");
+            Asset read = rs.GetAssetByIds(new[] { asset.Id }, new[] { AssetDataClasses.Audit, AssetDataClasses.OwnershipDetails, AssetDataClasses.Identity }, Ns, Token)[0];
+            Assert.Equal(new object[] { "u1", "40", "BC-1" }, new object[] { read.Audit.Single().UserId, read.OwnershipDetails.Single().OwnershipPercentage, read.Identity.Barcode });
+            // A section that was fetched and has no rows still comes back empty, not as an unfetched one.
+            var bare = new Asset { Name = "Bare" };
+            rs.SaveAsset(bare, Ns, Token);
+            Assert.Empty(rs.GetAssetByIds(new[] { bare.Id }, new[] { AssetDataClasses.Audit }, Ns, Token)[0].Audit);
+        }
+
+        [Fact]
         public void A_purchase_request_is_saved_approved_turned_into_an_order_that_is_saved_received_and_invoiced()
         {
             string output;

@@ -174,9 +174,9 @@ namespace ElroLia
 			}
 
 			// ToArray(t) builds an array of the concrete type t, which the cast to BaseDataClass[]
-			// accepts through array covariance; an empty array comes back when the data class is
-			// not cached.
-			return (BaseDataClass[])arr.ToArray( t );
+			// accepts through array covariance. A data class the resource's data does not hold
+			// gives null, as in PopulateDataClass, so a save leaves that section as it is.
+			return dataClass == null ? null : (BaseDataClass[])arr.ToArray( t );
 		}
 		
 		/// <summary>
@@ -185,7 +185,7 @@ namespace ElroLia
 		public static BaseDataClass PopulateDataClass( BaseResource resource, string  s, Type t )
 		{
 			BaseDataClass[] dataClasses = PopulateDataClassArray( resource, s, t );
-			if( dataClasses.Length > 0 )
+			if( dataClasses != null && dataClasses.Length > 0 )
 				return dataClasses[0];
 			else 
 				return null;

@@ -16,6 +16,8 @@ namespace NotificationServer
 		static readonly Dictionary<Guid, ResourceData> resources = new Dictionary<Guid, ResourceData>();
 		/// <summary>Association type, parent, child.</summary>
 		static readonly List<Tuple<Guid, Guid, Guid>> links = new List<Tuple<Guid, Guid, Guid>>();
+		/// <summary>The name of each data class a save has sent, by guid.</summary>
+		static readonly Dictionary<Guid, string> dataClassNames = new Dictionary<Guid, string>();
 
 		public static ResourceData Get(Guid guid)
 		{
@@ -38,14 +40,18 @@ namespace NotificationServer
 			r.Name = data.Name; r.Description = data.Description; r.ParentFolderGUID = data.ParentFolderGUID;
 			var sent = (data.ClassData ?? new DataClassData[0]).Where(d => d != null).ToArray();
 			r.ClassData = r.ClassData.Where(d => !sent.Any(s => s.DataClassGUID == d.DataClassGUID)).Concat(sent).ToArray();
+			foreach (var d in sent) dataClassNames[d.DataClassGUID] = d.DataClassName;
 		}
 
-		/// <summary>A copy of the resource holding only the data classes asked for (all of them for null).</summary>
+		/// <summary>A copy of the resource holding only the data classes asked for (all of them for null); one it has no rows of
+		/// comes back empty, once a save has named it.</summary>
 		public static ResourceData Copy(ResourceData r, Guid[] dataClasses)
 		{
 			return new ResourceData { ResourceGUID = r.ResourceGUID, ResourceTypeGUID = r.ResourceTypeGUID, ParentFolderGUID = r.ParentFolderGUID, Name = r.Name,
 				Description = r.Description, OwnerNSGUID = r.OwnerNSGUID, CreatedBy = r.CreatedBy, CreateDate = r.CreateDate,
-				ClassData = r.ClassData.Where(d => dataClasses == null || dataClasses.Contains(d.DataClassGUID)).ToArray() };
+				ClassData = dataClasses == null ? r.ClassData : dataClasses.Distinct().Select(g => r.ClassData.FirstOrDefault(d => d.DataClassGUID == g)
+					?? (dataClassNames.ContainsKey(g) ? new DataClassData { DataClassGUID = g, DataClassName = dataClassNames[g], DataRows = new DataClassRowData[0] } : null))
+					.Where(d => d != null).ToArray() };
 		}
 
 		public static ResourceDataInfo[] OfType(Guid type)
