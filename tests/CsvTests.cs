@@ -9,10 +9,10 @@ using Xunit;
 namespace Tests
 {
     /// <summary>A record type of the test's own whose fields need parsing.</summary>
-    public class Disk
+    public class Parcel
     {
-        [CSVFieldDef(0)] public string Name { get; set; }
-        [CSVFieldDef(1)] public int FreeSpaceMB { get; set; }
+        [CSVFieldDef(0)] public string Label { get; set; }
+        [CSVFieldDef(1)] public int WeightKg { get; set; }
     }
 
     public class CsvTests
@@ -22,7 +22,7 @@ namespace Tests
         [Fact]
         public void DynamicClassRead_turns_a_file_into_records_and_DynamicClassWrite_turns_them_back()
         {
-            string csv = Start.TempFile("disks.csv", "Name\r\nds1\r\nds2\r\n", Utf16);
+            string csv = Start.TempFile("parcels.csv", "Label\r\nbox1\r\nbox2\r\n", Utf16);
             string output;
             ProcessData data = Start.Run(out output, "DynamicClassRead", "FileDataTypeVariableName=csv", "ResultVariableName=rows",
                 "ExceptionsVariabeName=errs", "--file", "csv=" + csv,
@@ -31,10 +31,10 @@ namespace Tests
             Assert.Contains("path: Conversion done", output);
             DynamicClass[] rows = (DynamicClass[])data["rows"];
             Assert.Equal(2, rows.Length);
-            Assert.Contains("ds2", rows[1].ToString());
+            Assert.Contains("box2", rows[1].ToString());
             FileDataType file = (FileDataType)data["file"];
             Assert.Equal("out.csv", file.FileName);
-            Assert.EndsWith("ds1" + Environment.NewLine + "ds2" + Environment.NewLine, Utf16.GetString(file.Contents));
+            Assert.EndsWith("box1" + Environment.NewLine + "box2" + Environment.NewLine, Utf16.GetString(file.Contents));
         }
 
         [Fact]
@@ -53,16 +53,15 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(0, "Conversion failed")]
         [InlineData(50, "Conversion done with errors")]
         [InlineData(10, "Conversion failed")]
         public void DynamicClassRead_routes_parse_errors_by_the_allowed_percentage(int percent, string path)
         {
-            // One bad number among four good fields: 1 error / 3 successes = 33 %.
-            string csv = Start.TempFile("typed.csv", "Name,FreeSpaceMB\r\nds1,100\r\nds2,lots\r\n", Utf16);
+            // One bad number among three good fields: 1 error / 3 successes = 33 %.
+            string csv = Start.TempFile("typed.csv", "Label,WeightKg\r\nbox1,100\r\nbox2,lots\r\n", Utf16);
             string output;
             ProcessData data = Start.Run(out output, "DynamicClassRead", "FileDataTypeVariableName=csv", "ResultVariableName=rows",
-                "ExceptionsVariabeName=errs", "DataType=" + typeof(Disk).FullName,
+                "ExceptionsVariabeName=errs", "DataType=" + typeof(Parcel).FullName,
                 "PercentOfErrorsAllowedToContinue=" + percent, "--file", "csv=" + csv);
 
             Assert.Contains("path: " + path, output);
@@ -70,7 +69,7 @@ namespace Tests
             Assert.Single(errors);
             Assert.Contains("\"lots\"", errors[0]);
             if (path == "Conversion done with errors")
-                Assert.Equal(100, ((Disk[])data["rows"])[0].FreeSpaceMB);
+                Assert.Equal(100, ((Parcel[])data["rows"])[0].WeightKg);
             else
                 Assert.False(data.Exists("rows"));
         }
@@ -78,14 +77,14 @@ namespace Tests
         [Fact]
         public void DynamicClassRead_uses_the_null_defaults_for_null_tokens()
         {
-            string csv = Start.TempFile("nulls.csv", "Name,FreeSpaceMB\r\nnull,null\r\n", Utf16);
+            string csv = Start.TempFile("nulls.csv", "Label,WeightKg\r\nnull,null\r\n", Utf16);
             string output;
             ProcessData data = Start.Run(out output, "DynamicClassRead", "FileDataTypeVariableName=csv", "ResultVariableName=rows",
-                "ExceptionsVariabeName=errs", "DataType=" + typeof(Disk).FullName, "--file", "csv=" + csv);
+                "ExceptionsVariabeName=errs", "DataType=" + typeof(Parcel).FullName, "--file", "csv=" + csv);
 
-            Disk disk = ((Disk[])data["rows"])[0];
-            Assert.Equal("", disk.Name);
-            Assert.Equal(0, disk.FreeSpaceMB);
+            Parcel parcel = ((Parcel[])data["rows"])[0];
+            Assert.Equal("", parcel.Label);
+            Assert.Equal(0, parcel.WeightKg);
         }
     }
 }

@@ -35,7 +35,6 @@ namespace LogicBase.Core.Data
             set { _values[name] = value; }
         }
         public bool Exists(string name) { return name != null && _values.ContainsKey(name); }
-        public IEnumerable<string> Names { get { return _values.Keys; } }
     }
 
     [Serializable]
@@ -61,7 +60,6 @@ namespace LogicBase.Core.Data
         public abstract Type DataType { get; }
         public abstract object CreateNew(bool array);
         protected virtual bool CanConvertFrom(Type t) { return false; }
-        public bool CanConvert(Type t) { return t == DataType || CanConvertFrom(t); }
     }
 
     public abstract partial class AbstractDataHandler : DataHandler { }

@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Web.Services;
-using System.Xml;
 using System.Xml.Linq;
 
 namespace NotificationServer
@@ -85,16 +84,6 @@ namespace NotificationServer
 		[WebMethod] public ItemDetails[] GetItemsByName(string itemName) { return Store.Details(Store.ByName(itemName)); }
 		[WebMethod] public ItemDetails[] GetItemsByType(string typeName) { return Store.Details(Store.ByType(typeName)); }
 		[WebMethod] public Guid[] GetItemsByNameAndType(string name, string type) { return Store.ByName(name).Where(i => i.Is(type)).Select(i => i.Guid).ToArray(); }
-
-		/// <summary>No database here: answers with the stored items as rows (Guid, Name, Type, FolderGuid).</summary>
-		[WebMethod]
-		public XmlNode ExecuteNSDatabaseQuery(string sql)
-		{
-			var doc = new XmlDocument();
-			doc.LoadXml(new XElement("NewDataSet", new XAttribute("query", sql ?? ""), Store.Items.Select(i => new XElement("Table",
-				new XElement("Guid", i.Guid), new XElement("Name", i.Name), new XElement("Type", i.Type), new XElement("FolderGuid", i.FolderGuid)))).ToString());
-			return doc.DocumentElement;
-		}
 
 		[WebMethod] public void EnablePolicyItem(string policyItemGuid) { Store.Get(policyItemGuid).Enabled = true; }
 		[WebMethod] public void EnablePolicyItemX(Guid policyItemGuid) { EnablePolicyItem(policyItemGuid.ToString()); }

@@ -5,9 +5,5 @@ namespace Alvovio.Workflow.Core.DataTypes
     /// </summary>
     public enum PowerManagementCommand
     {
-        PowerOff,
-        Restart,
-        Shutdown,
-        LogOff
     }
 }
