@@ -21,7 +21,8 @@ namespace Tests
         {
             string output;
             ProcessData data = Start.Run(out output, new[] { "Execute" + task + "Component", "instanceName=test-" + task,
-                "AssignedResources=" + R1 + "," + R2 }.Concat(more).ToArray());
+                "AssignedResources=@first", "AssignedResources=@second", "--var", "first:Guid=" + R1, "--var", "second:Guid=" + R2 }
+                .Concat(more).ToArray());
             return (Guid)data["Execute" + task + "_Result"];
         }
 

@@ -74,10 +74,11 @@ namespace ComponentRunner
             {
                 AbstractProcessComponent designed = (AbstractProcessComponent)Activator.CreateInstance(type);
                 designed.Name = type.Name;
+                HashSet<string> given = new HashSet<string>();
                 foreach (string p in properties)
                 {
                     string[] nv = SplitPair(p);
-                    SetProperty(designed, nv[0], nv[1]);
+                    SetProperty(designed, nv[0], nv[1], !given.Add(nv[0]));
                 }
                 designed.WriteToStream(saved);
             }
@@ -111,17 +112,19 @@ namespace ComponentRunner
                 Print(definition.Name, data[definition.Name], output);
         }
 
-        /// <summary>A constant of the declared type for a VariableOrValue or array property; any other through its TypeConverter.</summary>
-        public static void SetProperty(object component, string name, string text)
+        /// <summary>A constant of the declared type for a VariableOrValue or array property; any other through its TypeConverter.
+        /// <paramref name="again"/>: the step gave this property before, so an array value keeps what that gave and adds to it.</summary>
+        public static void SetProperty(object component, string name, string text, bool again = false)
         {
             PropertyDescriptor property = TypeDescriptor.GetProperties(component)[name];
             if (property == null) throw new ArgumentException("No property " + name + " on " + component.GetType().Name);
             object current = property.GetValue(component);
             // "@name" binds the property to a flow variable ("@name[i]": item i of an array variable).
             string variable = text.StartsWith("@", StringComparison.Ordinal) ? text.Substring(1) : null;
-            // A constant or a binding replaces what the value held, earlier bindings included, as choosing one in the designer does.
+            // A constant or a binding replaces what the value held, earlier bindings included, as choosing one in the designer does;
+            // an array value given again in the step adds to it.
             if (current is VariableOrValueDataType) { ((VariableOrValueDataType)current).Variables.Clear(); ((VariableOrValueDataType)current).Value = null; }
-            if (current is ArrayBuilderDataType) { ((ArrayBuilderDataType)current).Variables.Clear(); ((ArrayBuilderDataType)current).Values.Clear(); }
+            if (current is ArrayBuilderDataType && !again) { ((ArrayBuilderDataType)current).Variables.Clear(); ((ArrayBuilderDataType)current).Values.Clear(); }
             if (variable != null && current is VariableOrValueDataType)
             {
                 ((VariableOrValueDataType)current).Variables.Add(variable);
