@@ -427,7 +427,7 @@ namespace Brareza.WebServices.SWD.Program
 					System.Reflection.PropertyInfo info = p[i];
 					if ((info.GetCustomAttributes(typeof(IncludeInToStringAttribute), true).Length > 0))
 					{
-						message = (message + (Environment.NewLine + (info.Name + (": " + info.GetValue(this, null)))));
+						message = (message + (Environment.NewLine + (info.Name + (": " + ((info.Name == "UserPassword") ? (object)"********" : info.GetValue(this, null))))));
 					}
 				}
 				return message;
