@@ -182,20 +182,24 @@ namespace Brareza.TaskComponents
 		public override void ReadFromStream(ObjectReadStream stream)
 		{
 			base.ReadFromStream (stream);
-            // Only the token read is guarded, so data saved without that key still loads. A
-            // missing key for any later value throws.
+            // The token and override flag reads are guarded, so data saved without those keys still
+            // loads. A missing key for any other value throws.
             try
             {
                 _securityToken = stream.GetString("_securityToken");
             }
             catch { }  // No securityToken defined.  This may not be a problem, since the value comes from IData sometimes.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
-            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             this._canReturnNull = stream.GetBoolean("_canReturnNull");					
             this._resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
             _AssignedResources = (ArrayBuilderDataType)stream.GetValue("_AssignedResources", typeof(ArrayBuilderDataType));
+            try
+            {
+                this.overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+                this.overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
+            }
+            catch { }
 		}
 
         public override void Run(LogicBase.Core.Data.IData data)
