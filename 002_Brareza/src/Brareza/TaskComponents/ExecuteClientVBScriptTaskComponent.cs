@@ -150,10 +150,14 @@ namespace Brareza.TaskComponents
                 _securityToken = stream.GetString("_securityToken");
             }
             catch { }
+            try
+            {
+                overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+                overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
+            }
+            catch { }
             // The remaining keys are read unguarded, so each must be present in the stored stream.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
-            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
 
 
             _canReturnNull = stream.GetBoolean("_canReturnNull");
