@@ -207,11 +207,11 @@ namespace Brareza.TaskComponents
             // token name as it was.
             try { _securityToken = stream.GetString("_securityToken"); }
             catch { }
+            try { overrideDefaultNS = stream.GetBoolean("overrideDefaultNS"); overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken"); }
+            catch { }
             // Unlike the token, these reads are not guarded, so a stream missing any of these keys
             // fails to load.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
-            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
