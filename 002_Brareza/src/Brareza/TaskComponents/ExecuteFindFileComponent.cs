@@ -187,12 +187,13 @@ namespace Brareza.TaskComponents
             catch { }
             // These reads are unguarded, so a stream missing any key fails to load.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
-            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
            _AssignedResources = (ArrayBuilderDataType)stream.GetValue("_AssignedResources", typeof(ArrayBuilderDataType));
+            // Streams saved without these keys still load and keep the default server and token choice.
+            try { overrideDefaultNS = stream.GetBoolean("overrideDefaultNS"); overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken"); }
+            catch { }
         }
         #endregion
         #region Run
