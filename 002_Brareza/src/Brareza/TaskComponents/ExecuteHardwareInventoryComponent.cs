@@ -184,10 +184,10 @@ namespace Brareza.TaskComponents
             // unchanged.
             try { _securityToken = stream.GetString("_securityToken"); }
             catch { }
+            try { overrideDefaultNS = stream.GetBoolean("overrideDefaultNS"); overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken"); }
+            catch { }
             // These reads are unguarded, so a missing key makes loading fail.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
-            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
