@@ -192,8 +192,14 @@ namespace Brareza.TaskComponents
             {					
             }
             this.notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
-            this.overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-            this.overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
+            try
+            {
+                this.overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+                this.overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
+            }
+            catch
+            {
+            }
             _canReturnNull = stream.GetBoolean("_canReturnNull");
             _resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
