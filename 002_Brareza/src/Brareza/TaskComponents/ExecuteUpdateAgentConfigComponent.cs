@@ -150,10 +150,15 @@ namespace Brareza.TaskComponents
                 _securityToken = stream.GetString("_securityToken");
             }
             catch { }
+            // Guarded so streams saved without the override flags still load with their defaults.
+            try
+            {
+                overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+                overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
+            }
+            catch { }
             // The remaining keys are read unguarded, so each must be present in the stored stream.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
-            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
 
 
             _canReturnNull = stream.GetBoolean("_canReturnNull");
