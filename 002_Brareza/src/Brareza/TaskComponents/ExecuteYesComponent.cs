@@ -204,6 +204,12 @@ namespace Brareza.TaskComponents
 		public override void ReadFromStream(ObjectReadStream stream)
 		{
 			base.ReadFromStream (stream);// let system init properly
+			try
+			{
+				overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+				overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
+			}
+			catch{}
 			// A stream without "_securityToken" leaves the field as it was, but every read below
 			// is unguarded and needs its key to be present.
 			try
@@ -213,8 +219,6 @@ namespace Brareza.TaskComponents
 			catch{}
 
 			notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName",typeof(VariableOrValueDataType));
-			overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-			overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
 
 			_canReturnNull = stream.GetBoolean("_canReturnNull");
 			_resultName = stream.GetString("_resultName");
