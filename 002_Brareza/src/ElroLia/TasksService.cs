@@ -34,9 +34,11 @@ namespace ElroLia
 
         public static TaskManagementService GetService(string nsName, ProxySecurityToken token)
         {
-            Service.Url = "http://" + nsName + "/brareza/asdk.task/TaskManagementService.asmx";
-            token.SetAuthentication(Service);
-            return Service;
+            TaskManagementService service = new TaskManagementService();
+            service.Url = "http://" + nsName + "/brareza/asdk.task/TaskManagementService.asmx";
+            service.Credentials = CredentialCache.DefaultCredentials;
+            token.SetAuthentication(service);
+            return service;
         }
 
         void addInputParamToXml(XmlDocument doc, string name, string value, bool addAt)
