@@ -183,9 +183,9 @@ namespace Brareza.ResourceComponents
 		public LogicBase.Core.Data.DataDefinition[] GetAddedData()
 		{
             List<LogicBase.Core.Data.DataDefinition> retList = new List<LogicBase.Core.Data.DataDefinition>();
-			// The true flag and the Computer[] type declare the result as an array, which matches
+			// The true flag and the Computer type declare the result as an array, which matches
 			// the Output attribute.
-			retList.Add(new LogicBase.Core.Data.DataDefinition(this.ResultVariableName, typeof(ElroLia.Computer[]), true));
+			retList.Add(new LogicBase.Core.Data.DataDefinition(this.ResultVariableName, typeof(ElroLia.Computer), true));
 			
 			return retList.ToArray();
 		}
