@@ -218,7 +218,7 @@ namespace Brareza.ResourceComponents
         {
             // Declared as an Invoice array. This must agree with the array flag in the
             // VariableType on ResultVariableName.
-            List<DataDefinition> ret = new List<DataDefinition>();            ret.Add(new DataDefinition(this.ResultVariableName, typeof(ElroLia.Invoice[]), true));
+            List<DataDefinition> ret = new List<DataDefinition>();            ret.Add(new DataDefinition(this.ResultVariableName, typeof(ElroLia.Invoice), true));
             return ret.ToArray();
         }
 
