@@ -224,7 +224,7 @@ namespace Brareza.ResourceComponents
             List<DataDefinition> addedData = new List<DataDefinition>();
             // Declares the output as an array of Location, matching what the designer offers to
             // later steps.
-            addedData.Add(new DataDefinition(ResultVariableName, typeof(Location[]), true));
+            addedData.Add(new DataDefinition(ResultVariableName, typeof(Location), true));
             return addedData.ToArray();
         }
 
