@@ -26,8 +26,8 @@ namespace ElroLia
         
         public BaseDataClass(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data)
         {
-            // The row is kept as given, so its DataElements may be null; GetValue does not check
-            // for that.
+            // The row is kept as given, so its DataElements may be null; GetValue and SetValue
+            // treat that as an empty array.
             _myData = data;
         }
         
@@ -73,7 +73,7 @@ namespace ElroLia
         /// </summary>
         public Object GetValue(string type, string name)
         {
-            foreach (Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData data in MyDataRow.DataElements)
+            foreach (Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData data in MyDataRow.DataElements ?? new Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData[0])
             {
                 if (data.FieldName == name)
                 {
@@ -88,7 +88,7 @@ namespace ElroLia
             Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData found = null;
             // With duplicate names the last match is the one updated, whereas GetValue reads the
             // first.
-            foreach (Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData data in MyDataRow.DataElements)
+            foreach (Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData data in MyDataRow.DataElements ?? new Alvovio.Workflow.Core.ResourceModelService.DataClassFieldData[0])
             {
                 if (data.FieldName == name)
                     found = data;
