@@ -224,7 +224,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Without_a_token_the_first_call_of_a_process_fails_and_later_calls_use_the_first_callers_client()
+        public void Without_a_token_a_call_fails_also_after_another_caller_built_its_client()
         {
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ComponentRunner.exe") + "\" SyncHierarchyCollectionsComponent NotificationServerName=@[Global].NotificationServer")
             { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true };
@@ -236,8 +236,7 @@ namespace Tests
                 Assert.StartsWith("failed: ", error);
             }
             string output;
-            ProcessData data = Run(out output, "GetAllUsers ResultVariableName=first", "GetAllUsers ResultVariableName=users SecurityToken=");
-            Assert.NotEmpty((User[])data["users"]);
+            Assert.Throws<NullReferenceException>(() => Run(out output, "GetAllUsers ResultVariableName=first", "GetAllUsers ResultVariableName=users SecurityToken="));
         }
     }
 }

@@ -17,6 +17,9 @@ namespace ElroLia
 		#endregion
 
 		private static ResourceModelService ws;
+		private static string wsServerName;
+		private static ProxySecurityToken wsToken;
+		private static readonly object wsLock = new object();
 		private static ItemModel internalItemModelService;
 		/// <summary>
 		/// Tick count parsed into a DateTime by GetService as the point the enumerations were
@@ -67,26 +70,31 @@ namespace ElroLia
 
 		public static ResourceModelService GetService( string notificationServerName, ProxySecurityToken token  )
 		{
-			// The client is built once and cached for the process; later calls ignore
-			// notificationServerName and token, so the first caller's server and credentials apply
-			// to every later call.
-			if (ws == null)
+			// The client is cached and rebuilt whenever notificationServerName or token differs
+			// from the one it was built for.
+			lock (wsLock)
 			{
-				ws = new ResourceModelService();
-				ws.Url = "http://" + notificationServerName + "/brareza/service/resourcemodel.asmx";
-				token.SetAuthentication(ws);
-				
-				// The server's last structure change is compared with the fixed tick count below;
-				// if the server changed later, this only writes a warning to the console and still
-				// returns the client.
-				DateTime lastChange = ws.GetLastStuctureChangeTimestamp();
-				DateTime dllBuild = new DateTime(long.Parse(LAST_CHANGE_DATE_TICKS));
-				if( lastChange.CompareTo( dllBuild ) > 0 )
+				if (ws == null || wsServerName != notificationServerName || !object.ReferenceEquals(wsToken, token))
 				{
-						Console.WriteLine("ResourceService is out of date.  Please re-run the ResourceService generator");
+					ResourceModelService client = new ResourceModelService();
+					client.Url = "http://" + notificationServerName + "/brareza/service/resourcemodel.asmx";
+					token.SetAuthentication(client);
+					
+					// The server's last structure change is compared with the fixed tick count below;
+					// if the server changed later, this only writes a warning to the console and still
+					// returns the client.
+					DateTime lastChange = client.GetLastStuctureChangeTimestamp();
+					DateTime dllBuild = new DateTime(long.Parse(LAST_CHANGE_DATE_TICKS));
+					if( lastChange.CompareTo( dllBuild ) > 0 )
+					{
+							Console.WriteLine("ResourceService is out of date.  Please re-run the ResourceService generator");
+					}
+					ws = client;
+					wsServerName = notificationServerName;
+					wsToken = token;
 				}
+				return ws;
 			}
-			return ws;
 		}
 		public static ItemModel GetItemModelService( string notificationServerName, ProxySecurityToken token  )
 		{
