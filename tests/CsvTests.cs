@@ -38,6 +38,19 @@ namespace Tests
         }
 
         [Fact]
+        public void DynamicClassWrite_quotes_a_value_holding_the_separator_so_it_reads_back_whole()
+        {
+            string csv = Start.TempFile("quoted.csv", "Label,WeightKg\r\n\"box, large\",100\r\n", Utf16);
+            string output;
+            ProcessData data = Start.Run(out output, "DynamicClassRead", "FileDataTypeVariableName=csv", "ResultVariableName=rows",
+                "ExceptionsVariabeName=errs", "DataType=" + typeof(Parcel).FullName, "--file", "csv=" + csv,
+                "--then", "DynamicClassWrite", "InputVariable=rows", "TypeOfValues=" + typeof(Parcel).FullName, "OutputFileName=out.csv", "ResultVariableName=file");
+
+            Assert.Equal("box, large", ((Parcel[])data["rows"])[0].Label);
+            Assert.EndsWith("\"box, large\",100" + Environment.NewLine, Utf16.GetString(((FileDataType)data["file"]).Contents));
+        }
+
+        [Fact]
         public void DynamicClassRead_without_its_file_variable_or_with_an_empty_file_fails()
         {
             string output;

@@ -207,9 +207,9 @@ namespace Generated.CSV
 						instance,
 						null);
 					if(j == csvFieldDefs.Length - 1)
-						stringWriter.Append(fieldData);
+						stringWriter.Append(QuoteField(fieldData));
 					else
-						stringWriter.AppendFormat("{0}{1}", fieldData, Separator);
+						stringWriter.AppendFormat("{0}{1}", QuoteField(fieldData), Separator);
 				}
 				stringWriter.Append(Environment.NewLine);
 			}
@@ -228,6 +228,15 @@ namespace Generated.CSV
 			definition = new DataDefinition[1];
 			definition[0] = new DataDefinition(ResultVariableName, typeof(FileDataType), false);
 			return definition;
+		}
+		private string QuoteField(object fieldData)
+		{
+			string text = fieldData == null ? "" : fieldData.ToString();
+			if (text == null)
+				return "";
+			if (text.IndexOf(Separator) >= 0 || text.IndexOf('"') >= 0 || text.IndexOf('\r') >= 0 || text.IndexOf('\n') >= 0)
+				return "\"" + text.Replace("\"", "\"\"") + "\"";
+			return text;
 		}
 		private bool _OutputFieldNamesOnFirstRow = true;
 		/// <summary>
