@@ -226,8 +226,14 @@ namespace Alvovio.ServiceDesk.Tickets
                         return newValueHolder;
                     }
 				}
-				// Any text not in the list throws, including the blank entry, since the cache
-				// never holds an empty value.
+				// The blank entry converts to an empty holder; any other text not in the list throws.
+				if( ((string)value).Length == 0 )
+				{
+					ValueHolder emptyHolder = new ValueHolder();
+					emptyHolder.HolderID = "";
+					emptyHolder.HolderValue = "";
+					return emptyHolder;
+				}
 				throw new System.Exception( "could not convert string " + value + " to a type" );
 			}
 			return base.ConvertFrom( context, culture, value );
