@@ -18,9 +18,10 @@ namespace Alvovio.Workflow.Core
 	public class BrarezaUtil
 	{
         /// <summary>
-        /// One proxy per service for the whole process. Every GetWebService* call resets Url and
+        /// One proxy per service for each thread. Every GetWebService* call resets Url and
         /// Credentials on the cached instance before returning it.
         /// </summary>
+        [ThreadStatic]
         private static Dictionary<Constants.WebServiceStruct, WebClientProtocol> proxies = new Dictionary<Constants.WebServiceStruct, WebClientProtocol>();
 
 
@@ -177,6 +178,8 @@ namespace Alvovio.Workflow.Core
         /// <returns></returns>
         private static WebClientProtocol GetWebProxy(Constants.WebServiceStruct svc)
         {
+            if (proxies == null)
+                proxies = new Dictionary<Constants.WebServiceStruct, WebClientProtocol>();
             if (proxies.ContainsKey(svc))
             {
                 WebClientProtocol proxyObject = proxies[svc];
