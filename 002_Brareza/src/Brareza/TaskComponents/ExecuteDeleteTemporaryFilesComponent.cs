@@ -182,16 +182,20 @@ namespace Brareza.TaskComponents
 		public override void ReadFromStream(ObjectReadStream stream)
 		{
 			base.ReadFromStream (stream);
-            // Only the token read is guarded, so data saved without that key still loads. A
-            // missing key for any later value throws.
+            // The token and override flag reads are guarded, so data saved without those keys still
+            // loads. A missing key for any other value throws.
             try
             {
                 _securityToken = stream.GetString("_securityToken");
             }
             catch { }  // No securityToken defined.  This may not be a problem, since the value comes from IData sometimes.
             notificationServerName = (VariableOrValueDataType)stream.GetValue("notificationServerName", typeof(VariableOrValueDataType));
-            overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
-            overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
+            try
+            {
+                overrideDefaultNS = stream.GetBoolean("overrideDefaultNS");
+                overrideDefaultSecurityToken = stream.GetBoolean("overrideDefaultSecurityToken");
+            }
+            catch { }
             this._canReturnNull = stream.GetBoolean("_canReturnNull");					
             this._resultName = stream.GetString("_resultName");
             _instanceName = (VariableOrValueDataType)stream.GetValue("_instanceName", typeof(VariableOrValueDataType));
