@@ -229,7 +229,7 @@ namespace Brareza.ResourceComponents
         public LogicBase.Core.Data.DataDefinition[] GetAddedData()
         {
             List<LogicBase.Core.Data.DataDefinition> internalList = new List<LogicBase.Core.Data.DataDefinition>();
-            internalList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Catalog[]), true));
+            internalList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Catalog), true));
             return internalList.ToArray();
         }
 
@@ -446,7 +446,7 @@ namespace Brareza.ResourceComponents
         public LogicBase.Core.Data.DataDefinition[] GetAddedData()
         {
             List<LogicBase.Core.Data.DataDefinition> internalList = new List<LogicBase.Core.Data.DataDefinition>();
-            internalList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.CatalogItem[]), true));
+            internalList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.CatalogItem), true));
             return internalList.ToArray();
         }
 
@@ -642,7 +642,7 @@ namespace Brareza.ResourceComponents
         public LogicBase.Core.Data.DataDefinition[] GetAddedData()
         {
             List<LogicBase.Core.Data.DataDefinition> internalList = new List<LogicBase.Core.Data.DataDefinition>();
-            internalList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.CatalogItem[]), true));
+            internalList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.CatalogItem), true));
             return internalList.ToArray();
         }
 

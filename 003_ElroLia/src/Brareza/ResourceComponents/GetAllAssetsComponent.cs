@@ -229,7 +229,7 @@ namespace Brareza.ResourceComponents
 		public DataDefinition[] GetAddedData()
 		{
 			List<DataDefinition> resultDataList = new List<DataDefinition>();
-			resultDataList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Asset[]), true));
+			resultDataList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Asset), true));
 			return resultDataList.ToArray();
 		}
 

@@ -189,7 +189,7 @@ namespace Brareza.ResourceComponents
 
             // The true flag marks the result as an array, matching the Computer[] the service
             // returns.
-            items.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Computer[]), true));
+            items.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Computer), true));
             return items.ToArray();
         }
 

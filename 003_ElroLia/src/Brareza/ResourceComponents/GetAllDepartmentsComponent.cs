@@ -240,7 +240,7 @@ namespace Brareza.ResourceComponents
 			List<DataDefinition> retList=new List<DataDefinition>();
 			// Declares the result as an array of Department, matching what the service call is
 			// stored as.
-			retList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Department[]), true));
+			retList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Department), true));
 
 			return retList.ToArray();
 		}

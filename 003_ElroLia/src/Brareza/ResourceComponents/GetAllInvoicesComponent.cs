@@ -196,7 +196,7 @@ namespace Brareza.ResourceComponents
         public DataDefinition[] GetAddedData()
         {
             // Declared as an Invoice array, matching the VariableType on ResultVariableName.
-            List<DataDefinition> ret = new List<DataDefinition>();            ret.Add(new DataDefinition(this.ResultVariableName, typeof(ElroLia.Invoice[]), true));
+            List<DataDefinition> ret = new List<DataDefinition>();            ret.Add(new DataDefinition(this.ResultVariableName, typeof(ElroLia.Invoice), true));
             return ret.ToArray();
         }
 

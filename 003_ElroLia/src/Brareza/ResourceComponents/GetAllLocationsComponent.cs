@@ -197,7 +197,7 @@ namespace Brareza.ResourceComponents
         {
             List<DataDefinition> addedData = new List<DataDefinition>();
             // Output is declared as an array of Location so later steps see the right type.
-            addedData.Add(new DataDefinition(ResultVariableName, typeof(Location[]), true));
+            addedData.Add(new DataDefinition(ResultVariableName, typeof(Location), true));
             return addedData.ToArray();
         }
 

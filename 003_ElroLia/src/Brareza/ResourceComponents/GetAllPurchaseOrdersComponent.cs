@@ -176,7 +176,7 @@ namespace Brareza.ResourceComponents
 
             // Must stay in line with the result's VariableType, an array of PurchaseOrder marked
             // as a collection.
-            addedData.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.PurchaseOrder[]), true));
+            addedData.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.PurchaseOrder), true));
             return addedData.ToArray();
         }
     }

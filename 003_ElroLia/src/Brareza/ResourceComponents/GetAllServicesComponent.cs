@@ -222,7 +222,7 @@ namespace Brareza.ResourceComponents
     {
       List<DataDefinition> dataDefinitions = new List<DataDefinition>();
 
-      dataDefinitions.Add(new DataDefinition(this.ResultVariableName, typeof(ElroLia.Service[]), true));
+      dataDefinitions.Add(new DataDefinition(this.ResultVariableName, typeof(ElroLia.Service), true));
 
       return (dataDefinitions.ToArray());
     }

@@ -205,7 +205,7 @@ namespace Brareza.ResourceComponents
         {
             // Declares the result as a User array, matching what Run stores.
             List<DataDefinition> data = new List<DataDefinition>();
-            data.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.User[]), true));
+            data.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.User), true));
             return data.ToArray();
         }
         #endregion

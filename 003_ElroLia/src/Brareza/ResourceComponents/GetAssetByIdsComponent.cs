@@ -197,7 +197,7 @@ namespace Brareza.ResourceComponents
             List<DataDefinition> items = new List<DataDefinition>();
 
             // The true flag marks the result as an array of Asset.
-            items.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Asset[]), true));
+            items.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Asset), true));
             return items.ToArray();
         }
 

@@ -197,7 +197,7 @@ namespace Brareza.ResourceComponents
         public DataDefinition[] GetAddedData()
         {
             List<DataDefinition> list = new List<DataDefinition>();
-            list.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Catalog[]), true));
+            list.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Catalog), true));
             return list.ToArray();
         }
     }

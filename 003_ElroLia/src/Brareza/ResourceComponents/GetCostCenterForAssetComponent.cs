@@ -175,7 +175,7 @@ namespace Brareza.ResourceComponents
 		public DataDefinition[] GetAddedData()
 		{
 			List<DataDefinition> ret = new List<DataDefinition>();
-			ret.Add(new DataDefinition(ResultVariableName,typeof(ElroLia.CostCenter[]),true));
+			ret.Add(new DataDefinition(ResultVariableName,typeof(ElroLia.CostCenter),true));
 			return ret.ToArray();
 		}
 

@@ -215,7 +215,7 @@ namespace Brareza.ResourceComponents
             List<DataDefinition> dataDefinitions = new List<DataDefinition>();
             // The third argument is true because the output is an array; it must agree with the
             // list flag in the ResultVariableName attribute.
-            dataDefinitions.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Asset[]), true));
+            dataDefinitions.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.Asset), true));
 
             return dataDefinitions.ToArray();
         }

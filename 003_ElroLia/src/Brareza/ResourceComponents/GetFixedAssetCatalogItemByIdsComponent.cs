@@ -265,7 +265,7 @@ namespace Brareza.ResourceComponents
 			List<DataDefinition> retList=new List<DataDefinition>();
 			// Declares the result as an array of FixedAssetCatalogItem, matching what the service
 			// call is stored as.
-			retList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.FixedAssetCatalogItem[]), true));
+			retList.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.FixedAssetCatalogItem), true));
 
 			return retList.ToArray();
 		}

@@ -199,7 +199,7 @@ namespace Brareza.ResourceComponents
 
             // The true flag marks the variable as a collection, matching the array type and the
             // VariableType on ResultVariableName.
-            addedData.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.PurchaseOrder[]), true));
+            addedData.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.PurchaseOrder), true));
             return addedData.ToArray();
         }
     }

@@ -228,7 +228,7 @@ namespace Brareza.ResourceComponents
 			
 			// Declared as an array of System, flagged with true, to match the array that Run
 			// stores; this must agree with the VariableType on ResultVariableName.
-			dataDefs.Add(new DataDefinition(this.ResultVariableName, typeof(ElroLia.System[]), true));
+			dataDefs.Add(new DataDefinition(this.ResultVariableName, typeof(ElroLia.System), true));
 			return dataDefs.ToArray();
 		}
 		#endregion

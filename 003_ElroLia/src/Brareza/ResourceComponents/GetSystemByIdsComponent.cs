@@ -197,7 +197,7 @@ namespace Brareza.ResourceComponents
 			List<DataDefinition> outputCollection = new List<DataDefinition>();
 			// Declares the result as a System array under the current result name, so later
 			// components can bind to it at design time.
-			outputCollection.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.System[]), true));
+			outputCollection.Add(new DataDefinition(ResultVariableName, typeof(ElroLia.System), true));
 			// return outputCollection to be added to the workflow
             return outputCollection.ToArray();
 		}
