@@ -66,9 +66,10 @@ namespace Alvovio.Workflow.Core.DataTypes
                             lBox.SelectedValueChanged += SelectedChanged;
                             // This call blocks until the drop-down closes.
                             edSvc.DropDownControl(lBox);
-                            // If nothing was chosen, SelectedItem is null, and null becomes the
-                            // new value.
-                            value = lBox.SelectedItem;
+                            // If nothing was chosen, SelectedItem is null, and the stored value
+                            // is kept.
+                            if (lBox.SelectedItem != null)
+                                value = lBox.SelectedItem;
                         }
                     }
                     else

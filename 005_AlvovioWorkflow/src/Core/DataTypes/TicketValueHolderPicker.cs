@@ -157,9 +157,9 @@ namespace Alvovio.Workflow.Core.DataTypes
                         lb.Invalidate();
                         edSvc.DropDownControl(lb);
 
-                        // Cancelling without a pick returns whatever is selected, which may be
-                        // null.
-                        value = lb.SelectedItem;
+                        // Cancelling without a pick keeps the stored value.
+                        if (lb.SelectedItem != null)
+                            value = lb.SelectedItem;
                     }
                 }
                 if (log.IsDebugEnabled)
