@@ -21,6 +21,8 @@ namespace ElroLia
 		private static ProxySecurityToken wsToken;
 		private static readonly object wsLock = new object();
 		private static ItemModel internalItemModelService;
+		private static string itemModelServerName;
+		private static ProxySecurityToken itemModelToken;
 		/// <summary>
 		/// Tick count parsed into a DateTime by GetService as the point the enumerations were
 		/// generated against.
@@ -98,19 +100,21 @@ namespace ElroLia
 		}
 		public static ItemModel GetItemModelService( string notificationServerName, ProxySecurityToken token  )
 		{
-			if (internalItemModelService == null)
+			// The client is cached and rebuilt whenever notificationServerName or token differs
+			// from the one it was built for. The lock object is the shared static string field.
+			lock (LAST_CHANGE_DATE_TICKS)
 			{
-				// The lock only wraps construction, so two threads can both see null and each
-				// build a client; the last assignment wins. The lock object is the shared static
-				// string field.
-				lock (LAST_CHANGE_DATE_TICKS)
+				if (internalItemModelService == null || itemModelServerName != notificationServerName || !object.ReferenceEquals(itemModelToken, token))
 				{
-					internalItemModelService = new ItemModel();
-					internalItemModelService.Url = "http://" + notificationServerName + "/brareza/service/itemmodel.asmx";
-					token.SetAuthentication(internalItemModelService);
+					ItemModel client = new ItemModel();
+					client.Url = "http://" + notificationServerName + "/brareza/service/itemmodel.asmx";
+					token.SetAuthentication(client);
+					internalItemModelService = client;
+					itemModelServerName = notificationServerName;
+					itemModelToken = token;
 				}
+				return internalItemModelService;
 			}
-			return internalItemModelService;
 		}
 
 		/// <summary>
