@@ -87,7 +87,7 @@ namespace LogicBase.Core.Data.DataTypes
 
         public bool IsFilledIn() { return Value != null || Variables.Count > 0 || DefaultValue != null; }
 
-        /// <summary>One variable gives its value; several are joined as text; otherwise the constant or the default.</summary>
+        /// <summary>One variable gives its value; several are joined as text; otherwise the constant, the default, or for a value type left empty its default value, as the components unbox it.</summary>
         public object GetValue(IData data)
         {
             if (Variables.Count == 1) return data[Variables[0]];
@@ -97,7 +97,7 @@ namespace LogicBase.Core.Data.DataTypes
                 foreach (string v in Variables) s += data[v];
                 return s;
             }
-            return Value ?? DefaultValue;
+            return Value ?? DefaultValue ?? (DataType != null && DataType.IsValueType ? Activator.CreateInstance(DataType) : null);
         }
         public override string ToString() { return Variables.Count > 0 ? string.Join("", Variables) : Convert.ToString(Value ?? DefaultValue); }
     }
