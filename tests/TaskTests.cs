@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Alvovio.Workflow.Core.TaskMgmtWS;
 using ElroLia;
 using LogicBase.Components.Default.Security;
+using LogicBase.Core;
 using LogicBase.Core.Data;
+using LogicBase.Framework;
 using Xunit;
 
 namespace Tests
@@ -54,6 +58,19 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("NotificationServerName", "no-such-host.invalid");
             Assert.NotEqual(Guid.Empty, Run("Yes", "OverrideDefaultNS=true", "NotificationServerName=" + Ns));
+        }
+
+        [Fact]
+        public void A_step_saved_before_the_override_flags_were_stored_still_loads()
+        {
+            foreach (Type t in typeof(Brareza.TaskComponents.ExecuteNoComponent).Assembly.GetTypes().Where(t => t.Namespace == "Brareza.TaskComponents" && typeof(AbstractProcessComponent).IsAssignableFrom(t)))
+            {
+                ObjectWriteStream saved = new ObjectWriteStream();
+                ((AbstractProcessComponent)Activator.CreateInstance(t)).WriteToStream(saved);
+                var values = (Dictionary<string, object>)typeof(ObjectWriteStream).GetField("Values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(saved);
+                Assert.True(values.Remove("overrideDefaultNS") && values.Remove("overrideDefaultSecurityToken"), t.Name);
+                ((AbstractProcessComponent)Activator.CreateInstance(t)).ReadFromStream(new ObjectReadStream(saved));
+            }
         }
 
         [Fact]
