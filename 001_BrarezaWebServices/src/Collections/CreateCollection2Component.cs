@@ -431,7 +431,7 @@ if (this.overrideDefaultUrl && !_Url.IsFilledIn())
 			// string is a reference type, so this check never throws, and useVariable sends a null
 			// name to the service whatever value was read above.
 			if (typeof(string).IsValueType) throw new System.Exception("ValueType webparam cannot be ignored");
-			strname = (string)null;
+			strname = null;
 		}
 
 		string strdescription = (string)description.GetValue(data);
@@ -453,7 +453,7 @@ if (this.overrideDefaultUrl && !_Url.IsFilledIn())
 		{
 			// As with name, this never throws, and useVariable sends a null description.
 			if (typeof(string).IsValueType) throw new System.Exception("ValueType webparam cannot be ignored");
-			strdescription = (string)null;
+			strdescription = null;
 		}
 
 		System.Guid calfolderGuid = (System.Guid)folderGuid.GetValue(data);
@@ -470,7 +470,7 @@ if (this.overrideDefaultUrl && !_Url.IsFilledIn())
 			// folderGuid always ends the run with this exception. The assignment below is never
 			// reached.
 			if (typeof(System.Guid).IsValueType) throw new System.Exception("ValueType webparam cannot be ignored");
-			calfolderGuid = (System.Guid)new System.Guid();
+			calfolderGuid = new System.Guid();
 		}
 
 		bool calautoUpdate = (bool)autoUpdate.GetValue(data);
@@ -486,7 +486,7 @@ if (this.overrideDefaultUrl && !_Url.IsFilledIn())
 			// bool is a value type too, so useVariable on autoUpdate always throws here. The false
 			// fallback below is never reached.
 			if (typeof(bool).IsValueType) throw new System.Exception("ValueType webparam cannot be ignored");
-			calautoUpdate = (Boolean)false;
+			calautoUpdate = false;
 		}
 
 

@@ -366,7 +366,7 @@ namespace Brareza.WebServices.Collections
                     // string is a reference type, so this check never throws and an ignored
                     // collectionName is sent as null.
                     if (typeof(string).IsValueType == true) throw new Exception ("ValueType webparam cannot be ignored");
-                    P_collectionName = (string)null;
+                    P_collectionName = null;
                 }
                 else if (IsDebugEnabled)
                 {
@@ -411,7 +411,7 @@ namespace Brareza.WebServices.Collections
                     // string is a reference type, so this check never throws and an ignored
                     // SQLQuery is sent as null.
                     if (typeof(string).IsValueType == true) throw new Exception ("ValueType webparam cannot be ignored");
-                    P_SQLQuery = (string)null;
+                    P_SQLQuery = null;
                 }
                 else if (IsDebugEnabled)
                 {

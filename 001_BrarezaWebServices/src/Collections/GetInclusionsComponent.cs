@@ -176,7 +176,7 @@ namespace Brareza.WebServices.Collections
 				this.IsValid(true);
 			}
 		}
-		private bool _canReturnNull = (bool)false;
+		private bool _canReturnNull = false;
 
 		// The output must name a variable. An empty name fails validation and also stops
 		// GetAddedData from declaring it.

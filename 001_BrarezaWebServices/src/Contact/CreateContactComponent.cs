@@ -389,7 +389,7 @@ namespace Brareza.WebServices.Contact
 					// An ignored parameter is sent as null rather than its evaluated value; the
 					// IsValueType guard only matters for non-nullable types, and string never
 					// triggers it.
-					name = (string)null;
+					name = null;
 				}
 				else
 				{
@@ -409,7 +409,7 @@ namespace Brareza.WebServices.Contact
 				{
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-					ntId = (string)null;
+					ntId = null;
 				}
 				else
 				{
@@ -429,7 +429,7 @@ namespace Brareza.WebServices.Contact
 				{
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-					email = (string)null;
+					email = null;
 				}
 				else
 				{

@@ -336,7 +336,7 @@ namespace Brareza.WebServices.Resource
 				object retVal;
 				string objectsResourceGuids;
 				string objectsCommands;
-				retVal = (object) null;
+				retVal = null;
 				// The value is resolved even when the parameter is Ignored. The else branch then
 				// replaces it with null.
 				objectsResourceGuids = (string)resourceGuids.GetValue(data);

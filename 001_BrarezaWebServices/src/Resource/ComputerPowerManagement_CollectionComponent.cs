@@ -336,7 +336,7 @@ namespace Brareza.WebServices.Resource
 				object retVal;
 				string objectsCollectionGuids;
 				string objectsCommands;
-				retVal = (object) null;
+				retVal = null;
 				// The value is resolved even when the parameter is Ignored. The else branch then
 				// replaces it with null.
 				objectsCollectionGuids = (string)collectionGuids.GetValue(data);

@@ -340,7 +340,7 @@ namespace Brareza.WebServices.Security
 					// String is a reference type, so this check never throws here; the branch
 					// always ends with the argument sent as null, whatever the variable holds.
 					if (typeof(String).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-					roleName_value = (String) null;
+					roleName_value = null;
 				}
 				
 				String roleDescription_value = null;
@@ -363,7 +363,7 @@ namespace Brareza.WebServices.Security
 				else
 				{
 					if (typeof(String).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-					roleDescription_value = (String) null;
+					roleDescription_value = null;
 				}
 
 				

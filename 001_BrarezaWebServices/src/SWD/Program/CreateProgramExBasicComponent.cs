@@ -171,7 +171,7 @@ BaseBrarezaSinglePathWSComponent, LogicBase.Core.ISinglePathDataAdded
 	}	
 
 	private bool _canReturnNull = 
-	(bool)false;
+	false;
 
 	[LogicBase.Core.PropertySheets.PropertyIndexAttribute(0)]
 	[System.ComponentModel.Category("outputs")]
@@ -190,7 +190,7 @@ BaseBrarezaSinglePathWSComponent, LogicBase.Core.ISinglePathDataAdded
 	// The default is the name of the output variable; StringNotEmptyRule keeps it from being left
 	// blank in the designer.
 	private string _Result = 
-	(string)"CreateProgramExBasicComponentResult";
+	"CreateProgramExBasicComponentResult";
 
 		[System.ComponentModel.Editor(typeof(LogicBase.Core.Data.TypeEditors.VariableTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		[LogicBase.Core.VariableType(typeof(SWDSolnProgramDetails), false, true)]
