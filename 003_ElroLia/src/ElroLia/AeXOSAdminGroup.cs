@@ -1,34 +1,35 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
 
-namespace ElroLia
-{
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class AeXOSAdminGroup.
-	public class AeXOSAdminGroupDataHandler : AbstractDataHandler, IMultipleValueDataHandler
-	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
-		{
-			if(array) return (new AeXOSAdminGroup[0]);
-			else return (new AeXOSAdminGroup());
+namespace ElroLia {
+	/// <summary>
+	/// Represents a special subclass of BaseDataClass that is specifically
+	/// for Administrator Group
+	/// </summary>
+	[Serializable]
+	public class AeXOSAdminGroup : BaseDataClass {
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public AeXOSAdminGroup() {
+			// Same GUID as in the row-data constructor; keep them in step.
+			_dataClassTypeGuid = new Guid("8c9e4030-06e7-4f3f-93fc-e0e8fa79148b");
 		}
 
-		//This returns the Type of this object
-		public override Type DataType
-		{
-			get
-			{
-				return typeof(AeXOSAdminGroup);
-			}
+		/// <summary>
+		/// Construct from DataClassRowData
+		/// </summary>
+		/// <param name="data">DataClassRowData that is used to construct the Class</param>
+		public AeXOSAdminGroup(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) : base(data) {
+			_dataClassTypeGuid = new Guid("8c9e4030-06e7-4f3f-93fc-e0e8fa79148b");
+
 		}
 
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means AeXOSAdminGroup values cannot be parsed from
-			// strings; they are only created through CreateNew.
-			return false;
-		}
+        public string Domain { get { return (string)GetValue("string", "Domain"); } set { } }
+
+        /// <summary>
+        /// The empty setter discards assignments, as on Domain.
+        /// </summary>
+        public string Member { get { return (string)GetValue("string", "Member"); } set { } }
 
 	}
 }

@@ -1,34 +1,33 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
 
-namespace ElroLia
-{
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class Comment.
-	public class CommentDataHandler : AbstractDataHandler, IMultipleValueDataHandler
-	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
-		{
-			if(array) return (new Comment[0]);
-			else return (new Comment());
+namespace ElroLia {
+	/// <summary>
+	/// Represents a special subclass of BaseDataClass that is specifically
+	/// for Comment
+	/// </summary>
+	[Serializable]
+	public class Comment : BaseDataClass {
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public Comment() {
+			// Keep equal to the GUID set in the row-data constructor.
+			_dataClassTypeGuid = new Guid("3cf98cb3-07b7-4ea8-aa4c-175205d921d5");
 		}
 
-		//This returns the Type of this object
-		public override Type DataType
-		{
-			get
-			{
-				return typeof(Comment);
-			}
+		/// <summary>
+		/// Construct from DataClassRowData
+		/// </summary>
+		/// <param name="data">DataClassRowData that is used to construct the Class</param>
+		public Comment(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) : base(data) {
+			_dataClassTypeGuid = new Guid("3cf98cb3-07b7-4ea8-aa4c-175205d921d5");
+
 		}
 
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means Comment values cannot be parsed from strings; they
-			// are only created through CreateNew.
-			return false;
-		}
+        /// <summary>
+        /// The property is MyComment, but it reads and writes the "Comment" column; keep that key.
+        /// </summary>
+        public string MyComment { get { return (string)GetValue("string","Comment"); } set { SetValue("string","Comment", value); } }
 
 	}
 }

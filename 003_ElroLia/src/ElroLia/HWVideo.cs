@@ -1,34 +1,40 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
 
-namespace ElroLia
-{
-    //This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class HWVideo.
-    public class HWVideoDataHandler : AbstractDataHandler, IMultipleValueDataHandler
-    {
-        //Returns an empty array or a new instance, depending on the parameter.
-        public override object CreateNew(bool array)
-        {
-            if(array) return (new HWVideo[0]);
-            else return (new HWVideo());
-        }
+namespace ElroLia {
+	/// <summary>
+	/// Represents a special subclass of BaseDataClass that is specifically
+	/// for Video
+	/// </summary>
+	[Serializable]
+	public class HWVideo : BaseDataClass {
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public HWVideo() {
+			// Both constructors assign this GUID; it must be the same in each.
+			_dataClassTypeGuid = new Guid("6e69b593-a2d8-886d-e0b5-f5eea98397c8");
+		}
 
-        //This returns the Type of this object
-        public override Type DataType
-        {
-            get
-            {
-                return typeof(HWVideo);
-            }
-        }
+		/// <summary>
+		/// Construct from DataClassRowData
+		/// </summary>
+		/// <param name="data">DataClassRowData that is used to construct the Class</param>
+		public HWVideo(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) : base(data) {
+			_dataClassTypeGuid = new Guid("6e69b593-a2d8-886d-e0b5-f5eea98397c8");
 
-        protected override bool CanConvertFrom(Type type)
-        {
-            // Rejecting every source type means HWVideo values cannot be converted from strings or
-            // other types; the designer can only create them through CreateNew.
-            return false;
-        }
+		}
 
-    }
+        /// <summary>
+        /// Empty setters make every property here read-only in effect.
+        /// </summary>
+        public string CardName { get { return (string)GetValue("string", "Card Name"); } set { } }
+
+        public string CardModel { get { return (string)GetValue("string", "Card Model"); } set { } }
+
+        /// <summary>
+        /// Kept as a string, so no numeric form is assumed.
+        /// </summary>
+        public string VendorID { get { return (string)GetValue("string", "Vendor ID"); } set { } }
+
+	}
 }

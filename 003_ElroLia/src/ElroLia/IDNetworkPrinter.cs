@@ -1,34 +1,68 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
+using Alvovio.Workflow.Core.ResourceModelService;
 
 namespace ElroLia
 {
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class IDNetworkPrinter.
-	public class IDNetworkPrinterDataHandler : AbstractDataHandler, IMultipleValueDataHandler
+	#region Printer Definition
+
+	/// <summary>
+	/// Printer record whose fields are all writable strings, including flags such as DoubleSided,
+	/// so no boolean conversion happens.
+	/// </summary>
+	[Serializable]
+	public class IDNetworkPrinter : BaseDataClass
 	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
+		public IDNetworkPrinter()
 		{
-			if(array) return (new IDNetworkPrinter[0]);
-			else return (new IDNetworkPrinter());
+			// Both constructors set this identifier; keep them identical.
+			_dataClassTypeGuid = new Guid("a4080439-d555-4cb5-bcb8-83482d265133");
 		}
-
-		//This returns the Type of this object
-		public override Type DataType
+				
+		public IDNetworkPrinter(DataClassRowData data) : base (data)
 		{
-			get
-			{
-				return typeof(IDNetworkPrinter);
-			}
+			_dataClassTypeGuid = new Guid("a4080439-d555-4cb5-bcb8-83482d265133");
 		}
-
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means IDNetworkPrinter values cannot be parsed from
-			// strings or other types; they are only created through CreateNew.
-			return false;
-		}
-
+		
+			
+				public string Name
+				{
+					get { return (string) GetValue("string", "Name"); }
+					set { SetValue("string", "Name", value); }
+				}
+			
+				public string ServerName
+				{
+					get { return (string) GetValue("string", "ServerName"); }
+					set { SetValue("string", "ServerName", value); }
+				}
+			
+				public string Color
+				{
+					get { return (string) GetValue("string", "Color"); }
+					set { SetValue("string", "Color", value); }
+				}
+			
+				/// <summary>
+				/// Stored as text; callers compare string values rather than true or false.
+				/// </summary>
+				public string DoubleSided
+				{
+					get { return (string) GetValue("string", "DoubleSided"); }
+					set { SetValue("string", "DoubleSided", value); }
+				}
+			
+				public string Speed
+				{
+					get { return (string) GetValue("string", "Speed"); }
+					set { SetValue("string", "Speed", value); }
+				}
+			
+				public string MaxResolution
+				{
+					get { return (string) GetValue("string", "MaxResolution"); }
+					set { SetValue("string", "MaxResolution", value); }
+				}
+				
 	}
+	#endregion
 }

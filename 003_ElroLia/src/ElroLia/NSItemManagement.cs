@@ -1,34 +1,50 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
 
-namespace ElroLia
-{
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class NSItemManagement.
-	public class NSItemManagementDataHandler : AbstractDataHandler, IMultipleValueDataHandler
-	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
-		{
-			if(array) return (new NSItemManagement[0]);
-			else return (new NSItemManagement());
+namespace ElroLia {
+	/// <summary>
+	/// Represents a special subclass of BaseDataClass that is specifically
+	/// for Notification Server Item Management
+	/// </summary>
+	[Serializable]
+	public class NSItemManagement : BaseDataClass {
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public NSItemManagement() {
+			// Both constructors must assign the same GUID.
+			_dataClassTypeGuid = new Guid("457b321d-26eb-449d-996c-5aff16a391ec");
 		}
 
-		//This returns the Type of this object
-		public override Type DataType
-		{
-			get
-			{
-				return typeof(NSItemManagement);
-			}
+		/// <summary>
+		/// Construct from DataClassRowData
+		/// </summary>
+		/// <param name="data">DataClassRowData that is used to construct the Class</param>
+		public NSItemManagement(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) : base(data) {
+			_dataClassTypeGuid = new Guid("457b321d-26eb-449d-996c-5aff16a391ec");
+
 		}
 
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means NSItemManagement values cannot be parsed from
-			// strings or other types; they are only created through CreateNew.
-			return false;
-		}
+		public Guid ItemGuid { get { return (Guid)GetValue("Guid","ItemGuid"); } set { } }
+
+		public string ItemName { get { return (string)GetValue("string","ItemName"); } set { } }
+
+		/// <summary>
+		/// Read as a plain int; any flag meaning is left to the caller.
+		/// </summary>
+		public int ItemAttributes { get { return (int)GetValue("int","ItemAttributes"); } set { } }
+
+		public string User { get { return (string)GetValue("string","User"); } set { } }
+
+		public string Action { get { return (string)GetValue("string","Action"); } set { } }
+
+		public Guid ItemClassGuid { get { return (Guid)GetValue("Guid","ItemClassGuid"); } set { } }
+
+		public Guid ResourceTypeGuid { get { return (Guid)GetValue("Guid","ResourceTypeGuid"); } set { } }
+
+		/// <summary>
+		/// The empty setters make this class read-only in practice.
+		/// </summary>
+		public string Description { get { return (string)GetValue("string","Description"); } set { } }
 
 	}
 }

@@ -1,34 +1,33 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
 
-namespace ElroLia
-{
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class PhoneDetails.
-	public class PhoneDetailsDataHandler : AbstractDataHandler, IMultipleValueDataHandler
-	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
-		{
-			if(array) return (new PhoneDetails[0]);
-			else return (new PhoneDetails());
+namespace ElroLia {
+	/// <summary>
+	/// Represents a special subclass of BaseDataClass that is specifically
+	/// for PhoneDetails
+	/// </summary>
+	[Serializable]
+	public class PhoneDetails : BaseDataClass {
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public PhoneDetails() {
+			// Same GUID as in the row-data constructor; change both together.
+			_dataClassTypeGuid = new Guid("774d2062-9d01-4512-b72c-1a33f42ff176");
 		}
 
-		//This returns the Type of this object
-		public override Type DataType
-		{
-			get
-			{
-				return typeof(PhoneDetails);
-			}
+		/// <summary>
+		/// Construct from DataClassRowData
+		/// </summary>
+		/// <param name="data">DataClassRowData that is used to construct the Class</param>
+		public PhoneDetails(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) : base(data) {
+			_dataClassTypeGuid = new Guid("774d2062-9d01-4512-b72c-1a33f42ff176");
+
 		}
 
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means PhoneDetails values cannot be parsed from strings;
-			// they are only created through CreateNew.
-			return false;
-		}
+        /// <summary>
+        /// Writable: the setter stores the value under the same key the getter reads.
+        /// </summary>
+        public string PhoneNumber { get { return (string)GetValue("string","Phone Number"); } set { SetValue("string","Phone Number", value); } }
 
 	}
 }

@@ -1,34 +1,38 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
 
-namespace ElroLia
-{
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class ReceivingItemUpgradeEvent.
-	public class ReceivingItemUpgradeEventDataHandler : AbstractDataHandler, IMultipleValueDataHandler
-	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
-		{
-			if(array) return (new ReceivingItemUpgradeEvent[0]);
-			else return (new ReceivingItemUpgradeEvent());
+namespace ElroLia {
+	/// <summary>
+	/// Represents a special subclass of BaseDataClass that is specifically
+	/// for ReceivingItemUpgradeEvent
+	/// </summary>
+	[Serializable]
+	public class ReceivingItemUpgradeEvent : BaseDataClass {
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public ReceivingItemUpgradeEvent() {
+			// Same GUID is set again in the row-data constructor; keep both equal.
+			_dataClassTypeGuid = new Guid("1ffad823-5643-44b2-898b-b38e120206f7");
 		}
 
-		//This returns the Type of this object
-		public override Type DataType
-		{
-			get
-			{
-				return typeof(ReceivingItemUpgradeEvent);
-			}
+		/// <summary>
+		/// Construct from DataClassRowData
+		/// </summary>
+		/// <param name="data">DataClassRowData that is used to construct the Class</param>
+		public ReceivingItemUpgradeEvent(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) : base(data) {
+			_dataClassTypeGuid = new Guid("1ffad823-5643-44b2-898b-b38e120206f7");
+
 		}
 
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means ReceivingItemUpgradeEvent values cannot be parsed
-			// from strings or other types; they are only created through CreateNew.
-			return false;
-		}
+        /// <summary>
+        /// Cast straight to Guid; a null value would make the unboxing throw.
+        /// </summary>
+        public Guid OriginalItem { get { return (Guid)GetValue("Guid", "Original Item"); } set { } }
+
+        /// <summary>
+        /// The empty setter drops assignments, so this link cannot be changed through this class.
+        /// </summary>
+        public Guid UpgradedItem { get { return (Guid)GetValue("Guid", "Upgraded Item"); } set { } }
 
 	}
 }

@@ -1,34 +1,40 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
+using Alvovio.Workflow.Core.ResourceModelService;
 
 namespace ElroLia
 {
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class Serial.
-	public class SerialDataHandler : AbstractDataHandler, IMultipleValueDataHandler
+	#region Serial Definition
+
+	/// <summary>
+	/// Read-only record holding a type and a quantity; setters discard values.
+	/// </summary>
+	[Serializable]
+	public class Serial : BaseDataClass
 	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
+		public Serial()
 		{
-			if(array) return (new Serial[0]);
-			else return (new Serial());
+			_dataClassTypeGuid = new Guid("2cb5d2a5-b871-49dc-b614-37b37875b5b3");
 		}
-
-		//This returns the Type of this object
-		public override Type DataType
+				
+		public Serial(DataClassRowData data) : base (data)
 		{
-			get
-			{
-				return typeof(Serial);
-			}
+			_dataClassTypeGuid = new Guid("2cb5d2a5-b871-49dc-b614-37b37875b5b3");
 		}
-
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means Serial values cannot be parsed from strings; they
-			// are only created through CreateNew.
-			return false;
-		}
-
+		
+			
+				public string Type
+				{
+					get { return (string) GetValue("string", "Type"); }
+					set { }
+				}
+			
+				public int Quantity
+				{
+					// The int cast throws if the stored value is null or not an int.
+					get { return (int) GetValue("int", "Quantity"); }
+					set { }
+				}
+				
 	}
+	#endregion
 }

@@ -1,34 +1,33 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
 
-namespace ElroLia
-{
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class SnmpReceivedTraps.
-	public class SnmpReceivedTrapsDataHandler : AbstractDataHandler, IMultipleValueDataHandler
-	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
-		{
-			if(array) return (new SnmpReceivedTraps[0]);
-			else return (new SnmpReceivedTraps());
+namespace ElroLia {
+	/// <summary>
+	/// Represents a special subclass of BaseDataClass that is specifically
+	/// for SNMP Received Traps
+	/// </summary>
+	[Serializable]
+	public class SnmpReceivedTraps : BaseDataClass {
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public SnmpReceivedTraps() {
+			// Must equal the GUID in the row-data constructor.
+			_dataClassTypeGuid = new Guid("0c90af7e-a824-49ce-ade9-d8e2377b6908");
 		}
 
-		//This returns the Type of this object
-		public override Type DataType
-		{
-			get
-			{
-				return typeof(SnmpReceivedTraps);
-			}
+		/// <summary>
+		/// Construct from DataClassRowData
+		/// </summary>
+		/// <param name="data">DataClassRowData that is used to construct the Class</param>
+		public SnmpReceivedTraps(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) : base(data) {
+			_dataClassTypeGuid = new Guid("0c90af7e-a824-49ce-ade9-d8e2377b6908");
+
 		}
 
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means SnmpReceivedTraps values cannot be parsed from
-			// strings or other types; they are only created through CreateNew.
-			return false;
-		}
+        /// <summary>
+        /// The only property; the empty setter drops assignments.
+        /// </summary>
+        public string ReceivedTrapKey { get { return (string)GetValue("string", "ReceivedTrapKey"); } set { } }
 
 	}
 }

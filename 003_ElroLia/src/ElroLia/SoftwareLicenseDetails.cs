@@ -1,34 +1,51 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
+using Alvovio.Workflow.Core.ResourceModelService;
 
 namespace ElroLia
 {
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class SoftwareLicenseDetails.
-	public class SoftwareLicenseDetailsDataHandler : AbstractDataHandler, IMultipleValueDataHandler
+	#region License Definition
+
+	/// <summary>
+	/// Wrapper for one licence record; each property reads or writes a named column through the
+	/// base class, so the quoted column names must match the record type exactly.
+	/// </summary>
+	[Serializable]
+	public class SoftwareLicenseDetails : BaseDataClass
 	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
+		public SoftwareLicenseDetails()
 		{
-			if(array) return (new SoftwareLicenseDetails[0]);
-			else return (new SoftwareLicenseDetails());
+			// Both constructors set the same type identifier; change them together or rows will
+			// bind to a different record type.
+			_dataClassTypeGuid = new Guid("c7926ecc-edef-4e13-b4ba-1128d29d01ae");
 		}
-
-		//This returns the Type of this object
-		public override Type DataType
+				
+		public SoftwareLicenseDetails(DataClassRowData data) : base (data)
 		{
-			get
-			{
-				return typeof(SoftwareLicenseDetails);
-			}
+			_dataClassTypeGuid = new Guid("c7926ecc-edef-4e13-b4ba-1128d29d01ae");
 		}
-
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means SoftwareLicenseDetails values cannot be parsed
-			// from strings or other types; they are only created through CreateNew.
-			return false;
-		}
-
+		
+			
+				/// <summary>
+				/// Costs are held as strings, so no numeric parsing or validation happens here.
+				/// </summary>
+				public string MaintenanceRenewalCost
+				{
+					get { return (string) GetValue("string", "Maintenance Renewal Cost"); }
+					set { SetValue("string", "Maintenance Renewal Cost", value); }
+				}
+			
+				public string SupportRenewalCost
+				{
+					get { return (string) GetValue("string", "Support Renewal Cost"); }
+					set { SetValue("string", "Support Renewal Cost", value); }
+				}
+			
+				public string LicenseType
+				{
+					get { return (string) GetValue("string", "License Type"); }
+					set { SetValue("string", "License Type", value); }
+				}
+				
 	}
+	#endregion
 }

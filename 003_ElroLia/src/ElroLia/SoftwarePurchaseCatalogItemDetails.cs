@@ -1,35 +1,35 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
+using Alvovio.Workflow.Core.ResourceModelService;
 
 namespace ElroLia
 {
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class SoftwarePurchaseCatalogItemDetails.
-	public class SoftwarePurchaseCatalogItemDetailsDataHandler : AbstractDataHandler, IMultipleValueDataHandler
+	#region Software Definition
+
+	/// <summary>
+	/// Wrapper for a purchase catalogue item; only the version column is exposed, and it can be
+	/// both read and written.
+	/// </summary>
+	[Serializable]
+	public class SoftwarePurchaseCatalogItemDetails : BaseDataClass
 	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
+		public SoftwarePurchaseCatalogItemDetails()
 		{
-			if(array) return (new SoftwarePurchaseCatalogItemDetails[0]);
-			else return (new SoftwarePurchaseCatalogItemDetails());
+			// Both constructors must set the same type identifier.
+			_dataClassTypeGuid = new Guid("2bfe6d2e-2946-4c97-9e8c-a27430665414");
 		}
-
-		//This returns the Type of this object
-		public override Type DataType
+				
+		public SoftwarePurchaseCatalogItemDetails(DataClassRowData data) : base (data)
 		{
-			get
-			{
-				return typeof(SoftwarePurchaseCatalogItemDetails);
-			}
+			_dataClassTypeGuid = new Guid("2bfe6d2e-2946-4c97-9e8c-a27430665414");
 		}
-
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means SoftwarePurchaseCatalogItemDetails values cannot
-			// be parsed from strings or converted from any other type; they are only created
-			// through CreateNew.
-			return false;
-		}
-
+		
+			
+				public string Version
+				{
+					get { return (string) GetValue("string", "Version"); }
+					set { SetValue("string", "Version", value); }
+				}
+				
 	}
+	#endregion
 }

@@ -1,34 +1,34 @@
 using System;
-using LogicBase.Core.Data;
-using LogicBase.Core;
 
-namespace ElroLia
-{
-	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class SoftwareUpdateDownload.
-	public class SoftwareUpdateDownloadDataHandler : AbstractDataHandler, IMultipleValueDataHandler
-	{
-		//Returns an empty array or a new instance, depending on the parameter.
-		public override object CreateNew(bool array)
-		{
-			if(array) return (new SoftwareUpdateDownload[0]);
-			else return (new SoftwareUpdateDownload());
+namespace ElroLia {
+	/// <summary>
+	/// Represents a special subclass of BaseDataClass that is specifically
+	/// for SoftwareUpdateDownload
+	/// </summary>
+	[Serializable]
+	public class SoftwareUpdateDownload : BaseDataClass {
+		/// <summary>
+		/// Default Constructor
+		/// </summary>
+		public SoftwareUpdateDownload() {
+			// Repeated below in the row-data constructor; the two literals must not drift apart.
+			_dataClassTypeGuid = new Guid("ae1e5968-4b0e-4e08-b937-89ecee1fb804");
 		}
 
-		//This returns the Type of this object
-		public override Type DataType
-		{
-			get
-			{
-				return typeof(SoftwareUpdateDownload);
-			}
+		/// <summary>
+		/// Construct from DataClassRowData
+		/// </summary>
+		/// <param name="data">DataClassRowData that is used to construct the Class</param>
+		public SoftwareUpdateDownload(Alvovio.Workflow.Core.ResourceModelService.DataClassRowData data) : base(data) {
+			_dataClassTypeGuid = new Guid("ae1e5968-4b0e-4e08-b937-89ecee1fb804");
+
 		}
 
-		protected override bool CanConvertFrom(Type type)
-		{
-			// Rejecting every source type means SoftwareUpdateDownload values cannot be parsed
-			// from strings or other types; they are only created through CreateNew.
-			return false;
-		}
+        /// <summary>
+        /// Stored and returned as a string, so any success test is a text comparison the caller
+        /// must make.
+        /// </summary>
+        public string DownloadOk { get { return (string)GetValue("string", "DownloadOk"); } set { } }
 
 	}
 }

@@ -1,0 +1,34 @@
+using System;
+using LogicBase.Core.Data;
+using LogicBase.Core;
+
+namespace ElroLia
+{
+	//This datahandler is for an array (using the IMultipleValueDataHandler interface) of the class PhoneDetails.
+	public class PhoneDetailsDataHandler : AbstractDataHandler, IMultipleValueDataHandler
+	{
+		//Returns an empty array or a new instance, depending on the parameter.
+		public override object CreateNew(bool array)
+		{
+			if(array) return (new PhoneDetails[0]);
+			else return (new PhoneDetails());
+		}
+
+		//This returns the Type of this object
+		public override Type DataType
+		{
+			get
+			{
+				return typeof(PhoneDetails);
+			}
+		}
+
+		protected override bool CanConvertFrom(Type type)
+		{
+			// Rejecting every source type means PhoneDetails values cannot be parsed from strings;
+			// they are only created through CreateNew.
+			return false;
+		}
+
+	}
+}
