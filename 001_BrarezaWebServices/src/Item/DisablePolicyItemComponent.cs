@@ -92,7 +92,7 @@ namespace Brareza.WebServices.Item
             Guid policyItemGuid;
             try
             {
-                object obj2 = null;
+                object ignoredValue = null;
                 // Cast happens before the usage check, so an unset value fails here even when
                 // usage is Ignore.
                 policyItemGuid = (Guid) this.policyItemGuid.GetValue(data);
@@ -111,12 +111,12 @@ namespace Brareza.WebServices.Item
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    policyItemGuid = (Guid) obj2;
+                    policyItemGuid = (Guid) ignoredValue;
                 }
-                string str2 = base.NotificationServerName.GetValue(data) as string;
+                string nsName = base.NotificationServerName.GetValue(data) as string;
                 if (base.IsDebugEnabled)
                 {
-                    base.LogDebug(data, "nsName = " + str2);
+                    base.LogDebug(data, "nsName = " + nsName);
                 }
                 string url = (string) this.Url.GetValue(data);
                 if (base.IsDebugEnabled)
@@ -149,7 +149,7 @@ namespace Brareza.WebServices.Item
                 }
                 else
                 {
-                    service.Url = ASDKServiceHelper.GetServiceUrl(url, str2);
+                    service.Url = ASDKServiceHelper.GetServiceUrl(url, nsName);
                 }
                 service.Timeout = timeout;
                 if (base.IsDebugEnabled)

@@ -97,7 +97,7 @@ namespace Brareza.WebServices.Item
         {
             try
             {
-                object obj2 = null;
+                object ignoredValue = null;
                 // The identifier is evaluated even when its usage is Ignore; the else branch then
                 // replaces it with null.
                 string policyItemGuid = (string) this.policyItemGuid.GetValue(data);
@@ -123,12 +123,12 @@ namespace Brareza.WebServices.Item
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    policyItemGuid = (string) obj2;
+                    policyItemGuid = (string) ignoredValue;
                 }
-                string str2 = base.NotificationServerName.GetValue(data) as string;
+                string nsName = base.NotificationServerName.GetValue(data) as string;
                 if (base.IsDebugEnabled)
                 {
-                    base.LogDebug(data, "nsName = " + str2);
+                    base.LogDebug(data, "nsName = " + nsName);
                 }
                 string url = (string) this.Url.GetValue(data);
                 if (base.IsDebugEnabled)
@@ -163,7 +163,7 @@ namespace Brareza.WebServices.Item
                 }
                 else
                 {
-                    service.Url = ASDKServiceHelper.GetServiceUrl(url, str2);
+                    service.Url = ASDKServiceHelper.GetServiceUrl(url, nsName);
                 }
                 service.Timeout = timeout;
                 if (base.IsDebugEnabled)

@@ -160,12 +160,12 @@ namespace Brareza.WebServices.Resource
             {
                 // The value is read and cast before the usage mode is checked, so a variable that
                 // does not hold a Guid fails here whatever the mode is.
-                Guid guid = (Guid) this.fromGuid.GetValue(data);
+                Guid fromGuidValue = (Guid) this.fromGuid.GetValue(data);
                 if (this._usage_Input_fromGuid != WebParamUsageType.DontPass)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "fromGuid", typeof(Guid), guid));
+                        base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "fromGuid", typeof(Guid), fromGuidValue));
                     }
                 }
                 else if (typeof(Guid).IsValueType)
@@ -174,12 +174,12 @@ namespace Brareza.WebServices.Resource
                     // fromGuid makes Run always throw here, after the value has already been read.
                     throw new Exception("ValueType webparam cannot be ignored");
                 }
-                Guid guid2 = (Guid) this.toGuid.GetValue(data);
+                Guid toGuidValue = (Guid) this.toGuid.GetValue(data);
                 if (this._usage_Input_toGuid != WebParamUsageType.DontPass)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "toGuid", typeof(Guid), guid2));
+                        base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "toGuid", typeof(Guid), toGuidValue));
                     }
                 }
                 else if (typeof(Guid).IsValueType)
@@ -235,7 +235,7 @@ namespace Brareza.WebServices.Resource
                 {
                     base.LogDebug(data, "Actual Url = " + service.Url);
                 }
-                ItemDetails details = service.MergeResource(guid, guid2);
+                ItemDetails details = service.MergeResource(fromGuidValue, toGuidValue);
                 // A null reply stores nothing under Result; when CanReturnNull is set, a variable
                 // left over from an earlier step keeps its old value.
                 if (details != null)

@@ -255,17 +255,17 @@ namespace Brareza.WebServices.Security
         {
             try
             {
-                string str;
-                int num;
-                object obj2 = null;
-                str = (string) this.itemGuid.GetValue(data);
+                string itemGuidValue;
+                int actionFlagValue;
+                object ignoredValue = null;
+                itemGuidValue = (string) this.itemGuid.GetValue(data);
                 if (this._usage_Input_itemGuid != WebParamUsageType.Ignored)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str != null)
+                        if (itemGuidValue != null)
                         {
-                            base.LogDebug(data, string.Format("Param itemGuid of type = {0} and value = {1}", typeof(string), str));
+                            base.LogDebug(data, string.Format("Param itemGuid of type = {0} and value = {1}", typeof(string), itemGuidValue));
                         }
                         else
                         {
@@ -281,16 +281,16 @@ namespace Brareza.WebServices.Security
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    str = (string) obj2;
+                    itemGuidValue = (string) ignoredValue;
                 }
                 // The value is read and cast before the usage mode is checked, so a variable
                 // holding a non-int fails here even when the parameter is ignored.
-                num = (int) this.actionFlag.GetValue(data);
+                actionFlagValue = (int) this.actionFlag.GetValue(data);
                 if (this._usage_Input_actionFlag != WebParamUsageType.Ignored)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        base.LogDebug(data, string.Format("Param actionFlag of type = {0} and value = {1}", typeof(int), num));
+                        base.LogDebug(data, string.Format("Param actionFlag of type = {0} and value = {1}", typeof(int), actionFlagValue));
                     }
                 }
                 else
@@ -301,12 +301,12 @@ namespace Brareza.WebServices.Security
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    num = (int) obj2;
+                    actionFlagValue = (int) ignoredValue;
                 }
-                string str2 = base.NotificationServerName.GetValue(data) as string;
+                string nsName = base.NotificationServerName.GetValue(data) as string;
                 if (base.IsDebugEnabled)
                 {
-                    base.LogDebug(data, "nsName = " + str2);
+                    base.LogDebug(data, "nsName = " + nsName);
                 }
                 string uriString = (string) this.Url.GetValue(data);
                 if (base.IsDebugEnabled)
@@ -329,31 +329,31 @@ namespace Brareza.WebServices.Security
                 {
                     throw new Exception("This process requires a Create...Token component to provide credentials for access to the Notification Server.");
                 }
-                SecurityManagementService service1 = new SecurityManagementService();
+                SecurityManagementService service = new SecurityManagementService();
                 // Authentication is attached before the Url and Timeout are set; these are
                 // separate settings on the same client, so their order does not matter.
-                securityToken.SetAuthentication(service1);
+                securityToken.SetAuthentication(service);
                 // With the override on, the Url value is used as given. Otherwise the helper
                 // builds the address from that value and the Notification Server name.
                 if (this.overrideDefaultUrl)
                 {
-                    service1.Url = uriString;
+                    service.Url = uriString;
                 }
                 else
                 {
-                    service1.Url = ASDKServiceHelper.GetServiceUrl(uriString, str2);
+                    service.Url = ASDKServiceHelper.GetServiceUrl(uriString, nsName);
                 }
                 // The service Timeout is in milliseconds; the default of 10000 gives the call ten
                 // seconds.
-                service1.Timeout = millisecondsTimeout;
+                service.Timeout = millisecondsTimeout;
                 if (base.IsDebugEnabled)
                 {
-                    base.LogDebug(data, "Actual Url = " + service1.Url);
+                    base.LogDebug(data, "Actual Url = " + service.Url);
                 }
                 // The call's yes/no reply is stored under the name in Result, which GetAddedData
                 // declares as a bool so later steps can read it.
-                bool flag = service1.DisablePermissionInheritance(str, num);
-                data[this.Result] = flag;
+                bool result = service.DisablePermissionInheritance(itemGuidValue, actionFlagValue);
+                data[this.Result] = result;
                 if (base.IsDebugEnabled)
                 {
                     base.LogDebug(data, "done!");

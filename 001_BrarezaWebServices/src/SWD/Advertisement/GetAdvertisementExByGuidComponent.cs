@@ -89,14 +89,14 @@ namespace Brareza.WebServices.SWD.Advertisement {
 
         public override void Run(IData data) {
             try {
-                object obj2 = null;
+                object ignoredValue = null;
                 // The value is read before the usage check, so a variable that cannot be resolved
                 // fails even when the parameter is Ignored.
-                string str = (string) this.sAdvertisementExGuid.GetValue(data);
+                string advertisementExGuid = (string) this.sAdvertisementExGuid.GetValue(data);
                 if (this._usage_Input_sAdvertisementExGuid != WebParamUsageType.Ignored) {
                     if (base.IsDebugEnabled) {
-                        if (str != null) {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAdvertisementExGuid", typeof(string), str));
+                        if (advertisementExGuid != null) {
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAdvertisementExGuid", typeof(string), advertisementExGuid));
                         } else {
                             base.LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sAdvertisementExGuid", typeof(string)));
                         }
@@ -109,22 +109,22 @@ namespace Brareza.WebServices.SWD.Advertisement {
                     }
                     // Ignored means the configured value is read but discarded, and the service
                     // receives null in its place.
-                    str = (string) obj2;
+                    advertisementExGuid = (string) ignoredValue;
                 }
-                string str2 = base.NotificationServerName.GetValue(data) as string;
+                string nsName = base.NotificationServerName.GetValue(data) as string;
                 if (base.IsDebugEnabled) {
-                    base.LogDebug(data, "nsName = " + str2);
+                    base.LogDebug(data, "nsName = " + nsName);
                 }
-                string text = (string) this.Url.GetValue(data);
+                string url = (string) this.Url.GetValue(data);
                 if (base.IsDebugEnabled) {
                     base.LogDebug(data, "overrideDefaultUrl = " + this.overrideDefaultUrl);
                 }
                 if (base.IsDebugEnabled) {
-                    base.LogDebug(data, "Url = " + text);
+                    base.LogDebug(data, "Url = " + url);
                 }
-                int num = (int) this.Timeout.GetValue(data);
+                int timeout = (int) this.Timeout.GetValue(data);
                 if (base.IsDebugEnabled) {
-                    base.LogDebug(data, "Timeout = " + num.ToString());
+                    base.LogDebug(data, "Timeout = " + timeout.ToString());
                 }
                 // Credentials come from an earlier token-creating step in the same process.
                 // Without one, the step fails before any request is made.
@@ -137,21 +137,21 @@ namespace Brareza.WebServices.SWD.Advertisement {
                 // on the final address.
                 securityToken.SetAuthentication(service);
                 if (this.overrideDefaultUrl) {
-                    service.Url = text;
+                    service.Url = url;
                 } else {
                     // Without the override, Url is passed with the server name to
                     // ASDKServiceHelper.GetServiceUrl to build the address. With the override, Url
                     // is used exactly as given.
-                    service.Url = ASDKServiceHelper.GetServiceUrl(text, str2);
+                    service.Url = ASDKServiceHelper.GetServiceUrl(url, nsName);
                 }
-                service.Timeout = num;
+                service.Timeout = timeout;
                 if (base.IsDebugEnabled) {
                     base.LogDebug(data, "Actual Url = " + service.Url);
                 }
                 // The call goes out only after authentication, URL and timeout are all set on the
                 // proxy. A null reply leaves Result unset when CanReturnNull is true, so later
                 // steps must handle a missing variable.
-                SWDSolnAdvertisementDetails advertisementExByGuid = service.GetAdvertisementExByGuid(str);
+                SWDSolnAdvertisementDetails advertisementExByGuid = service.GetAdvertisementExByGuid(advertisementExGuid);
                 if (advertisementExByGuid != null) {
                     data[this.Result] = advertisementExByGuid;
                 } else if (!this.CanReturnNull) {
