@@ -307,12 +307,12 @@ namespace Brareza.WebServices.Collections
 				#region collectionItemGuid
 				// The value is read and cast to Guid before the usage check, so an unset variable
 				// fails here even when the usage would be Ignore.
-				var collectionItemGuid_ttt = (System.Guid) collectionItemGuid.GetValue(data);	
+				var collectionItemGuidValue = (System.Guid) collectionItemGuid.GetValue(data);	
 				if (_usage_Input_collectionItemGuid != WebParamUsageType.Ignore)
 				{
 					if ( IsDebugEnabled)
 					{
-						LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "collectionItemGuid", typeof(System.Guid), collectionItemGuid_ttt));
+						LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "collectionItemGuid", typeof(System.Guid), collectionItemGuidValue));
 					}
 				}
 				else
@@ -322,19 +322,19 @@ namespace Brareza.WebServices.Collections
 					if (typeof(System.Guid).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
 					else
-						collectionItemGuid_ttt = (System.Guid) nullObj;
+						collectionItemGuidValue = (System.Guid) nullObj;
 				}
 				#endregion
 
 				#region type
-				var type_ttt = (string) type.GetValue(data);	
+				var typeValue = (string) type.GetValue(data);	
 				if (_usage_Input_type != WebParamUsageType.Ignore)
 				{
 					if ( IsDebugEnabled)
 					{
-						if( type_ttt != null )
+						if( typeValue != null )
 						{
-							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "type", typeof(string), type_ttt));
+							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "type", typeof(string), typeValue));
 						}  
 						else
 						{
@@ -349,7 +349,7 @@ namespace Brareza.WebServices.Collections
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
 					else
-						type_ttt = (string) nullObj;
+						typeValue = (string) nullObj;
 				}
 				#endregion
 
@@ -416,7 +416,7 @@ namespace Brareza.WebServices.Collections
                 
 				ItemDetails[] _result;
 
-				_result = cms.GetExclusions(collectionItemGuid_ttt, type_ttt);
+				_result = cms.GetExclusions(collectionItemGuidValue, typeValue);
 	
 				
 				// A null result leaves the Result variable unset; it is accepted only when

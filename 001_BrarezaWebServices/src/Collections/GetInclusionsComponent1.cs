@@ -312,14 +312,14 @@ namespace Brareza.WebServices.Collections
 			{
 				// ignoreValue stays null and is what any DontUse parameter receives.
 				object ignoreValue = null;
-				string param_00 = (string)collectionItemGuid.GetValue(data);
+				string collectionItemGuidValue = (string)collectionItemGuid.GetValue(data);
 				if(_usage_Input_collectionItemGuid != WebParamUsageType.DontUse)
 				{
 					if(IsDebugEnabled)
 					{
-						if(param_00 != null)
+						if(collectionItemGuidValue != null)
 						{
-							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "collectionItemGuid", typeof(string), param_00));
+							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "collectionItemGuid", typeof(string), collectionItemGuidValue));
 						}
 						else
 						{
@@ -336,16 +336,16 @@ namespace Brareza.WebServices.Collections
 					{					
 						throw new Exception("ValueType webparam cannot be ignored");
 					}
-					param_00 = (string)ignoreValue;
+					collectionItemGuidValue = (string)ignoreValue;
 				}
-				string param_01 = (string)type.GetValue(data);
+				string typeValue = (string)type.GetValue(data);
 				if(_usage_Input_type != WebParamUsageType.DontUse)
 				{
 					if(IsDebugEnabled)
 					{
-						if(param_01 != null)
+						if(typeValue != null)
 						{
-							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "type", typeof(string), param_01));
+							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "type", typeof(string), typeValue));
 						}
 						else
 						{
@@ -361,7 +361,7 @@ namespace Brareza.WebServices.Collections
 					{					
 						throw new Exception("ValueType webparam cannot be ignored");
 					}
-					param_01 = (string)ignoreValue;
+					typeValue = (string)ignoreValue;
 				}
 				// nsName may be null. It is only used when the override is off.
 				string nsName = NotificationServerName.GetValue(data) as string;			
@@ -412,7 +412,7 @@ namespace Brareza.WebServices.Collections
 				{
 					LogDebug(data, "Actual Url = " + _instance.Url);					
 				}
-				Alvovio.Workflow.Core.ItemMgmtWS.ItemDetails[] webresult = _instance.GetInclusions(param_00,param_01);
+				Alvovio.Workflow.Core.ItemMgmtWS.ItemDetails[] webresult = _instance.GetInclusions(collectionItemGuidValue,typeValue);
 				// When the service returns null and CanReturnNull is set, data[Result] is left
 				// untouched, so it keeps any earlier value.
 				if(webresult != null)

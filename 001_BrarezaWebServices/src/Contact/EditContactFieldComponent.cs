@@ -400,16 +400,16 @@ namespace Brareza.WebServices.Contact
             {
             	// This null is what Ignored parameters are reset to; the cast to string keeps the
             	// reset valid for reference types.
-            	object RESERVED_UNITIALIZED_VALUE = null;
-				string _hack_retrieve = (string) retrieve.GetValue(data);
+            	object ignoredValue = null;
+				string retrieveArg = (string) retrieve.GetValue(data);
 	            
 	            if (_usage_Input_retrieve != WebParamUsageType.Ignored)
 	            	if (IsDebugEnabled)
 	                {
 	                    // Null values get their own debug message because they are logged
 	                    // separately from empty strings.
-	                    if (_hack_retrieve != null)
-	                        LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "retrieve", typeof(string), _hack_retrieve));
+	                    if (retrieveArg != null)
+	                        LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "retrieve", typeof(string), retrieveArg));
 	                    else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "retrieve", typeof(string)));
 	                }
 	            // An Ignored parameter still has its value read above, but that value is then
@@ -418,46 +418,46 @@ namespace Brareza.WebServices.Contact
 	            if (_usage_Input_retrieve == WebParamUsageType.Ignored)
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-	                else _hack_retrieve = (string) RESERVED_UNITIALIZED_VALUE;
-				string _hack_retrieveBy = (string) retrieveBy.GetValue(data);
+	                else retrieveArg = (string) ignoredValue;
+				string retrieveByArg = (string) retrieveBy.GetValue(data);
 	            
 	            if (_usage_Input_retrieveBy != WebParamUsageType.Ignored)
 	            	if (IsDebugEnabled)
 	                {
-	                    if (_hack_retrieveBy != null)
-	                        LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "retrieveBy", typeof(string), _hack_retrieveBy));
+	                    if (retrieveByArg != null)
+	                        LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "retrieveBy", typeof(string), retrieveByArg));
 	                    else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "retrieveBy", typeof(string)));
 	                }
 	            if (_usage_Input_retrieveBy == WebParamUsageType.Ignored)
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-	                else _hack_retrieveBy = (string) RESERVED_UNITIALIZED_VALUE;
-				string _hack_fieldName = (string) fieldName.GetValue(data);
+	                else retrieveByArg = (string) ignoredValue;
+				string fieldNameArg = (string) fieldName.GetValue(data);
 	            
 	            if (_usage_Input_fieldName != WebParamUsageType.Ignored)
 	            	if (IsDebugEnabled)
 	                {
-	                    if (_hack_fieldName != null)
-	                        LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "fieldName", typeof(string), _hack_fieldName));
+	                    if (fieldNameArg != null)
+	                        LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "fieldName", typeof(string), fieldNameArg));
 	                    else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "fieldName", typeof(string)));
 	                }
 	            if (_usage_Input_fieldName == WebParamUsageType.Ignored)
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-	                else _hack_fieldName = (string) RESERVED_UNITIALIZED_VALUE;
-				string _hack_newValue = (string) newValue.GetValue(data);
+	                else fieldNameArg = (string) ignoredValue;
+				string newValueArg = (string) newValue.GetValue(data);
 	            
 	            if (_usage_Input_newValue != WebParamUsageType.Ignored)
 	            	if (IsDebugEnabled)
 	                {
-	                    if (_hack_newValue != null)
-	                        LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "newValue", typeof(string), _hack_newValue));
+	                    if (newValueArg != null)
+	                        LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "newValue", typeof(string), newValueArg));
 	                    else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "newValue", typeof(string)));
 	                }
 	            if (_usage_Input_newValue == WebParamUsageType.Ignored)
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-	                else _hack_newValue = (string) RESERVED_UNITIALIZED_VALUE;
+	                else newValueArg = (string) ignoredValue;
 
 	            // The server name is used only when the default URL is built through the helper,
 	            // and is logged for diagnosis.
@@ -517,10 +517,10 @@ namespace Brareza.WebServices.Contact
 				// fieldName, newValue. Reordering them here sends values to the wrong service
 				// parameter, and the compiler cannot catch it because all four are strings.
 				long retVal = servcs.EditContactField(
-					_hack_retrieve,
-					_hack_retrieveBy,
-					_hack_fieldName,
-					_hack_newValue
+					retrieveArg,
+					retrieveByArg,
+					fieldNameArg,
+					newValueArg
 					);
 				
                 // The service result is stored under the variable name held in Result, as an

@@ -358,8 +358,8 @@ namespace Brareza.WebServices.Contact
 			{
 				#region 0 - dump input values
 
-				// ND stays null and is what an ignored parameter is sent as.
-				object ND = null;
+				// ignoredValue stays null and is what an ignored parameter is sent as.
+				object ignoredValue = null;
 				string _retrieve = (string)this.retrieve.GetValue(data);
 				if (this._usage_Input_retrieve != WebParamUsageType.Ignore) 
 				{
@@ -374,7 +374,7 @@ namespace Brareza.WebServices.Contact
 					// This guards against ignoring a value-type parameter, which cannot hold null;
 					// for string it never throws.
 					if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-					_retrieve = (string) ND;
+					_retrieve = (string) ignoredValue;
 				}
 				string _retrieveBy = (string)this.retrieveBy.GetValue(data);
 				if (this._usage_Input_retrieveBy != WebParamUsageType.Ignore) 
@@ -388,7 +388,7 @@ namespace Brareza.WebServices.Contact
 				else 
 				{
 					if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-					_retrieveBy = (string) ND;
+					_retrieveBy = (string) ignoredValue;
 				}
 
 				string nsName = base.NotificationServerName.GetValue(data) as string;

@@ -552,19 +552,19 @@ stream.AddValue ("_usage_Input_contentBase64", _usage_Input_contentBase64);
             if (IsDebugEnabled)
                 LogDebug(data, "nsName = " + nsName);
 
-            string Url2 = (string)this.Url.GetValue(data);
+            string url = (string)this.Url.GetValue(data);
 
             if (IsDebugEnabled)
                 LogDebug(data, "overrideDefaultUrl = " + overrideDefaultUrl);
             if (IsDebugEnabled)
-                LogDebug(data, "Url = " + Url2);
+                LogDebug(data, "Url = " + url);
             
             // The field initializer sets a default of 10000. Web service proxy timeouts are in
             // milliseconds, so this is 10 seconds.
-            Int32 Timeout2 = (Int32)this.Timeout.GetValue(data);
+            Int32 timeout = (Int32)this.Timeout.GetValue(data);
 
             if (IsDebugEnabled)
-                LogDebug(data, "Timeout = " + Timeout2.ToString());
+                LogDebug(data, "Timeout = " + timeout.ToString());
 
             // Credentials come from an earlier token component in the workflow. Without a token
             // the call cannot authenticate, so the step stops here instead of sending an anonymous
@@ -582,15 +582,15 @@ stream.AddValue ("_usage_Input_contentBase64", _usage_Input_contentBase64);
             // address.
             if(overrideDefaultUrl)
             {
-                asdkService.Url = Url2;
+                asdkService.Url = url;
             }
             else
             {
-                asdkService.Url = ASDKServiceHelper.GetServiceUrl(Url2, nsName);
+                asdkService.Url = ASDKServiceHelper.GetServiceUrl(url, nsName);
             }
             // This is set after the address so that both are in place before the single call
             // below.
-            asdkService.Timeout = Timeout2;
+            asdkService.Timeout = timeout;
 
             if (IsDebugEnabled)
                 LogDebug(data, "Actual Url = " + asdkService.Url);

@@ -826,9 +826,9 @@ namespace Brareza.WebServices.Item
 					{
 						// This exception is logged here and then logged again by the catch below
 						// before being rethrown.
-						System.Exception execetionToThrow = new System.Exception("Null return is not allowed");
-						if (base.IsErrorEnabled) base.LogError(data, execetionToThrow);
-						throw execetionToThrow;
+						System.Exception exceptionToThrow = new System.Exception("Null return is not allowed");
+						if (base.IsErrorEnabled) base.LogError(data, exceptionToThrow);
+						throw exceptionToThrow;
 					}
 				}
 

@@ -224,7 +224,7 @@ namespace Brareza.WebServices.Item
 			{
 				#region 0 - dump input values
 
-				object ND = null;
+				object ignoredValue = null;
 				string _sourceFile = (string)this.sourceFile.GetValue(data);
 				if (this._usage_Input_sourceFile != WebParamUsageType.Ignore) 
 				{
@@ -239,7 +239,7 @@ namespace Brareza.WebServices.Item
 					// This never throws for string; it blocks ignoring a value-type parameter,
 					// which cannot be null.
 					if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-					_sourceFile = (string) ND;
+					_sourceFile = (string) ignoredValue;
 				}
 
 				string nsName = base.NotificationServerName.GetValue(data) as string;

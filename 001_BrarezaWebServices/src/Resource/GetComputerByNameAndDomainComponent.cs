@@ -247,13 +247,13 @@ namespace Brareza.WebServices.Resource
                 #endregion
 
                 #region run web service call
-                var ______result = clientInstance.GetComputerByNameAndDomain(name_local, domain_local);
+                var result = clientInstance.GetComputerByNameAndDomain(name_local, domain_local);
                 #endregion
 
                 #region Output storage (Single return object)
                 // The result is stored under the name in Result, which GetAddedData declares as a
                 // Guid for later steps.
-                data[Result] = ______result;
+                data[Result] = result;
                 if (IsDebugEnabled) LogDebug(data, "done!");
 
                 #endregion

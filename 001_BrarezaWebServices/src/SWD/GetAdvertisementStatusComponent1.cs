@@ -420,14 +420,14 @@ namespace Brareza.WebServices.SWD
 
 				if (this.IsDebugEnabled) this.LogDebug(data, "Actual Url = " + proxy.Url);
 
-				string Result0 = proxy.GetAdvertisementStatus(advertisementGuid, resourceGuid);
+				string status = proxy.GetAdvertisementStatus(advertisementGuid, resourceGuid);
 				#region Get outputs
 				// A null status leaves the output variable unset when CanReturnNull is true. When
 				// it is false the step fails with "Null return is not allowed" instead of writing
 				// null.
-				if (Result0 != null) 
+				if (status != null) 
 				{
-					data[this.Result] = Result0;
+					data[this.Result] = status;
 				}	
 				else
 				{

@@ -266,7 +266,7 @@ namespace Brareza.WebServices.SWD.Advertisement
 				string nsName;
 				string url;
 				int timeout;
-				object rezult;
+				object result;
 				
 				p_sAdvertisementExGuid = null;
 				// GetValue runs before the usage check, so the variable is read even when the
@@ -363,11 +363,11 @@ namespace Brareza.WebServices.SWD.Advertisement
 				//============OVERRIDE_WAY_END
 				
 				#region Example How To Call Web Service Method SWDSolnAdvertisementManagementLibService.GetAdvertisementExStatusByResourceName
-				rezult = service.GetAdvertisementExStatusByResourceName(local_p_sAdvertisementExGuid, local_p_sResourceName);
+				result = service.GetAdvertisementExStatusByResourceName(local_p_sAdvertisementExGuid, local_p_sResourceName);
 				#endregion
-				if (rezult != null)
+				if (result != null)
 				{
-					data[Result] = rezult;
+					data[Result] = result;
 				}
 				else
 				{

@@ -590,22 +590,22 @@ namespace Brareza.WebServices.SWD.Advertisement
         {
             try
             {
-                object p;
-                string p1;
-                bool p2;
-                string p3;
-                string p4;
-                string p5;
-                string p6;
-                string p7;
+                object ignoredValue;
+                string advertisementExGuid;
+                bool enable;
+                string advertisementExName;
+                string advertisementExDescription;
+                string packageGuid;
+                string programGuid;
+                string appliedToCollections;
                 string notificationServerName;
                 string url;
                 int timeout;
                 ProxySecurityToken token;
                 SWDSolnAdvertisementManagementLibService _webservice;
                 bool result;
-                p = null;
-                p1 = (string)sAdvertisementExGuid.GetValue(data);
+                ignoredValue = null;
+                advertisementExGuid = (string)sAdvertisementExGuid.GetValue(data);
                 if (WebParamUsageType.Ignore != _usage_Input_sAdvertisementExGuid)
                 {
                     if (IsDebugEnabled) 
@@ -613,7 +613,7 @@ namespace Brareza.WebServices.SWD.Advertisement
                         // Null and non-null are logged separately because string.Format would
                         // print a null argument as an empty string, making null and "" look alike
                         // in the log.
-                        if (null != p1) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAdvertisementExGuid", typeof(string), p1));
+                        if (null != advertisementExGuid) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAdvertisementExGuid", typeof(string), advertisementExGuid));
                         else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sAdvertisementExGuid", typeof(string)));
                     }
                 }
@@ -621,16 +621,16 @@ namespace Brareza.WebServices.SWD.Advertisement
                 {
                     if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
                     // For string parameters, Ignore discards the value read above and sends null
-                    // to the web method, because p is always null.
-                    p1 = (string)p;
+                    // to the web method, because ignoredValue is always null.
+                    advertisementExGuid = (string)ignoredValue;
                 }
                 // The value is read and cast before the usage check, so this cast runs even when
                 // bEnable is set to Ignore.
-                p2 = (bool)bEnable.GetValue(data);
+                enable = (bool)bEnable.GetValue(data);
                 if (WebParamUsageType.Ignore != _usage_Input_bEnable)
                 {
                     // No null branch here because a bool value can't be null.
-                    if (IsDebugEnabled) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "bEnable", typeof(bool), p2));
+                    if (IsDebugEnabled) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "bEnable", typeof(bool), enable));
                 }
                 else
                 {
@@ -638,77 +638,77 @@ namespace Brareza.WebServices.SWD.Advertisement
                     // bEnable makes every run throw here. The web method has no way to receive a
                     // missing flag.
                     if (typeof(bool).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-                    p2 = (bool)p;
+                    enable = (bool)ignoredValue;
                 }
-                p3 = (string)sAdvertisementExName.GetValue(data);
+                advertisementExName = (string)sAdvertisementExName.GetValue(data);
                 if (WebParamUsageType.Ignore != _usage_Input_sAdvertisementExName)
                 {
                     if (IsDebugEnabled) 
                     {
-                        if (null != p3) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAdvertisementExName", typeof(string), p3));
+                        if (null != advertisementExName) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAdvertisementExName", typeof(string), advertisementExName));
                         else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sAdvertisementExName", typeof(string)));
                     }
                 }
                 else
                 {
                     if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-                    p3 = (string)p;
+                    advertisementExName = (string)ignoredValue;
                 }
-                p4 = (string)sAdvertisementExDescription.GetValue(data);
+                advertisementExDescription = (string)sAdvertisementExDescription.GetValue(data);
                 if (WebParamUsageType.Ignore != _usage_Input_sAdvertisementExDescription)
                 {
                     if (IsDebugEnabled) 
                     {
-                        if (null != p4) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAdvertisementExDescription", typeof(string), p4));
+                        if (null != advertisementExDescription) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAdvertisementExDescription", typeof(string), advertisementExDescription));
                         else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sAdvertisementExDescription", typeof(string)));
                     }
                 }
                 else
                 {
                     if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-                    p4 = (string)p;
+                    advertisementExDescription = (string)ignoredValue;
                 }
-                p5 = (string)sPackageGuid.GetValue(data);
+                packageGuid = (string)sPackageGuid.GetValue(data);
                 if (WebParamUsageType.Ignore != _usage_Input_sPackageGuid)
                 {
                     if (IsDebugEnabled) 
                     {
-                        if (null != p5) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageGuid", typeof(string), p5));
+                        if (null != packageGuid) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageGuid", typeof(string), packageGuid));
                         else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sPackageGuid", typeof(string)));
                     }
                 }
                 else
                 {
                     if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-                    p5 = (string)p;
+                    packageGuid = (string)ignoredValue;
                 }
-                p6 = (string)sProgramGuid.GetValue(data);
+                programGuid = (string)sProgramGuid.GetValue(data);
                 if (WebParamUsageType.Ignore != _usage_Input_sProgramGuid)
                 {
                     if (IsDebugEnabled) 
                     {
-                        if (null != p6) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sProgramGuid", typeof(string), p6));
+                        if (null != programGuid) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sProgramGuid", typeof(string), programGuid));
                         else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sProgramGuid", typeof(string)));
                     }
                 }
                 else
                 {
                     if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-                    p6 = (string)p;
+                    programGuid = (string)ignoredValue;
                 }
-                p7 = (string)sAppliedToCollections.GetValue(data);
+                appliedToCollections = (string)sAppliedToCollections.GetValue(data);
                 if (WebParamUsageType.Ignore != _usage_Input_sAppliedToCollections)
                 {
                     if (IsDebugEnabled) 
                     {
-                        if (null != p7) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAppliedToCollections", typeof(string), p7));
+                        if (null != appliedToCollections) LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sAppliedToCollections", typeof(string), appliedToCollections));
                         else LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sAppliedToCollections", typeof(string)));
                     }
                 }
                 else
                 {
                     if (typeof(string).IsValueType) throw new Exception("ValueType webparam cannot be ignored");
-                    p7 = (string)p;
+                    appliedToCollections = (string)ignoredValue;
                 }
                 // The as cast yields null, not an exception, when the server name isn't a string.
                 // That null then goes to the helper.
@@ -746,7 +746,7 @@ namespace Brareza.WebServices.SWD.Advertisement
                 // Logs the address actually called, which may differ from the configured Url when
                 // the helper builds it.
                 if (IsDebugEnabled) LogDebug(data, "Actual Url = " + _webservice.Url);
-                result = (bool) _webservice.ModifyAdvertisementExDetail(p1, p2, p3, p4, p5, p6, p7);
+                result = (bool) _webservice.ModifyAdvertisementExDetail(advertisementExGuid, enable, advertisementExName, advertisementExDescription, packageGuid, programGuid, appliedToCollections);
                 // The output is stored under the name held in Result as a bool. This must match
                 // the type GetAddedData declares, or later steps see a different type than the
                 // designer promised.

@@ -758,35 +758,35 @@ namespace Brareza.WebServices.SWD.Package
         // rethrown unchanged.
         public override void Run(IData data)
         {
-            object obj2;
-            string str;
-            string str2;
-            string str3;
-            string str4;
-            string str5;
-            string str6;
-            string str7;
-            string str8;
-            int num;
-            string str9;
-            int num2;
+            object ignoredValue;
+            string packageName;
+            string packageLocation;
+            string packageDirectory;
+            string packageDescription;
+            string packagePublisher;
+            string packageVersion;
+            string packageLanguage;
+            string parentFolderGuid;
+            int purgeAfterDurationInMinutes;
+            string url;
+            int timeout;
             SWDSolnPackageDetails details;
             try
             {
-                // obj2 stays null and stands in for the value of every input whose usage is
+                // ignoredValue stays null and stands in for the value of every input whose usage is
                 // DoNotUse.
-                obj2 = null;
+                ignoredValue = null;
                 // The value is fetched before the usage is checked, so a DoNotUse input is still
                 // evaluated and then discarded.
-                str = (string) this.sPackageName.GetValue(data);
+                packageName = (string) this.sPackageName.GetValue(data);
                 bool flag = this._usage_Input_sPackageName != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str != null)
+                        if (packageName != null)
                         {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageName", typeof(string), str));
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageName", typeof(string), packageName));
                         }
                         else
                         {
@@ -804,17 +804,17 @@ namespace Brareza.WebServices.SWD.Package
                     }
                     // Casting null to string yields null, which is what the service receives for
                     // an unused input.
-                    str = (string) obj2;
+                    packageName = (string) ignoredValue;
                 }
-                str2 = (string) this.sPackageLocation.GetValue(data);
+                packageLocation = (string) this.sPackageLocation.GetValue(data);
                 flag = this._usage_Input_sPackageLocation != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str2 != null)
+                        if (packageLocation != null)
                         {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageLocation", typeof(string), str2));
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageLocation", typeof(string), packageLocation));
                         }
                         else
                         {
@@ -829,17 +829,17 @@ namespace Brareza.WebServices.SWD.Package
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    str2 = (string) obj2;
+                    packageLocation = (string) ignoredValue;
                 }
-                str3 = (string) this.sPackageDirectory.GetValue(data);
+                packageDirectory = (string) this.sPackageDirectory.GetValue(data);
                 flag = this._usage_Input_sPackageDirectory != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str3 != null)
+                        if (packageDirectory != null)
                         {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageDirectory", typeof(string), str3));
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageDirectory", typeof(string), packageDirectory));
                         }
                         else
                         {
@@ -854,17 +854,17 @@ namespace Brareza.WebServices.SWD.Package
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    str3 = (string) obj2;
+                    packageDirectory = (string) ignoredValue;
                 }
-                str4 = (string) this.sPackageDescription.GetValue(data);
+                packageDescription = (string) this.sPackageDescription.GetValue(data);
                 flag = this._usage_Input_sPackageDescription != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str4 != null)
+                        if (packageDescription != null)
                         {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageDescription", typeof(string), str4));
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageDescription", typeof(string), packageDescription));
                         }
                         else
                         {
@@ -879,17 +879,17 @@ namespace Brareza.WebServices.SWD.Package
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    str4 = (string) obj2;
+                    packageDescription = (string) ignoredValue;
                 }
-                str5 = (string) this.sPackagePublisher.GetValue(data);
+                packagePublisher = (string) this.sPackagePublisher.GetValue(data);
                 flag = this._usage_Input_sPackagePublisher != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str5 != null)
+                        if (packagePublisher != null)
                         {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackagePublisher", typeof(string), str5));
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackagePublisher", typeof(string), packagePublisher));
                         }
                         else
                         {
@@ -904,17 +904,17 @@ namespace Brareza.WebServices.SWD.Package
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    str5 = (string) obj2;
+                    packagePublisher = (string) ignoredValue;
                 }
-                str6 = (string) this.sPackageVersion.GetValue(data);
+                packageVersion = (string) this.sPackageVersion.GetValue(data);
                 flag = this._usage_Input_sPackageVersion != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str6 != null)
+                        if (packageVersion != null)
                         {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageVersion", typeof(string), str6));
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageVersion", typeof(string), packageVersion));
                         }
                         else
                         {
@@ -929,17 +929,17 @@ namespace Brareza.WebServices.SWD.Package
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    str6 = (string) obj2;
+                    packageVersion = (string) ignoredValue;
                 }
-                str7 = (string) this.sPackageLanguage.GetValue(data);
+                packageLanguage = (string) this.sPackageLanguage.GetValue(data);
                 flag = this._usage_Input_sPackageLanguage != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str7 != null)
+                        if (packageLanguage != null)
                         {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageLanguage", typeof(string), str7));
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sPackageLanguage", typeof(string), packageLanguage));
                         }
                         else
                         {
@@ -954,17 +954,17 @@ namespace Brareza.WebServices.SWD.Package
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    str7 = (string) obj2;
+                    packageLanguage = (string) ignoredValue;
                 }
                 // Unboxing straight to int throws NullReferenceException when the variable holds
                 // null.
-                num = (int) this.PurgeAfterDurationInMinutes.GetValue(data);
+                purgeAfterDurationInMinutes = (int) this.PurgeAfterDurationInMinutes.GetValue(data);
                 flag = this._usage_Input_PurgeAfterDurationInMinutes != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "PurgeAfterDurationInMinutes", typeof(int), num));
+                        base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "PurgeAfterDurationInMinutes", typeof(int), purgeAfterDurationInMinutes));
                     }
                 }
                 else
@@ -976,17 +976,17 @@ namespace Brareza.WebServices.SWD.Package
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    num = (int) obj2;
+                    purgeAfterDurationInMinutes = (int) ignoredValue;
                 }
-                str8 = (string) this.sParentFolderGuid.GetValue(data);
+                parentFolderGuid = (string) this.sParentFolderGuid.GetValue(data);
                 flag = this._usage_Input_sParentFolderGuid != WebParamUsageType.DoNotUse;
                 if (flag)
                 {
                     if (base.IsDebugEnabled)
                     {
-                        if (str8 != null)
+                        if (parentFolderGuid != null)
                         {
-                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sParentFolderGuid", typeof(string), str8));
+                            base.LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sParentFolderGuid", typeof(string), parentFolderGuid));
                         }
                         else
                         {
@@ -1001,7 +1001,7 @@ namespace Brareza.WebServices.SWD.Package
                     {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    str8 = (string) obj2;
+                    parentFolderGuid = (string) ignoredValue;
                 }
                 // The server name may be null if it is not set. It is only used when the URL is
                 // not overridden.
@@ -1010,21 +1010,21 @@ namespace Brareza.WebServices.SWD.Package
                 {
                     base.LogDebug(data, "nsName = " + nsName);
                 }
-                str9 = (string) this.Url.GetValue(data);
+                url = (string) this.Url.GetValue(data);
                 if (base.IsDebugEnabled)
                 {
                     base.LogDebug(data, "overrideDefaultUrl = " + this.overrideDefaultUrl);
                 }
                 if (base.IsDebugEnabled)
                 {
-                    base.LogDebug(data, "Url = " + str9);
+                    base.LogDebug(data, "Url = " + url);
                 }
                 // An empty or non-int timeout makes this unboxing throw before any service call is
                 // made.
-                num2 = (int) this.Timeout.GetValue(data);
+                timeout = (int) this.Timeout.GetValue(data);
                 if (base.IsDebugEnabled)
                 {
-                    base.LogDebug(data, "Timeout = " + num2.ToString());
+                    base.LogDebug(data, "Timeout = " + timeout.ToString());
                 }
                 // Credentials come from an earlier token component in the process. Without them,
                 // the call is refused before the proxy is created.
@@ -1039,15 +1039,15 @@ namespace Brareza.WebServices.SWD.Package
                 token.SetAuthentication((WebClientProtocol) swdSolnPackageManagementLibService);
                 if (this.overrideDefaultUrl)
                 {
-                    swdSolnPackageManagementLibService.Url = str9;
+                    swdSolnPackageManagementLibService.Url = url;
                 }
                 else
                 {
                     // Without the override, the final endpoint is computed from the configured Url
                     // and the server name. The debug log below shows the result.
-                    swdSolnPackageManagementLibService.Url = ASDKServiceHelper.GetServiceUrl(str9, nsName);
+                    swdSolnPackageManagementLibService.Url = ASDKServiceHelper.GetServiceUrl(url, nsName);
                 }
-                swdSolnPackageManagementLibService.Timeout = num2;
+                swdSolnPackageManagementLibService.Timeout = timeout;
                 if (base.IsDebugEnabled)
                 {
                     base.LogDebug(data, "Actual Url = " + swdSolnPackageManagementLibService.Url);
@@ -1055,7 +1055,7 @@ namespace Brareza.WebServices.SWD.Package
                 // The argument order must match the service signature. It runs name, location,
                 // directory, description, publisher, version, language, purge minutes and then
                 // parent folder GUID.
-                details = swdSolnPackageManagementLibService.CreatePackageExDetail(str, str2, str3, str4, str5, str6, str7, num, str8);
+                details = swdSolnPackageManagementLibService.CreatePackageExDetail(packageName, packageLocation, packageDirectory, packageDescription, packagePublisher, packageVersion, packageLanguage, purgeAfterDurationInMinutes, parentFolderGuid);
                 // A non-null reply is always stored. A null reply is stored nowhere: the variable
                 // stays as it was when CanReturnNull is true, and otherwise the run fails.
                 if (details != null)

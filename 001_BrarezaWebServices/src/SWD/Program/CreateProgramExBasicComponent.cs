@@ -340,17 +340,17 @@ BaseBrarezaSinglePathWSComponent, LogicBase.Core.ISinglePathDataAdded
 			object ignoredValue = null;
 
 
-			string myString = null;
+			string programName = null;
 			{
-				myString = (string)sProgramName.GetValue(data);
+				programName = (string)sProgramName.GetValue(data);
 				// With usage set to Ignore the value read above is discarded and null is sent to
 				// the service in its place.
 				if (_usage_Input_sProgramName != WebParamUsageType.Ignore)
 				{
 					if (IsDebugEnabled)
 					{
-						if (myString != null)
-							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sProgramName", typeof(string), myString));
+						if (programName != null)
+							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sProgramName", typeof(string), programName));
 						else
 							LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sProgramName", typeof(string)));
 					}
@@ -361,19 +361,19 @@ BaseBrarezaSinglePathWSComponent, LogicBase.Core.ISinglePathDataAdded
 					// null; a string parameter passes it.
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-					myString = (string)ignoredValue;
+					programName = (string)ignoredValue;
 				}
 			}
 			
-			string myString2 = null;
+			string commandLine = null;
 			{
-				myString2 = (string)sCommandLine.GetValue(data);
+				commandLine = (string)sCommandLine.GetValue(data);
 				if (_usage_Input_sCommandLine != WebParamUsageType.Ignore)
 				{
 					if (IsDebugEnabled)
 					{
-						if (myString2 != null)
-							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sCommandLine", typeof(string), myString2));
+						if (commandLine != null)
+							LogDebug(data, string.Format("Param {0} of type = {1} and value = {2}", "sCommandLine", typeof(string), commandLine));
 						else
 							LogDebug(data, string.Format("Param {0} of type = {1} and value is NULL", "sCommandLine", typeof(string)));
 					}
@@ -382,7 +382,7 @@ BaseBrarezaSinglePathWSComponent, LogicBase.Core.ISinglePathDataAdded
 				{
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-					myString2 = (string)ignoredValue;
+					commandLine = (string)ignoredValue;
 				}
 			}
 
@@ -420,33 +420,33 @@ BaseBrarezaSinglePathWSComponent, LogicBase.Core.ISinglePathDataAdded
 				throw new Exception("This process requires a Create...Token component to provide credentials for access to the Notification Server.");
 			}
 
-			SWDSolnProgramManagementLibService mySource = new SWDSolnProgramManagementLibService();
+			SWDSolnProgramManagementLibService service = new SWDSolnProgramManagementLibService();
 			// Authentication is attached to the proxy before its Url is chosen; both must be set
 			// before the call below.
-			securityToken.SetAuthentication(mySource);
+			securityToken.SetAuthentication(service);
 
 			// With the override on, Url is used as the full service address; otherwise Url and the
 			// Notification Server name are both handed to GetServiceUrl to build it.
 			if (overrideDefaultUrl)
 			{
-				mySource.Url = myUrl;
+				service.Url = myUrl;
 			}
 			else
 			{
-				mySource.Url = LogicBase.Brareza.ASDKGenerator.ASDKServiceHelper.GetServiceUrl(myUrl, nsName);
+				service.Url = LogicBase.Brareza.ASDKGenerator.ASDKServiceHelper.GetServiceUrl(myUrl, nsName);
 			}
 
 			// The web service proxy takes this in milliseconds, so the default of 10000 gives the
 			// call 10 seconds.
-			mySource.Timeout = myTimeout;
+			service.Timeout = myTimeout;
 
 			if (IsDebugEnabled)
 			{
-				LogDebug(data, "Actual Url = " + mySource.Url);
+				LogDebug(data, "Actual Url = " + service.Url);
 			}
 
 			//call the actual method
-			SWDSolnProgramDetails myResult = mySource.CreateProgramExBasic(myString, myString2);
+			SWDSolnProgramDetails myResult = service.CreateProgramExBasic(programName, commandLine);
 
 
 			//provide the return value to the local structure for any following components to see
@@ -460,11 +460,11 @@ BaseBrarezaSinglePathWSComponent, LogicBase.Core.ISinglePathDataAdded
 				// logged here as well as by the outer catch.
 				if (!CanReturnNull)
 				{
-					Exception _dbgE1 = new Exception("Null return is not allowed");
+					Exception nullReturnException = new Exception("Null return is not allowed");
 					if (IsErrorEnabled)
-						LogError(data, _dbgE1);
+						LogError(data, nullReturnException);
 
-					throw _dbgE1;
+					throw nullReturnException;
 				}
 			}
 
@@ -473,11 +473,11 @@ BaseBrarezaSinglePathWSComponent, LogicBase.Core.ISinglePathDataAdded
 				LogDebug(data, "done!");
 			}
 		}
-		catch (Exception dbgE1)
+		catch (Exception ex)
 		{
 			if (IsErrorEnabled)
 			{
-				LogError(data, "Exception at Run method with message :" + dbgE1.Message);
+				LogError(data, "Exception at Run method with message :" + ex.Message);
 			}
 
 			// The bare throw keeps the original stack trace after logging.
