@@ -15,20 +15,20 @@ namespace ElroLia
 	public class TasksService
 	{
         private const string TASKMODELSERVICE_HOSTNAME = "TASKMODELSERVICE_HOSTNAME";
-        static TaskManagementService __wtws;
+        static TaskManagementService defaultService;
 
         static TaskManagementService Service
         {
             get
             {
-                if (__wtws == null)
+                if (defaultService == null)
                 {
-                    __wtws = new TaskManagementService();
-                    __wtws.Url = "http://localhost/brareza/asdk.task/TaskManagementService.asmx";
-                    __wtws.Credentials = CredentialCache.DefaultCredentials; 
+                    defaultService = new TaskManagementService();
+                    defaultService.Url = "http://localhost/brareza/asdk.task/TaskManagementService.asmx";
+                    defaultService.Credentials = CredentialCache.DefaultCredentials; 
                 }
 
-                return __wtws;
+                return defaultService;
             }
         }
 
@@ -231,13 +231,13 @@ namespace ElroLia
 
             foreach (Alvovio.Workflow.Core.TaskMgmtWS.TaskPropertyDetails tpd in trs.OutputProperties)
 			{
-				string vocn = ConvertToVar(tpd.InternalName);
-				FieldInfo pi = ret.GetType().GetField(vocn);
-				if (pi != null)
+				string fieldName = ConvertToVar(tpd.InternalName);
+				FieldInfo field = ret.GetType().GetField(fieldName);
+				if (field != null)
 				{
 					try
 					{
-						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value));
+						field.SetValue(ret, GetValue(tpd.Type, tpd.Value));
 					}
 					catch
 					{}
@@ -276,13 +276,13 @@ namespace ElroLia
 
             foreach (Alvovio.Workflow.Core.TaskMgmtWS.TaskPropertyDetails tpd in trs.OutputProperties)
 			{
-				string vocn = ConvertToVar(tpd.InternalName);
-				FieldInfo pi = ret.GetType().GetField(vocn);
-				if (pi != null)
+				string fieldName = ConvertToVar(tpd.InternalName);
+				FieldInfo field = ret.GetType().GetField(fieldName);
+				if (field != null)
 				{
 					try
 					{
-						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value));
+						field.SetValue(ret, GetValue(tpd.Type, tpd.Value));
 					}
 					catch
 					{}
@@ -321,13 +321,13 @@ namespace ElroLia
 
             foreach (Alvovio.Workflow.Core.TaskMgmtWS.TaskPropertyDetails tpd in trs.OutputProperties)
 			{
-				string vocn = ConvertToVar(tpd.InternalName);
-				FieldInfo pi = ret.GetType().GetField(vocn);
-				if (pi != null)
+				string fieldName = ConvertToVar(tpd.InternalName);
+				FieldInfo field = ret.GetType().GetField(fieldName);
+				if (field != null)
 				{
 					try
 					{
-						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value));
+						field.SetValue(ret, GetValue(tpd.Type, tpd.Value));
 					}
 					catch
 					{}
@@ -440,13 +440,13 @@ namespace ElroLia
 
             foreach (Alvovio.Workflow.Core.TaskMgmtWS.TaskPropertyDetails tpd in trs.OutputProperties)
 			{
-				string vocn = ConvertToVar(tpd.InternalName);
-				FieldInfo pi = ret.GetType().GetField(vocn);
-				if (pi != null)
+				string fieldName = ConvertToVar(tpd.InternalName);
+				FieldInfo field = ret.GetType().GetField(fieldName);
+				if (field != null)
 				{
 					try
 					{
-						pi.SetValue(ret, GetValue(tpd.Type, tpd.Value));
+						field.SetValue(ret, GetValue(tpd.Type, tpd.Value));
 					}
 					catch
 					{}
