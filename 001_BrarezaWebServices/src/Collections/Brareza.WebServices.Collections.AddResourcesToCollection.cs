@@ -259,7 +259,7 @@ namespace Brareza.WebServices.Collections {
 
         public override void Run(IData data) {
             try {
-                object x = null;
+                object ignoredValue = null;
                 System.Guid var_collectionItemGuid;
                 // The value is read and unboxed to Guid before the usage is checked, so GetValue
                 // runs even when the input is Ignored.
@@ -276,7 +276,7 @@ namespace Brareza.WebServices.Collections {
                     if (typeof(System.Guid).IsValueType) {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    var_collectionItemGuid = ((System.Guid)(x));
+                    var_collectionItemGuid = ((System.Guid)(ignoredValue));
                 }
 
                 string var_resourceGuids;
@@ -296,7 +296,7 @@ namespace Brareza.WebServices.Collections {
                     if (ValueType.ReferenceEquals(typeof(string), this.GetType())) {
                         throw new Exception("ValueType webparam cannot be ignored");
                     }
-                    var_resourceGuids = ((string)(x));
+                    var_resourceGuids = ((string)(ignoredValue));
                 }
                 // nsName and Url are both resolved before the security token is checked. With
                 // debug logging on, they appear in the log even when the run then fails for lack

@@ -252,7 +252,7 @@ namespace Brareza.WebServices.Collections {
 
 		public override void Run(IData data) {
 			try {
-				object x = null;
+				object ignoredValue = null;
 				string var_collectionItemGuid;
 				// The value is read before the usage is checked, so the variable is resolved even
 				// when the input is Ignored.
@@ -271,7 +271,7 @@ namespace Brareza.WebServices.Collections {
 					if (ValueType.ReferenceEquals(typeof(string), this.GetType())) {
 						throw new Exception("ValueType webparam cannot be ignored");
 					}
-					var_collectionItemGuid = ((string)(x));
+					var_collectionItemGuid = ((string)(ignoredValue));
 				}
 				string var_resourceGuids;
 				var_resourceGuids = ((string)(this.resourceGuids.GetValue(data)));
@@ -289,7 +289,7 @@ namespace Brareza.WebServices.Collections {
 					if (ValueType.ReferenceEquals(typeof(string), this.GetType())) {
 						throw new Exception("ValueType webparam cannot be ignored");
 					}
-					var_resourceGuids = ((string)(x));
+					var_resourceGuids = ((string)(ignoredValue));
 				}
 				// nsName is used only when OverrideDefaultUrl is off. It is still resolved and
 				// logged on every run.

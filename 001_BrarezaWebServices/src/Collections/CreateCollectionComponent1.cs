@@ -359,7 +359,7 @@ namespace Brareza.WebServices.Collections
 			{
 				// Read all of the input parameter's actual values at runtime
 				#region Input params
-				object Null = null;
+				object ignoredValue = null;
 				// The value is always read, even for an Ignored parameter, and is overwritten with
 				// null afterwards.
 				string _collectionName = (string)collectionName.GetValue(data);
@@ -379,7 +379,7 @@ namespace Brareza.WebServices.Collections
 					// Ignored is rejected rather than sent as a default.
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-					_collectionName = (System.String)Null;
+					_collectionName = (System.String)ignoredValue;
 				}
 				string _folderGuid = (string)folderGuid.GetValue(data);
 				if (_usage_Input_folderGuid != WebParamUsageType.Ignored)
@@ -396,7 +396,7 @@ namespace Brareza.WebServices.Collections
 				{
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-					_folderGuid = (System.String)Null;
+					_folderGuid = (System.String)ignoredValue;
 				}
 				string _SQLQuery = (string)SQLQuery.GetValue(data);
 				if (_usage_Input_SQLQuery != WebParamUsageType.Ignored)
@@ -413,7 +413,7 @@ namespace Brareza.WebServices.Collections
 				{
 					if (typeof(string).IsValueType)
 						throw new Exception("ValueType webparam cannot be ignored");
-					_SQLQuery = (System.String)Null;
+					_SQLQuery = (System.String)ignoredValue;
 				}
 				#endregion
 				// nsName is used to build the service address only when OverrideDefaultUrl is

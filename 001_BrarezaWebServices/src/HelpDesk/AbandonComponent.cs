@@ -216,8 +216,8 @@ namespace Brareza.WebServices.HelpDesk
 				
 					// A long cannot be null, so the reply is always stored and CanReturnNull never
 					// changes the outcome of Run.
-					long r = service.Abandon();
-					data[Result] = r;
+					long result = service.Abandon();
+					data[Result] = result;
 					if (IsDebugEnabled)
 						LogDebug(data, "done!");
 				
@@ -426,8 +426,8 @@ namespace Brareza.WebServices.HelpDesk
 					LogDebug(data, "Actual Url = " + service.Url);
 				
 					// The long reply is always written, whatever CanReturnNull says.
-					long r = service.PingBackground();
-					data[Result] = r;
+					long result = service.PingBackground();
+					data[Result] = result;
 					if (IsDebugEnabled)
 						LogDebug(data, "done!");
 				

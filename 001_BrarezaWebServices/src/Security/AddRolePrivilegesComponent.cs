@@ -318,7 +318,7 @@ namespace Brareza.WebServices.Security
 				}
 			
 				// get url to use
-				string u = (string)this.Url.GetValue(data);
+				string url = (string)this.Url.GetValue(data);
 				// Url is read and logged even when the override is off, because the helper also
 				// uses it.
 				if (IsDebugEnabled) 
@@ -327,7 +327,7 @@ namespace Brareza.WebServices.Security
 				}
 				if (IsDebugEnabled) 
 				{
-					LogDebug(data, "Url = " + u);
+					LogDebug(data, "Url = " + url);
 				}
 			
 				// get timeout
@@ -351,11 +351,11 @@ namespace Brareza.WebServices.Security
 				// set the service url
 				if (overrideDefaultUrl)
 				{
-					service.Url = u;
+					service.Url = url;
 				} 
 				else
 				{
-					service.Url = LogicBase.Brareza.ASDKGenerator.ASDKServiceHelper.GetServiceUrl(u,nsName);
+					service.Url = LogicBase.Brareza.ASDKGenerator.ASDKServiceHelper.GetServiceUrl(url,nsName);
 				}
 				service.Timeout = lTimeout;
 				if (IsDebugEnabled) 
