@@ -304,32 +304,32 @@ namespace Generated.CSV
 				}
 				// The split is capped at the field count, so extra separators end up in the last
 				// value instead of adding columns.
-				string[] data1 = line.Split(new char[] { Separator }, fieldInfos.Keys.Count);
-				if (data1 == null || data1.Length == 0)
+				string[] values = line.Split(new char[] { Separator }, fieldInfos.Keys.Count);
+				if (values == null || values.Length == 0)
 					throw new Exception("Cannot split the line of input CSV file to the values");
-				for (int x = 0; x < data1.Length; x++)
+				for (int x = 0; x < values.Length; x++)
 				{
-					data1[x] = data1[x].Replace("|||||",",");
+					values[x] = values[x].Replace("|||||",",");
 				 
 					// One leading and one trailing quote are removed; empty values are left as
 					// they are to avoid indexing past the end.
-					if (data1[x].Length != 0)
+					if (values[x].Length != 0)
 					{
-						if(data1[x][0] =='"')
+						if(values[x][0] =='"')
 						{
-							data1[x] = data1[x].Remove(0,1);
+							values[x] = values[x].Remove(0,1);
 						}
 					  
-						int length  = data1[x].Length;
+						int length  = values[x].Length;
 					
-						if(data1[x][length-1] =='"')
+						if(values[x][length-1] =='"')
 						{ 
-							data1[x] = data1[x].Substring(0,length-1);
+							values[x] = values[x].Substring(0,length-1);
 						}   
 					}
 				}
 				// A short line aborts the whole run instead of counting as a conversion error.
-				if (data1.Length < fields.Length)
+				if (values.Length < fields.Length)
 					throw new Exception("Count of values in csv file line is less than count of defined fields");
 				object value = DataType.InvokeMember(null, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.CreateInstance, null, null, null);
 				if (value == null || value.GetType() != DataType)
@@ -355,13 +355,13 @@ namespace Generated.CSV
                     	}
 						else if (parser.DataType == typeof(string))
 							TextNull.SetUpParser(parser);
-						object parsedValue = parser.Parse(data1[x]);
+						object parsedValue = parser.Parse(values[x]);
 						DataType.InvokeMember(((PropertyInfo)fieldInfos[fields[x]]).Name, BindingFlags.SetProperty, null, value, new object[]{parsedValue});
 						total++;
 					}
 					catch(Exception exception)
 					{
-						string err = string.Format("Cannot convert \"{3}\" value. Convertion exception at ({0},{1}) (<line>,<order>)::{2}", lineNumber, x, exception.Message, data1[x] );
+						string err = string.Format("Cannot convert \"{3}\" value. Convertion exception at ({0},{1}) (<line>,<order>)::{2}", lineNumber, x, exception.Message, values[x] );
 						errors++;
 						exceptions.Add(err);
 					}
@@ -373,14 +373,14 @@ namespace Generated.CSV
 			// The error rate is errors per successful field, not per total. Example: 2 errors
 			// against 8 successes gives 25, not 20. With no successes this gives infinity or NaN,
 			// which leads to the failed path.
-			double tmp = ((double)errors / (double)total) * 100;
-			if (tmp == 0)
+			double errorPercent = ((double)errors / (double)total) * 100;
+			if (errorPercent == 0)
 			{
 				data[ResultVariableName] = result.ToArray(DataType);
 				return DonePath;
 			}
 			else if (PercentOfErrorsAllowedToContinue > 0)
-				if (tmp<= PercentOfErrorsAllowedToContinue)
+				if (errorPercent<= PercentOfErrorsAllowedToContinue)
 				{
 					data[ResultVariableName] = result.ToArray(DataType);
 					data[ExceptionsVariabeName] = (String[])exceptions.ToArray(typeof(String));

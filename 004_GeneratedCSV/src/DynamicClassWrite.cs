@@ -173,7 +173,7 @@ namespace Generated.CSV
 			FileDataType fileData;
 			fileData = new FileDataType();
 			fileData.FileName = (string)OutputFileName.GetValue(data);
-			StringBuilder stringWriter = new StringBuilder();
+			StringBuilder csvText = new StringBuilder();
 			bool fieldsOnFirstRow = OutputFieldNamesOnFirstRow;
 			// The variable must hold an object array; an empty array yields an empty file with no
 			// header, since the header is only written inside the loop.
@@ -189,12 +189,12 @@ namespace Generated.CSV
 						// The last column gets no trailing separator, so three columns give
 						// "a,b,c" then a line break.
 						if(j == csvFieldDefs.Length - 1)
-							stringWriter.Append(((PropertyInfo)defs[csvFieldDefs[j]]).Name);
+							csvText.Append(((PropertyInfo)defs[csvFieldDefs[j]]).Name);
 						else
-							stringWriter.AppendFormat("{0}{1}", ((PropertyInfo)defs[csvFieldDefs[j]]).Name, Separator);
+							csvText.AppendFormat("{0}{1}", ((PropertyInfo)defs[csvFieldDefs[j]]).Name, Separator);
 					}
 					fieldsOnFirstRow = false;
-					stringWriter.Append(Environment.NewLine);
+					csvText.Append(Environment.NewLine);
 				}
 				for (int j = 0; j < csvFieldDefs.Length; j++)
 				{
@@ -207,16 +207,16 @@ namespace Generated.CSV
 						instance,
 						null);
 					if(j == csvFieldDefs.Length - 1)
-						stringWriter.Append(QuoteField(fieldData));
+						csvText.Append(QuoteField(fieldData));
 					else
-						stringWriter.AppendFormat("{0}{1}", QuoteField(fieldData), Separator);
+						csvText.AppendFormat("{0}{1}", QuoteField(fieldData), Separator);
 				}
-				stringWriter.Append(Environment.NewLine);
+				csvText.Append(Environment.NewLine);
 			}
 			// Text is encoded as UTF-16 via UnicodeEncoding; the encoding type is not serialized,
 			// so it always reverts to this default.
 			Encoding encoding = (Encoding)Activator.CreateInstance(_encodingType);
-			fileData.Contents = encoding.GetBytes(stringWriter.ToString());
+			fileData.Contents = encoding.GetBytes(csvText.ToString());
 			data[ResultVariableName] = fileData;
 		}
 		public DataDefinition[] GetAddedData()
