@@ -244,13 +244,13 @@ namespace Brareza.TaskComponents
 
 				// The token is looked up by the variable name held in SecurityToken only when
 				// OverrideDefaultSecurityToken is on, else under the global token name.
-				ProxySecurityToken _proxySecToken = (ProxySecurityToken)data[overrideDefaultSecurityToken ? _securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN];
+				ProxySecurityToken securityToken = (ProxySecurityToken)data[overrideDefaultSecurityToken ? _securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN];
 
-				ElroLia.TasksService TasksServ=new ElroLia.TasksService();
+				ElroLia.TasksService tasksService=new ElroLia.TasksService();
 				string variableName = this.ResultVariableName;
 				// The answer is stored before the null check, so a null is written to the variable
 				// even when the step then throws.
-				data[variableName] = TasksServ.ExecuteNo(instanceName,AssignedResources,notificationServerName,_proxySecToken);
+				data[variableName] = tasksService.ExecuteNo(instanceName,AssignedResources,notificationServerName,securityToken);
 				if(data[variableName] == null && this.MethodCanReturnNull)
 					return;
 

@@ -237,17 +237,17 @@ namespace Brareza.TaskComponents
                 // made.
                 ProxySecurityToken securityToken = (ProxySecurityToken)(data[overrideDefaultSecurityToken ? this._securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN]);
                 ElroLia.TasksService webService = new ElroLia.TasksService();
-				string resultWork = ResultVariableName;
+				string resultVariableName = ResultVariableName;
 
 				// The result is written before the null check, so a null result still replaces the
 				// variable's earlier value.
-				data[resultWork] = webService.ExecuteRestartBrarezaAgent(instanceName, lstAssignedResources, notificationServerName, securityToken);
-				if( data[resultWork] == null && MethodCanReturnNull)
+				data[resultVariableName] = webService.ExecuteRestartBrarezaAgent(instanceName, lstAssignedResources, notificationServerName, securityToken);
+				if( data[resultVariableName] == null && MethodCanReturnNull)
 				{
 					return;
 				}
 			
-				if( data[resultWork] == null && !MethodCanReturnNull)
+				if( data[resultVariableName] == null && !MethodCanReturnNull)
 				{
 					// A null result without MethodCanReturnNull is a failure, so later steps never
 					// read a missing task id.

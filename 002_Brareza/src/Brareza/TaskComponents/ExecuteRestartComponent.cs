@@ -244,19 +244,19 @@ namespace Brareza.TaskComponents
                 // here before the service is called.
                 ProxySecurityToken securityToken = (ProxySecurityToken)(data[overrideDefaultSecurityToken ? this._securityToken : Constants.GLOBAL_VARNAME_AUTHTOKEN]);
                 ElroLia.TasksService webService = new ElroLia.TasksService();
-				string resultWork = ResultVariableName;
+				string resultVariableName = ResultVariableName;
 
 				// The result is stored before the null check, so a null result still overwrites
 				// the variable.
-				data[resultWork] = webService.ExecuteRestart(instanceName, lstAssignedResources, notificationServerName, securityToken);
+				data[resultVariableName] = webService.ExecuteRestart(instanceName, lstAssignedResources, notificationServerName, securityToken);
 				// Empty result is allowed only when MethodCanReturnNull is set; the step then ends
 				// quietly.
-				if( data[resultWork] == null && MethodCanReturnNull)
+				if( data[resultVariableName] == null && MethodCanReturnNull)
 				{
 					return;
 				}
 			
-				if( data[resultWork] == null && !MethodCanReturnNull)
+				if( data[resultVariableName] == null && !MethodCanReturnNull)
 				{
 					// Otherwise a null result is treated as failure so later steps never read a
 					// missing task id.
