@@ -96,26 +96,26 @@ namespace Alvovio.Workflow.Core.DataTypes
         /// </summary>
         public static List<ServiceDeskAsset> GetServiceDeskAssets(DataSet ds)
         {
-            List<ServiceDeskAsset> serviceDeskAsset = new List<ServiceDeskAsset>();
+            List<ServiceDeskAsset> serviceDeskAssets = new List<ServiceDeskAsset>();
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 DataRowCollection rows = ds.Tables[0].Rows;
                 foreach (DataRow row in rows)
                 {
-                    ServiceDeskAsset da = new ServiceDeskAsset();
+                    ServiceDeskAsset asset = new ServiceDeskAsset();
                     // asset_id is read as an Int32 and stored as a string, so an id of 42 becomes
                     // "42".
-                    da.Id = BrarezaUtil.GetDbValue<Int32>(row["asset_id"]).ToString();
-                    da.Name = BrarezaUtil.GetDbValue<string>(row["asset_name"]);
-                    da.Location = BrarezaUtil.GetDbValue<string>(row["asset_location"]);
-                    da.Department = BrarezaUtil.GetDbValue<string>(row["asset_department"]);
-                    da.Type_lookup_value = BrarezaUtil.GetDbValue<string>(row["asset_type_lookup_value"]);
-                    da.ResourceGuid = BrarezaUtil.GetDbValue<Guid>(row["asset_resource_guid"]);
-                    serviceDeskAsset.Add(da);
+                    asset.Id = BrarezaUtil.GetDbValue<Int32>(row["asset_id"]).ToString();
+                    asset.Name = BrarezaUtil.GetDbValue<string>(row["asset_name"]);
+                    asset.Location = BrarezaUtil.GetDbValue<string>(row["asset_location"]);
+                    asset.Department = BrarezaUtil.GetDbValue<string>(row["asset_department"]);
+                    asset.Type_lookup_value = BrarezaUtil.GetDbValue<string>(row["asset_type_lookup_value"]);
+                    asset.ResourceGuid = BrarezaUtil.GetDbValue<Guid>(row["asset_resource_guid"]);
+                    serviceDeskAssets.Add(asset);
                 }
             }
-            return serviceDeskAsset;
+            return serviceDeskAssets;
 
         }
     }

@@ -37,16 +37,16 @@ namespace Alvovio.Workflow.Core.DataTypes
 			{
 				foreach (DataRow dr in dt.Rows)
 				{
-					TicketCategory temp = new TicketCategory();
-					temp.Name = (string)dr["value"];
+					TicketCategory category = new TicketCategory();
+					category.Name = (string)dr["value"];
 					// The category id is the display name itself, so two rows with the same value
 					// give two categories with the same id.
-					temp.TicketCategoryID = temp.Name;
-					temp.Status = (string)dr["status"];
-					temp.IsDefault = (string)dr["is_default"];
+					category.TicketCategoryID = category.Name;
+					category.Status = (string)dr["status"];
+					category.IsDefault = (string)dr["is_default"];
 					int ordnl = (int)dr["Ordinal"];
-					temp.Ordinal = ordnl.ToString();
-					ticketCategoryList.Add(temp);
+					category.Ordinal = ordnl.ToString();
+					ticketCategoryList.Add(category);
 				}
 			}
 			// Both branches return an empty array when no rows were read, so callers never get

@@ -83,16 +83,16 @@ namespace Alvovio.Workflow.Core.DataTypes
                         lb.Width = 300;
 
                         //get the component for the web service
-                        IBrarezaWSComponent awit = context.Instance as IBrarezaWSComponent;
+                        IBrarezaWSComponent component = context.Instance as IBrarezaWSComponent;
                         // Falls back to the static component for link-type properties whose
                         // instance is not itself a web-service component.
-                        if (awit == null)
-                            awit = TicketValueHolderComponent.Component;
-                        if (awit == null)
+                        if (component == null)
+                            component = TicketValueHolderComponent.Component;
+                        if (component == null)
                             throw new Exception("TicketLinkTypePicker editor can not get IBrarezaWSComponent component");
 
                         //get the web service from the component
-                        WebService wHelpdesk = (WebService)awit.GetDesignTimeWebService(Constants.HelpdeskWS);
+                        WebService wHelpdesk = (WebService)component.GetDesignTimeWebService(Constants.HelpdeskWS);
 
                         //get the type of the property
                         string type = context.PropertyDescriptor.DisplayName;

@@ -16,18 +16,18 @@ namespace Alvovio.ServiceDesk.Tickets
 	/// </summary>
 	public class ValueHolder : IStorable
 	{
-        private string holdrvalue;
+        private string holderValue;
         private string holderid;
 
         public string HolderValue
         {
             get
             {
-                return holdrvalue;
+                return holderValue;
             }
             set
             {
-                holdrvalue = value;
+                holderValue = value;
             }
         }
         public string HolderID
@@ -56,12 +56,12 @@ namespace Alvovio.ServiceDesk.Tickets
         public void ReadFromStream( ObjectReadStream stream )
         {
             holderid = stream.GetString("holderid");
-            holdrvalue = stream.GetString("holdrvalue");
+            holderValue = stream.GetString("holdrvalue");
         }
 
         public void WriteToStream( ObjectWriteStream stream )
         {
-            stream.AddValue("holdrvalue", holdrvalue);
+            stream.AddValue("holdrvalue", holderValue);
             stream.AddValue("holderid",holderid);
         }
 
@@ -84,7 +84,7 @@ namespace Alvovio.ServiceDesk.Tickets
         /// <summary>
         /// The fetched list is per converter instance, so each instance queries the service once.
         /// </summary>
-        System.Collections.ArrayList priorityList = new System.Collections.ArrayList();
+        System.Collections.ArrayList valueHolders = new System.Collections.ArrayList();
         private static Log log = new Log("TicketPropertyConverter");
 
         /// <summary>
@@ -120,19 +120,19 @@ namespace Alvovio.ServiceDesk.Tickets
 
             // The fetch runs only while the list is empty, so an empty result or a failure is
             // retried on each call.
-            if (priorityList.Count == 0)
+            if (valueHolders.Count == 0)
             {
                     try
                     {
                         
                         // The cast throws when the instance is not a web-service component; that
                         // is caught below and leaves the list empty.
-                        IBrarezaWSComponent awit = (IBrarezaWSComponent)context.Instance;
+                        IBrarezaWSComponent component = (IBrarezaWSComponent)context.Instance;
 
                         System.ComponentModel.PropertyDescriptor propertyDescriptor = context.PropertyDescriptor;
                         string type = propertyDescriptor.DisplayName;
 
-                        Alvovio.Workflow.Core.HelpdeskWS.WebService wHelpdesk = (Alvovio.Workflow.Core.HelpdeskWS.WebService)awit.GetDesignTimeWebService(Alvovio.Workflow.Core.Constants.HelpdeskWS);
+                        Alvovio.Workflow.Core.HelpdeskWS.WebService wHelpdesk = (Alvovio.Workflow.Core.HelpdeskWS.WebService)component.GetDesignTimeWebService(Alvovio.Workflow.Core.Constants.HelpdeskWS);
                         DataSet ds = null;
 
                         string query = queries[type] as string;
@@ -157,7 +157,7 @@ namespace Alvovio.ServiceDesk.Tickets
                                     data.HolderValue = (string)dr["worker_name"];
                                     int id = (int)dr["worker_id"];
                                     data.HolderID = id.ToString();
-                                    priorityList.Add(data);
+                                    valueHolders.Add(data);
                                 }
                             }
                         }
@@ -171,7 +171,7 @@ namespace Alvovio.ServiceDesk.Tickets
                                     data.HolderValue = (string)dr["value"];
                                     int id = (int)dr["id"];
                                     data.HolderID = id.ToString();
-                                    priorityList.Add(data);
+                                    valueHolders.Add(data);
                                 }
                             }   
                         }
@@ -193,7 +193,7 @@ namespace Alvovio.ServiceDesk.Tickets
             emptyHolder.HolderID = "";
             emptyHolder.HolderValue = "";
             standardValues.Add(emptyHolder);
-			foreach ( ValueHolder valueHolder in priorityList )
+			foreach ( ValueHolder valueHolder in valueHolders )
 			{
 				standardValues.Add(valueHolder.HolderValue);
 			}
@@ -214,7 +214,7 @@ namespace Alvovio.ServiceDesk.Tickets
 				// Fills the cache if needed; text matches only when it equals a value exactly, and
 				// the first match wins for duplicates.
 				GetStandardValues( context );
-				foreach ( ValueHolder valueHolder in priorityList )
+				foreach ( ValueHolder valueHolder in valueHolders )
 				{
 					if( valueHolder.HolderValue.Equals( value ) )
 					{
