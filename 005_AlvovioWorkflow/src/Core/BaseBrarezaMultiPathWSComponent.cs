@@ -75,7 +75,7 @@ namespace Alvovio.Workflow.Core
             // design-time-only exception instead of returning a proxy.
             if (DesignMode.IsInDesignMode == true || data == null)
             {
-                return GetDesignTimeWebService(svc) as System.Web.Services.Protocols.WebClientProtocol;
+                return GetDesignTimeWebService(svc);
             }
 
             // The token is read from the flow variable whose name SecurityToken holds, which is
@@ -89,10 +89,8 @@ namespace Alvovio.Workflow.Core
                 // throws here.
                 bool useHttps = (Boolean)this.UseHTTPS.GetValue(data);
 
-                System.Web.Services.Protocols.WebClientProtocol wsp = BrarezaUtil.GetWebService(
+                return BrarezaUtil.GetWebService(
                     svc, notificationServerName, token, useHttps);
-
-                return wsp;
             }
             else
             {
@@ -102,11 +100,8 @@ namespace Alvovio.Workflow.Core
 
         protected ProxySecurityToken GetSecurityToken(IData data)
         {
-            ProxySecurityToken token = null;
             // A null entry gives a null token, which GetWebService reports as missing credentials.
-            token = (ProxySecurityToken)data[this.SecurityToken];
-
-            return token;
+            return (ProxySecurityToken)data[this.SecurityToken];
         }
 
         /// <summary>

@@ -182,8 +182,7 @@ namespace Alvovio.Workflow.Core
                 proxies = new Dictionary<Constants.WebServiceStruct, WebClientProtocol>();
             if (proxies.ContainsKey(svc))
             {
-                WebClientProtocol proxyObject = proxies[svc];
-                return proxyObject;
+                return proxies[svc];
             }
 
             Type webServiceProxyType = svc.Type;

@@ -124,14 +124,12 @@ using System.Data;
                 foreach (DataRow dr in dt.Rows)
                 {
                     ServiceDeskContact serviceDeskContact = new ServiceDeskContact();
-                    int ContactID = (int)dr["Contact_ID"];
-                    serviceDeskContact.ContactID = ContactID;
+                    serviceDeskContact.ContactID = (int)dr["Contact_ID"];
                     serviceDeskContact.ContactName = (string)dr["Contact_Name"];
                     serviceDeskContact.ContactEmail = (string)dr["Contact_Email"];
                     serviceDeskContact.ContactLocation = (string)dr["Contact_Location"];
                     serviceDeskContact.ContactDepartment = (string)dr["Contact_Department"];
-                    Guid ContactResouceGuid = (Guid)dr["Contact_Resource_Guid"];
-                    serviceDeskContact.ContactResourceGuid = ContactResouceGuid.ToString();
+                    serviceDeskContact.ContactResourceGuid = ((Guid)dr["Contact_Resource_Guid"]).ToString();
                         serviceDeskContacts.Add(serviceDeskContact);
                 }
             }

@@ -44,8 +44,7 @@ namespace Alvovio.Workflow.Core.DataTypes
 					category.TicketCategoryID = category.Name;
 					category.Status = (string)dr["status"];
 					category.IsDefault = (string)dr["is_default"];
-					int ordnl = (int)dr["Ordinal"];
-					category.Ordinal = ordnl.ToString();
+					category.Ordinal = ((int)dr["Ordinal"]).ToString();
 					ticketCategoryList.Add(category);
 				}
 			}
