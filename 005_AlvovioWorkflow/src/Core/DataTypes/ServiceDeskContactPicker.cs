@@ -46,7 +46,7 @@ namespace Alvovio.Workflow.Core.DataTypes
                             ListBox lBox = new ListBox();
                             HelpdeskWS.WebService ws = (HelpdeskWS.WebService)(context.Instance as IBrarezaWSComponent).GetDesignTimeWebService(Constants.HelpdeskWS);
                             // The contact list query passes 32767 as its second argument.
-                            DataSet ds = ws.ExecuteQuery("ContactList", 32767);
+                            DataSet ds = ws.ExecuteQuery("ContactList", Int16.MaxValue);
                             lBox.Items.AddRange(ServiceDeskContact.GetServiceDeskContact(ds));
                             lBox.Invalidate();
                             if (value != null)
