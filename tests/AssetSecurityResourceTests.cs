@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001's Asset, Contact, Reports, Security and Resource jobs through the start against the NS stand-in.</summary>
+    /// <summary>Brareza.WebServices' Asset, Contact, Reports, Security and Resource jobs through the start against the NS stand-in.</summary>
     [Collection("NS")]
     public class AssetSecurityResourceTests
     {

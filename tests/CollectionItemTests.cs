@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The Collections and Item jobs of 001 through the start against the NS stand-in. A row holds the start's
+    /// <summary>The Collections and Item jobs of Brareza.WebServices through the start against the NS stand-in. A row holds the start's
     /// arguments separated by '|', with {0}, {1}... filled in from the items the test made.</summary>
     [Collection("NS")]
     public class CollectionItemTests

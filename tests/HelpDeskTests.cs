@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The helpdesk jobs of 001 through the start against the NS stand-in's /aexhd/webService.asmx.</summary>
+    /// <summary>The helpdesk jobs of Brareza.WebServices through the start against the NS stand-in's /aexhd/webService.asmx.</summary>
     [Collection("NS")]
     public class HelpDeskTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The 003 resource components run through the start as process steps against the NS stand-in; the resources
+    /// <summary>The ElroLia resource components run through the start as process steps against the NS stand-in; the resources
     /// they act on are made first with ElroLia.ResourceService and reach the steps through flow variables.</summary>
     [Collection("NS")]
     public class ResourceComponentTests

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>ElroLia.ResourceService used directly against the NS stand-in, one test per family of calls, and 003's data handlers.</summary>
+    /// <summary>ElroLia.ResourceService used directly against the NS stand-in, one test per family of calls, and ElroLia's data handlers.</summary>
     [Collection("NS")]
     public class ResourceServiceTests
     {
@@ -109,7 +109,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Every_data_handler_of_003_creates_a_value_or_an_empty_array_of_its_data_type()
+        public void Every_data_handler_of_ElroLia_creates_a_value_or_an_empty_array_of_its_data_type()
         {
             var handlers = typeof(ResourceService).Assembly.GetTypes()
                 .Where(t => typeof(IDataHandler).IsAssignableFrom(t) && !t.IsAbstract).Select(t => (IDataHandler)Activator.CreateInstance(t)).ToArray();

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001's software delivery jobs through the start, each on its default Url, against the NS stand-in.</summary>
+    /// <summary>Brareza.WebServices' software delivery jobs through the start, each on its default Url, against the NS stand-in.</summary>
     [Collection("NS")]
     public class SwdTests
     {

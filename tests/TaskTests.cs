@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The task components (002) against the NS stand-in, which they find through the NotificationServerName variable.</summary>
+    /// <summary>The task components (Brareza.TaskComponents) against the NS stand-in, which they find through the NotificationServerName variable.</summary>
     [Collection("NS")]
     public class TaskTests
     {

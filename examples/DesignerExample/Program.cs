@@ -1,4 +1,4 @@
-// The designer's part for the 005 pickers and editors and no more: a window with a property grid (and the
+// The designer's part for the Alvovio.Workflow.Core pickers and editors and no more: a window with a property grid (and the
 // multi-status control) on a component of the example's own, whose properties open the pickers.
 using System;
 using System.ComponentModel;
