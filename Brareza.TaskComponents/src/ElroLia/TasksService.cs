@@ -15,22 +15,6 @@ namespace ElroLia
 	public class TasksService
 	{
         private const string TASKMODELSERVICE_HOSTNAME = "TASKMODELSERVICE_HOSTNAME";
-        static TaskManagementService defaultService;
-
-        static TaskManagementService Service
-        {
-            get
-            {
-                if (defaultService == null)
-                {
-                    defaultService = new TaskManagementService();
-                    defaultService.Url = "http://localhost/brareza/asdk.task/TaskManagementService.asmx";
-                    defaultService.Credentials = CredentialCache.DefaultCredentials; 
-                }
-
-                return defaultService;
-            }
-        }
 
         public static TaskManagementService GetService(string nsName, ProxySecurityToken token)
         {
