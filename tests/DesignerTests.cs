@@ -226,6 +226,7 @@ namespace Tests
         [Fact]
         public void Saved_logins_reload_and_the_designer_url_takes_the_chosen_one()
         {
+            Assert.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), NSCredentials.BASEPATH);
             Logins(new NSCredentials("localhost", "designer", "secret", true, false));
             NSCredentials.Save();
             NSCredentials.CurrentCredentialsList = null;

@@ -9,11 +9,11 @@ namespace Alvovio.Workflow.Core
 {
 	/// <summary>
 	/// One saved server login. All entries are stored together as an XML array of NSCredentials in
-	/// FILENAME, under the common application data folder for the machine.
+	/// FILENAME, under the user's own application data folder, as they hold passwords.
 	/// </summary>
 	public class NSCredentials
 	{
-		public static string BASEPATH = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+		public static string BASEPATH = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
 		Path.Combine("Brareza", "Workflow Designer"));
 
 		public static string FILENAME = Path.Combine(BASEPATH, "NSCredentials.xml");
