@@ -356,10 +356,12 @@ namespace ElroLia
 		#region GetEndaTaskResults
 
         [WebMethod]
-        public int GetRestartBrarezaAgentResults(Guid instanceGuid, Guid resourceGuid, string nsName, ProxySecurityToken token)
+        public int? GetRestartBrarezaAgentResults(Guid instanceGuid, Guid resourceGuid, string nsName, ProxySecurityToken token)
         {
             Alvovio.Workflow.Core.TaskMgmtWS.TaskResourceStatusDetails trs = GetService(nsName, token).GetTaskResourceStatus(instanceGuid, resourceGuid);
-            return (int)GetValue(trs.OutputProperties[0].Type, trs.OutputProperties[0].Value);
+			if (trs == null || trs.OutputProperties == null || trs.OutputProperties.Length == 0)
+				return null;
+            return (int?)GetValue(trs.OutputProperties[0].Type, trs.OutputProperties[0].Value);
         }
 		#endregion GetEndaTaskResults
 
