@@ -53,11 +53,12 @@ namespace Tests
             Assert.Equal(0, tasks.GetRestartBrarezaAgentResults(Run("RestartBrarezaAgent"), new Guid(R1), Ns, Token));
         }
 
-        [Fact]
-        public void A_saved_server_override_is_used_after_loading()
+        [Theory]
+        [InlineData("Yes")] [InlineData("DeleteTemporaryFiles")]
+        public void A_saved_server_override_is_used_after_loading(string task)
         {
             Environment.SetEnvironmentVariable("NotificationServerName", "no-such-host.invalid");
-            Assert.NotEqual(Guid.Empty, Run("Yes", "OverrideDefaultNS=true", "NotificationServerName=" + Ns));
+            Assert.NotEqual(Guid.Empty, Run(task, "OverrideDefaultNS=true", "NotificationServerName=" + Ns));
         }
 
         [Fact]
